@@ -1,0 +1,50 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace telvevik
+{
+    public class ClipboardViewer
+    {
+        [DllImport("User32", EntryPoint = "SetClipboardViewer")]
+        private static extern IntPtr SetClipboardViewer(IntPtr p0);
+
+        [DllImport("User32", EntryPoint = "ChangeClipboardChain")]
+        private static extern bool ChangeClipboardChain(IntPtr p0, IntPtr p1);
+
+        [DllImport("User32", EntryPoint = "SendMessage")]
+        private static extern int SendMessage(IntPtr p0, WindowsMessaging.WindowMessage p1, IntPtr p2, IntPtr p3);
+
+        [DllImport("User32", EntryPoint = "SendMessage")]
+        private static extern int SendMessage(IntPtr p0, int p1, IntPtr p2, IntPtr p3);
+
+        private IntPtr p;
+
+        public ClipboardViewer(Form owner)
+        {
+            // SetClipboardViewer returns the next watcher in the chain, which every notice is
+            // forwarded to.
+            this.p = SetClipboardViewer(owner.Handle);
+        }
+
+        public void Chain(Message m)
+        {
+            // Forwarding keeps the chain intact, since later watchers only hear of changes through
+            // us.
+            SendMessage(this.p, m.Msg, m.WParam, m.LParam);
+        }
+
+        public void ChangeChain(Message m)
+        {
+            // When the departing watcher is our next one, its successor in LParam becomes our new
+            // next watcher and the notice stops here; otherwise it passes down the chain.
+            if (m.WParam == this.p)
+            {
+                this.p = m.LParam;
+                return;
+            }
+
+            SendMessage(this.p, m.Msg, m.WParam, m.LParam);
+        }
+    }
+}

@@ -1,0 +1,449 @@
+/*
+ * Edits one bot group: its name, and which bots from a shared Bots collection belong to it. The
+ * bots appear as two lists of names, with members on the left (availableList) and all other bots
+ * on the right (selectedList). SetEditedResponse fills both lists, and the _loading flag keeps
+ * that fill from counting as a rename. The buttons move entries one at a time through
+ * includeTargetBot and excludeTargetBot, which change the group and then tell listeners. List
+ * entries are plain names, so every step from an entry back to a Bot matches by name and takes the
+ * first match.
+ */
+using System;
+using System.Windows.Forms;
+using System.Media;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+using Nevron.UI.WinForm.Controls;
+using telvevik;
+using telvevik.pikabot;
+using telvevik.pikabot.botengine;
+
+public sealed partial class BotMembershipEditor : ResponseEditorBase
+{
+    #region declaration
+    /// <summary>
+    /// True while the control itself writes the name box and the lists, so
+    /// txtDestination_TextChanged ignores those changes.
+    /// </summary>
+    private bool _loading;
+    /// <summary>
+    /// _itemSelected gets a bot's name after excludeTargetBot adds that bot to the group;
+    /// _itemDeselected gets it after includeTargetBot takes one out.
+    /// </summary>
+    private StringEventHandler _itemSelected;
+    private StringEventHandler _itemDeselected;
+    private EventHandler _enter;
+    private EventHandler _leave;
+    private KeyEventHandler _keyUp;
+    /// <summary>
+    /// The bots both lists are built from; it must be set before a non-null group is edited,
+    /// because the fill loop enumerates it.
+    /// </summary>
+    private Bots _bots;
+    #endregion
+
+    public BotMembershipEditor()
+    {
+        InitializeComponent();
+    }
+
+    #region public methods
+    /// <summary>
+    /// Returns the value of the property responsible for holding all of the bots
+    /// that exist in the Bots-class-level variable. Includes all bots selected and
+    /// unselected
+    /// </summary>
+    public Bots GetBotCollection()
+    {
+        return _bots;
+    }
+
+    /// <summary>
+    /// Sets the value of the property responsible for holding all of the bots
+    /// that exist in the Bots-class-level variable.
+    /// </summary>
+    public void SetBotCollection(Bots value)
+    {
+        _bots = value;
+    }
+
+    /// <summary>
+    /// A non-null response that is not a BotGroup throws InvalidCastException here; null is passed
+    /// through.
+    /// </summary>
+    private BotGroup GetSelectedTarget()
+    {
+        return (BotGroup)editedResponse;
+    }
+
+    public override Response GetEditedResponse()
+    {
+        return editedResponse;
+    }
+
+    public override void SetEditedResponse(Response value)
+    {
+        // Drawing stays halted for the whole rebuild and resumes on both paths.
+        Core.HaltDraw(this);
+        // Handlers come off whatever group is current before the base call and go onto whatever is
+        // current after it, so the previous group's subscriptions are dropped.
+        if (GetSelectedTarget() != null)
+        {
+            GetSelectedTarget().NameChanged -= new Response.NameChangedEventHandler(_target_NameChanged);
+            GetSelectedTarget().CommentsChanged -= new Response.CommentsChangedEventHandler(_target_CommentsChanged);
+        }
+        base.SetEditedResponse(value);
+        if (GetSelectedTarget() != null)
+        {
+            GetSelectedTarget().NameChanged += new Response.NameChangedEventHandler(_target_NameChanged);
+            GetSelectedTarget().CommentsChanged += new Response.CommentsChangedEventHandler(_target_CommentsChanged);
+
+            _loading = true;
+            availableList.Items.Clear();
+            selectedList.Items.Clear();
+            // Each bot goes into exactly one list: membership is tested with == against
+            // SelectedBots, and the inner loop stops at the first match. For example, bots A, B, C
+            // with SelectedBots {B} put B in availableList and A, C in selectedList.
+            foreach (Bot bot in GetBotCollection())
+            {
+                bool isBotInMatch = false;
+                foreach (Bot targetBot in GetSelectedTarget().SelectedBots)
+                {
+                    if (targetBot == bot)
+                    {
+                        isBotInMatch = true;
+
+                        availableList.Items.Add(bot.Name);
+                        break;
+                    }
+                }
+                if (!isBotInMatch)
+                {
+                    selectedList.Items.Add(bot.Name);
+                }
+            }
+            // Button states depend on the list contents, so they are recomputed after the fill.
+            RefreshButtons();
+            // Set while _loading is still true, so this does not count as a rename.
+            nameTextBox.Text = GetSelectedTarget().Name;
+            _loading = false;
+            Enabled = true;
+        }
+        else
+        {
+            // With no group the whole control is disabled and emptied.
+            Enabled = false;
+            _loading = true;
+            nameTextBox.Text = string.Empty;
+            availableList.Items.Clear();
+            selectedList.Items.Clear();
+            _loading = false;
+        }
+        Core.ResumeDraw(this);
+        Refresh();
+    }
+
+    /// <summary>
+    /// Subscribed in SetEditedResponse but does nothing, so a name or comment change made elsewhere
+    /// does not update this editor.
+    /// </summary>
+    private void _target_NameChanged(Response Target, string oldValue)
+    {
+    }
+
+    private void _target_CommentsChanged(Response Target, string oldValue)
+    {
+    }
+    #endregion
+
+    # region private events
+    /// <summary>
+    /// Adds the chosen non-members to the group, through removeBots and excludeTargetBot.
+    /// </summary>
+    private void addSelectedBots_Click(object sender, EventArgs e)
+    {
+        removeBots(selectedList.SelectedItems);
+        this.RefreshTarget();
+    }
+
+    private void removeSelectedBots_Click(object sender, EventArgs e)
+    {
+        // Always takes entry 0, because excludeTargetBot removes it from selectedList; the loop
+        // ends when the list is empty, so every bot joins the group.
+        while (selectedList.Items.Count > 0)
+        {
+            excludeTargetBot(selectedList.Items[0]);
+        }
+        RefreshButtons();
+        this.RefreshTarget();
+    }
+
+    private void removeAllBots_Click(object sender, EventArgs e)
+    {
+        // Same pattern in reverse: every member is taken out of the group.
+        while (availableList.Items.Count > 0)
+        {
+            includeTargetBot(availableList.Items[0]);
+        }
+        RefreshButtons();
+        this.RefreshTarget();
+    }
+
+    /// <summary>
+    /// The per-selection buttons need a chosen entry in their list, and the whole-list buttons need
+    /// a non-empty list.
+    /// </summary>
+    private void RefreshButtons()
+    {
+        this.removeButton.Enabled = selectedList.SelectedItems.Count == 0 ? false : true;
+        this.addButton.Enabled = availableList.SelectedItems.Count == 0 ? false : true;
+        this.addAllButton.Enabled = availableList.Items.Count == 0 ? false : true;
+        this.removeAllButton.Enabled = selectedList.Items.Count == 0 ? false : true;
+    }
+
+    /// <summary>
+    /// Runs on every text change, so each keystroke is a separate rename attempt. If an
+    /// OnBeforeRename listener sets Cancel, the box reverts to the group's current name with a
+    /// beep; otherwise the group takes the typed name.
+    /// </summary>
+    private void txtDestination_TextChanged(object sender, EventArgs e)
+    {
+        if (GetSelectedTarget() == null || this._loading)
+        {
+            return;
+        }
+        Canceller canceller = new Canceller(Canceller.TargetType.Targets, false);
+        OnBeforeRename(this, this.nameTextBox.Text, canceller);
+        if (canceller.Cancel)
+        {
+            System.Media.SystemSounds.Beep.Play();
+            this.nameTextBox.Text = GetSelectedTarget().Name;
+        }
+        else
+        {
+            GetSelectedTarget().Name = this.nameTextBox.Text;
+            this.RefreshTarget();
+        }
+    }
+
+    /// <summary>
+    /// Calls DeselectBot on the group for the first bot whose Name matches the entry, moves the
+    /// entry from availableList to selectedList, and tells the deselected listeners. The entry
+    /// moves even when no bot matches.
+    /// </summary>
+    private void includeTargetBot(object item)
+    {
+        foreach (Bot bot in GetBotCollection())
+        {
+            if (bot.Name == item.ToString())
+            {
+                GetSelectedTarget().DeselectBot(bot);
+                break;
+            }
+        }
+        this.selectedList.Items.Add(item);
+        this.availableList.Items.Remove(item);
+        if (_itemDeselected != null)
+        {
+            _itemDeselected(this, item.ToString());
+        }
+    }
+
+    /// <summary>
+    /// Mirror of includeTargetBot: calls SelectBot on the group for the matching bot and moves the
+    /// entry from selectedList to availableList.
+    /// </summary>
+    private void excludeTargetBot(object item)
+    {
+        foreach (Bot bot in GetBotCollection())
+        {
+            if (bot.Name == item.ToString())
+            {
+                GetSelectedTarget().SelectBot(bot);
+                break;
+            }
+        }
+        this.availableList.Items.Add(item);
+        this.selectedList.Items.Remove(item);
+        if (_itemSelected != null)
+        {
+            _itemSelected(this, item.ToString());
+        }
+    }
+
+    private void removeBots(ListBox.SelectedObjectCollection SelectedItems)
+    {
+        int sel = -1;
+        // Moving an entry shifts the later ones down, so i is stepped back to recheck the same
+        // index. Example: the list is [A,B,C,D] with B and C chosen. B moves, then C moves, each
+        // with sel=1, leaving [A,D].
+        for (int i = 0; i < selectedList.Items.Count; i++)
+        {
+            if (SelectedItems.IndexOf(selectedList.Items[i]) != -1)
+            {
+                excludeTargetBot(selectedList.Items[i]);
+                sel = i;
+                i--;
+            }
+        }
+        // The selection stays where the last moved entry was: in the example, index 1 now holds D.
+        // If nothing moved, sel is -1 and the selection is cleared.
+        selectedList.SelectedIndex = selectedList.Items.Count > sel ? sel : -1;
+    }
+
+    /// <summary>
+    /// Same walk as removeBots, run over availableList, taking the chosen members out of the group.
+    /// </summary>
+    private void includeBots(ListBox.SelectedObjectCollection SelectedItems)
+    {
+        int sel = -1;
+        for (int i = 0; i < availableList.Items.Count; i++)
+        {
+            if (SelectedItems.IndexOf(availableList.Items[i]) != -1)
+            {
+                includeTargetBot(availableList.Items[i]);
+                sel = i;
+                i--;
+            }
+        }
+        availableList.SelectedIndex = availableList.Items.Count > sel ? sel : -1;
+    }
+
+    /// <summary>
+    /// A selection change in either list recomputes the button states.
+    /// </summary>
+    private void botList_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        RefreshButtons();
+    }
+
+    private void allingBotsList_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        RefreshButtons();
+    }
+
+    private void addSelectedBotIds_Click(object sender, EventArgs e)
+    {
+        includeBots(availableList.SelectedItems);
+        this.RefreshTarget();
+    }
+
+    /// <summary>
+    /// Opens the bot's own menu for the box's SelectedItem, which in these multi-select lists is
+    /// the first chosen entry. That entry's index in the Bots collection, found by name, is passed
+    /// on; if no name matches, nothing happens.
+    /// </summary>
+    private void botList_MouseUp(object sender, MouseEventArgs e)
+    {
+        if (e.Button == MouseButtons.Right)
+        {
+            if (base.RightClickCapable2())
+            {
+                ListBox box = (ListBox)sender;
+                if (box.SelectedItem != null)
+                {
+                    for (int i = 0; i < GetBotCollection().Count; i++)
+                    {
+                        if (GetBotCollection()[i].Name == box.SelectedItem.ToString())
+                        {
+                            base.ForceRightclick(ResponseType.Bot, i, box.SelectedItem.ToString());
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+    }
+    #endregion
+
+    #region listener registration
+    /// <summary>
+    /// Synchronized makes these add and remove calls run one at a time on this instance; the
+    /// raising methods below read the fields without that lock.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddItemSelectedListener(StringEventHandler value)
+    {
+        _itemSelected += value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveItemSelectedListener(StringEventHandler value)
+    {
+        _itemSelected -= value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddItemDeselectedListener(StringEventHandler value)
+    {
+        _itemDeselected += value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveItemDeselectedListener(StringEventHandler value)
+    {
+        _itemDeselected -= value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddEnterListener(EventHandler value)
+    {
+        _enter += value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveEnterListener(EventHandler value)
+    {
+        _enter -= value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddLeaveListener(EventHandler value)
+    {
+        _leave += value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveLeaveListener(EventHandler value)
+    {
+        _leave -= value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddKeyUpListener(KeyEventHandler value)
+    {
+        _keyUp += value;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveKeyUpListener(KeyEventHandler value)
+    {
+        _keyUp -= value;
+    }
+
+    /// <summary>
+    /// KeyUp listeners get this editor as sender, while Enter and Leave listeners get the text box.
+    /// </summary>
+    private void Txt_KeyUp(object sender, KeyEventArgs e)
+    {
+        if (_keyUp != null)
+        {
+            _keyUp(this, e);
+        }
+    }
+    private void Txt_Enter(object sender, EventArgs e)
+    {
+        if (_enter != null)
+        {
+            _enter(sender, e);
+        }
+    }
+    private void Txt_Leave(object sender, EventArgs e)
+    {
+        if (_leave != null)
+        {
+            _leave(sender, e);
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,1224 @@
+/*
+ * Handles the main window's list editing, status bar, remote response downloads, update checks and
+ * event subscriptions, as one part of MainForm. Renames and reorders act on the list of the
+ * selected tab and its matching Responses collection together. The isReordering flag stops
+ * RefreshResponseEditor from reloading an editor while list items are being swapped or replaced.
+ * Setters that check InvokeRequired let background work such as LoadRemoteResponses update the UI.
+ * Update checking goes through Updater callbacks: check result, progress, finish, run. The Add and
+ * Remove handler pairs at the end subscribe callers to the form's callback delegates under a lock.
+ */
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Media;
+using System.Net;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Nevron.UI.WinForm.Controls;
+using telvevik.controls.progressbar;
+using telvevik.net;
+using telvevik.pikabot.botengine;
+using telvevik.Products;
+
+public sealed partial class MainForm : NForm
+{
+	#region Editing Operations
+
+	/// <summary>
+	/// Next index for the triggers collection, found by GetNextIndex using a resource-loaded
+	/// prefix.
+	/// </summary>
+	private int ConditionsIndex()
+	{
+		return GetNextIndex(triggers, ResourceStringLoader.GetString(-1425460793));
+	}
+
+	private string ConditionsLabel()
+	{
+		return GetNextName(triggers);
+	}
+
+	/// <summary>
+	/// The number in this title comes from EffectsIndex, which counts the Bots collection, not from
+	/// ConditionsIndex.
+	/// </summary>
+	private string ConditionsTitle()
+	{
+		return string.Concat(ResourceStringLoader.GetString(-1425457612), EffectsIndex());
+	}
+
+	private int EffectsIndex()
+	{
+		return GetNextIndex(Bots, ResourceStringLoader.GetString(-1425457791));
+	}
+
+	private string EffectsLabel()
+	{
+		return GetNextName(Bots);
+	}
+
+	/// <summary>
+	/// The number in this title comes from ChangesIndex, which uses botGroups.
+	/// </summary>
+	private string EffectsTitle()
+	{
+		return string.Concat(ResourceStringLoader.GetString(-1425457601), ChangesIndex());
+	}
+
+	private int ChangesIndex()
+	{
+		return GetNextIndex(botGroups, ResourceStringLoader.GetString(-1425457649));
+	}
+
+	private string ChangesLabel()
+	{
+		return GetNextName(botGroups);
+	}
+
+	/// <summary>
+	/// Writes the edited condition into the slot of the list's selected row, so a row must be
+	/// selected. TriggersChanged then receives the condition's text.
+	/// </summary>
+	private void SetCondition(object a, telvevik.pikabot.botengine.conditions.Condition b)
+	{
+		Conditions[ResponseList.SelectedIndex] = b;
+		if ((TriggersChanged != null))
+		{
+			TriggersChanged(b.ToString());
+		}
+	}
+
+	/// <summary>
+	/// Writes the edited effect into the slot of the selected row, then raises EffectEdited with
+	/// its text.
+	/// </summary>
+	private void SetEffect(object a, telvevik.pikabot.botengine.effects.Effect b)
+	{
+		Effects[ResponseList.SelectedIndex] = b;
+		if ((EffectEdited != null))
+		{
+			EffectEdited(b.ToString());
+		}
+	}
+
+	/// <summary>
+	/// Replaces the selected row's text with the new name, then raises one event chosen by the
+	/// editor's exact runtime type. Subclasses of these editors match no branch.
+	/// </summary>
+	private void NotifyItemRenamed(ResponseEditorBase a, string b)
+	{
+		// Keeps RefreshResponseEditor from reloading the editor while the list item is replaced.
+		isReordering = true;
+		if ((ResponseList.SelectedIndex != -1))
+		{
+			ResponseList.Items[ResponseList.SelectedIndex] = new NListBoxItem(b);
+		}
+		isReordering = false;
+		if ((a.GetType() == typeof(ConditionEditor)))
+		{
+			if ((EffectsChanged != null))
+			{
+				EffectsChanged(b);
+			}
+		}
+		else if ((a.GetType() == typeof(BotListControl)))
+		{
+			if ((BotListRenamed != null))
+			{
+				BotListRenamed(b);
+			}
+		}
+		else if ((a.GetType() == typeof(VariableEditor)))
+		{
+			if ((VariableAdded != null))
+			{
+				VariableAdded(b);
+			}
+		}
+		else if ((a.GetType() == typeof(ConditionOwner)))
+		{
+			if ((VariableRemoved != null))
+			{
+				VariableRemoved(b);
+			}
+		}
+		else if ((a.GetType() == typeof(NameEditor)))
+		{
+			if ((BotAdded != null))
+			{
+				BotAdded(b);
+			}
+		}
+		else if (((a.GetType() == typeof(BotMembershipEditor)) & (BotGroupChanged != null)))
+		{
+			BotGroupChanged(b);
+		}
+	}
+
+	/// <summary>
+	/// Rename check run before a name is accepted. Setting e.Cancel rejects the name. Checks run in
+	/// order: a reserved name compared in lower case, then an empty name, two forbidden substrings
+	/// or a regex match (beep only), then a tab-specific rule, then duplicates.
+	/// </summary>
+	private void ValidateItemName(object x, string b, telvevik.pikabot.Canceller e)
+	{
+		string a = ResourceStringLoader.GetString(-1425457634);
+		if ((b.ToLower() == ResourceStringLoader.GetString(-1425457206)))
+		{
+			e.Cancel = true;
+			MessageBox.Show(ResourceStringLoader.GetString(-1425457195), ResourceStringLoader.GetString(-1425457229), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			return;
+		}
+
+		if ((((b == string.Empty) | b.Contains(ResourceStringLoader.GetString(-1425457274)) | b.Contains(ResourceStringLoader.GetString(-1425457266))) | Regex.IsMatch(b, a)))
+		{
+			e.Cancel = true;
+			SystemSounds.Beep.Play();
+			return;
+		}
+
+		Responses c = null;
+
+		// Picks the collection behind the active tab. Only the bot groups tab (5) has an extra
+		// name rule.
+		switch (MainTabControl.SelectedIndex)
+		{
+			case 0:
+				c = Conditions;
+				break;
+			case 1:
+				c = Effects;
+				break;
+			case 2:
+				c = Variables;
+				break;
+			case 3:
+				c = triggers;
+				break;
+			case 4:
+				c = Bots;
+				break;
+			case 5:
+				if ((telvevik.Core.IsMatch(b, ResourceStringLoader.GetString(-1425457258))))
+				{
+					e.Cancel = true;
+					MessageBox.Show(ResourceStringLoader.GetString(-1425457312), ResourceStringLoader.GetString(-1425457229), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
+
+				c = botGroups;
+				break;
+		}
+
+		// The duplicate check compares names exactly, so case matters. It skips the selected row
+		// because that row is the item being renamed. With no selection it is skipped altogether.
+		if ((ResponseList.SelectedIndex != -1))
+		{
+			for (int i = 0; (i <= (c.Count - 1)); i++)
+			{
+				if ((i != ResponseList.SelectedIndex))
+				{
+					if (((c[i].Name == b)))
+					{
+						MessageBox.Show(ResourceStringLoader.GetString(-1425457282), ResourceStringLoader.GetString(-1425457229), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						e.Cancel = true;
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Runs after each change. It marks the document modified and mirrors CanUndo and CanRedo onto
+	/// the menu commands.
+	/// </summary>
+	private void UpdateUndoRedoState(object a, EventArgs b)
+	{
+		SetModified(true);
+		if (BotController.CanUndo())
+		{
+			SetCommandEnabled(MenuCommand.Undo, true);
+		}
+		else
+		{
+			SetCommandEnabled(MenuCommand.Undo, false);
+		}
+
+		if (BotController.CanRedo())
+		{
+			SetCommandEnabled(MenuCommand.Redo, true);
+		}
+		else
+		{
+			SetCommandEnabled(MenuCommand.Redo, false);
+		}
+
+		// Stop followed by Start restarts refreshTimer's countdown, so a burst of edits leads to
+		// one tick after the last of them.
+		refreshTimer.Stop();
+		refreshTimer.Start();
+	}
+
+	/// <summary>
+	/// Shows the current undo and redo counts in the first and second status panels.
+	/// </summary>
+	private void UpdateStatusCounts(object x, EventArgs o)
+	{
+		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), BotController.UndoCount());
+		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), BotController.RedoCount());
+	}
+	#endregion
+
+	#region Progress
+
+	public void ShowStatus(string a)
+	{
+		SetStatus(a, string.Empty);
+	}
+
+	/// <summary>
+	/// When called off the UI thread, it re-invokes itself through Invoke, which blocks until the
+	/// UI thread has run it. The text goes into both Tag and Text, and o becomes the tooltip.
+	/// Drawing is held between HaltDraw and ResumeDraw, then the bar is refreshed once.
+	/// </summary>
+	public void SetStatus(string x, string o)
+	{
+		if (InvokeRequired)
+		{
+			StatusDelegate a = SetStatus;
+			object[] b = new object[] { x, o };
+			Invoke(a, b);
+			return;
+		}
+		telvevik.Core.HaltDraw(MainStatusBar);
+		StatusPanel.Tag = x;
+		StatusPanel.Text = x;
+		StatusPanel.ToolTipText = o;
+		telvevik.Core.ResumeDraw(MainStatusBar);
+		MainStatusBar.Refresh();
+	}
+
+	/// <summary>
+	/// The setters below use the same Invoke pattern so worker threads can change controls.
+	/// </summary>
+	public void SetControlEnabled(Control x, bool o)
+	{
+		if (InvokeRequired)
+		{
+			ControlEnabledDelegate a = SetControlEnabled;
+			object[] b = new object[] { x, o };
+			Invoke(a, b);
+			return;
+		}
+		x.Enabled = o;
+	}
+
+	public void SetCommandEnabled(NCommand x, bool o)
+	{
+		if (InvokeRequired)
+		{
+			CommandEnabledDelegate a = SetCommandEnabled;
+			object[] b = new object[] { x, o };
+			Invoke(a, b);
+			return;
+		}
+		x.Enabled = o;
+	}
+
+	public void SetProgressVisible(bool x)
+	{
+		if (InvokeRequired)
+		{
+			telvevik.BooleanDelegate a = SetProgressVisible;
+			object[] b = new object[] { x };
+			Invoke(a, b);
+			return;
+		}
+		StatusProgressBar.Visible = x;
+	}
+
+	/// <summary>
+	/// Values are passed straight to StatusProgressBar, so callers set Maximum before values that
+	/// exceed the old one.
+	/// </summary>
+	public void SetProgressValue(int x)
+	{
+		if (InvokeRequired)
+		{
+			telvevik.IntegerDelegate a = SetProgressValue;
+			object[] b = new object[] { x };
+			Invoke(a, b);
+			return;
+		}
+		StatusProgressBar.Value = x;
+	}
+
+	public void SetProgressMaximum(int x)
+	{
+		if (InvokeRequired)
+		{
+			telvevik.IntegerDelegate a = SetProgressMaximum;
+			object[] b = new object[] { x };
+			Invoke(a, b);
+			return;
+		}
+		StatusProgressBar.Maximum = x;
+	}
+	#endregion
+
+	#region Handlers
+
+	/// <summary>
+	/// SwapResponseAt leaves the selection at the original row, and the decrement then moves it
+	/// onto the item's new position. For example, with row 3 selected, rows 3 and 2 are swapped,
+	/// the selection is reset to 3, then becomes 2.
+	/// </summary>
+	private void MoveResponseUp(object a, EventArgs b)
+	{
+		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex - 1));
+		ResponseList.SelectedIndex -= 1;
+		OnResponsesChanged(a, b);
+	}
+
+	private void MoveResponseDown(object a, EventArgs b)
+	{
+		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex + 1));
+		ResponseList.SelectedIndex += 1;
+		OnResponsesChanged(a, b);
+	}
+
+	/// <summary>
+	/// Swaps two rows on the active tab. On tabs 0 to 2 the shared ResponseEditorInstance is told
+	/// to swap too, using indices one higher. List rows 2 and 3 become editor positions 3 and 4.
+	/// </summary>
+	private void SwapSelectedResponses(int x, int o)
+	{
+		switch (MainTabControl.SelectedIndex)
+		{
+			case 0:
+				SwapResponseAt(Conditions, x, o);
+				ResponseEditorInstance.SwapConditions(x + 1, o + 1);
+				break;
+			case 1:
+				SwapResponseAt(Effects, x, o);
+				ResponseEditorInstance.SwapEffects(x + 1, o + 1);
+				break;
+			case 2:
+				SwapResponseAt(Variables, x, o);
+				ResponseEditorInstance.SwapVariables(x + 1, o + 1);
+				break;
+			case 3:
+				SwapResponseAt(triggers, x, o);
+				break;
+			case 4:
+				SwapResponseAt(Bots, x, o);
+				break;
+			case 5:
+				SwapResponseAt(botGroups, x, o);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// Swaps both the collection entries and the list items so they stay aligned. isReordering
+	/// silences RefreshResponseEditor during the swap.
+	/// </summary>
+	private void SwapResponseAt(Responses a, int x, int o)
+	{
+		Response b = a[x];
+		a[x] = a[o];
+		a[o] = b;
+		isReordering = true;
+		NListBoxItem c = ResponseList.Items[x];
+		ResponseList.Items[x] = ResponseList.Items[o];
+		ResponseList.Items[o] = c;
+		isReordering = false;
+		// The selection is reset after isReordering is cleared, so any reload triggered here runs
+		// normally.
+		ResponseList.SelectedIndex = x;
+	}
+
+	private void ResizeListPanel(object x, EventArgs o)
+	{
+		// Integer division: a container height of 201 gives the button a height of 100.
+		ReloadButton.Height = (ListContainer.Height / 2);
+	}
+
+	/// <summary>
+	/// Loads the selected item of the active tab into that tab's editor view and records the
+	/// selected index. It then sets the commands and the position-dependent buttons.
+	/// </summary>
+	private void RefreshResponseEditor(object x, EventArgs o)
+	{
+		// Returns early during list swaps or renames, when the selection moves only temporarily.
+		if ((isReordering))
+		{
+			return;
+		}
+
+		Response b = null;
+		ResponseEditorBase a = null;
+
+		switch (MainTabControl.SelectedIndex)
+		{
+			case 0:
+				b = GetSelectedCondition();
+				SelectedConditionIndex = ResponseList.SelectedIndex;
+				a = ConditionsView;
+				break;
+			case 1:
+				b = GetSelectedEffect();
+				SelectedEffectIndex = ResponseList.SelectedIndex;
+				a = BotsView;
+				break;
+			case 2:
+				b = GetSelectedVariable();
+				SelectedTriggerIndex = ResponseList.SelectedIndex;
+				a = EffectsView;
+				break;
+			case 3:
+				b = GetSelectedTrigger();
+				SelectedVariableIndex = ResponseList.SelectedIndex;
+				a = ResponseEditorInstance;
+				break;
+			case 4:
+				b = GetSelectedBot();
+				SelectedBotIndex = ResponseList.SelectedIndex;
+				a = TriggersView;
+				// While the engine is running, the bot editor is disabled. This method never
+				// re-enables it.
+				if ((BotEngine.EngineState != Engine.EngineStateType.Stopped))
+				{
+					TriggersView.Enabled = false;
+				}
+
+				break;
+			case 5:
+				b = GetSelectedBotGroup();
+				SelectedBotGroupIndex = ResponseList.SelectedIndex;
+				a = VariablesView;
+				if ((BotEngine.EngineState != Engine.EngineStateType.Stopped))
+				{
+					VariablesView.Enabled = false;
+				}
+
+				break;
+		}
+
+		if ((b != null))
+		{
+			CommentsBox.Text = b.Comments;
+			// IsLoading is raised only while SetResponse fills the view.
+			a.IsLoading = true;
+			a.SetResponse(b);
+			a.IsLoading = false;
+		}
+
+		SetCommandEnabled(MenuCommand.DeleteResponse, (b != null));
+		// The duplicate command copies DuplicateButton's current state rather than computing its
+		// own.
+		SetCommandEnabled(MenuCommand.DuplicateResponse, DuplicateButton.Enabled);
+		// With no selection, every item button is disabled and the later position checks are
+		// skipped.
+		if ((ResponseList.SelectedIndex == -1))
+		{
+			CommentsBox.Enabled = false;
+			CommentsBox.Text = string.Empty;
+			ReloadButton.Enabled = false;
+			SaveButton.Enabled = false;
+			AddResponseButton.Enabled = false;
+			DeleteResponseButton.Enabled = false;
+			return;
+		}
+		else
+		{
+			CommentsBox.Enabled = true;
+		}
+
+		// The first row disables ReloadButton and AddResponseButton, and the last row disables
+		// SaveButton and DeleteResponseButton. In a one-item list, row 0 is both, so all four are
+		// off.
+		if ((ResponseList.SelectedIndex == 0))
+		{
+			ReloadButton.Enabled = false;
+			AddResponseButton.Enabled = false;
+		}
+		else
+		{
+			ReloadButton.Enabled = true;
+			AddResponseButton.Enabled = true;
+		}
+
+		if ((ResponseList.SelectedIndex == (ResponseList.Items.Count - 1)))
+		{
+			SaveButton.Enabled = false;
+			DeleteResponseButton.Enabled = false;
+		}
+		else
+		{
+			SaveButton.Enabled = true;
+			DeleteResponseButton.Enabled = true;
+		}
+	}
+
+	private void HandleListKeyDown(object x, KeyEventArgs o)
+	{
+		// Delete with a selected row reuses the delete command handler, passing null event args.
+		if (((ResponseList.SelectedIndex >= 0) & (o.KeyCode == Keys.Delete)))
+		{
+			DeleteSelectedResponse(x, (CommandEventArgs)null);
+		}
+	}
+
+	private void OnPlaceholderClick(object x, EventArgs o)
+	{
+	}
+
+	/// <summary>
+	/// With unsaved changes: Yes saves then closes, No closes without saving, and Cancel aborts the
+	/// close. ShutdownEngine runs on every path that lets the window close.
+	/// </summary>
+	private void ConfirmClose(object a, FormClosingEventArgs b)
+	{
+		if ((HasUnsavedChanges()))
+		{
+			DialogResult c = MessageBox.Show(ResourceStringLoader.GetString(-1425457357), ResourceStringLoader.GetString(-1425459005), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
+			if ((c != DialogResult.Cancel))
+			{
+				if ((c == DialogResult.Yes))
+				{
+					SaveResponseFile(a, (CommandEventArgs)null);
+				}
+
+			}
+			else
+			{
+				b.Cancel = true;
+				return;
+			}
+		}
+
+		ShutdownEngine();
+	}
+
+	#endregion
+
+	#region Updating
+
+	/// <summary>
+	/// p is converted to a bool that forces every file to download again even if it exists. UI
+	/// changes go through the Invoke-aware setters, so this can run on a worker thread.
+	/// </summary>
+	private void LoadRemoteResponses(object p)
+	{
+		SetControlEnabled(MainTabs, false);
+		SetControlEnabled(MainToolbar, false);
+		SetControlEnabled(MenuBar, false);
+		SetCommandEnabled(SyncCommand, false);
+		SetCommandEnabled(ForceSyncCommand, false);
+		ShowStatus(ResourceStringLoader.GetString(-1425459035));
+		SetProgressValue(0);
+		SetProgressVisible(true);
+
+		bool forceDownload = Convert.ToBoolean(p);
+		string myUpdates = String.Empty;
+		string myDownloadPath = ResourceStringLoader.GetString(-1425459069);
+
+		if (!(Directory.Exists(ResourceStringLoader.GetString(-1425459042))))
+		{
+			Directory.CreateDirectory(ResourceStringLoader.GetString(-1425459042));
+		}
+
+		// The index file downloads only when absent or when forced. If the download throws, the
+		// tabs, toolbar and menu are re-enabled, a status is shown and nothing is parsed.
+		if ((!File.Exists(myDownloadPath) | forceDownload))
+		{
+			try
+			{
+				telvevik.My.Net.DownloadFile(ResourceStringLoader.GetString(-1425459089), myDownloadPath, string.Empty, string.Empty, false, 100000, true);
+			}
+			catch
+			{
+				SetControlEnabled(MainTabs, true);
+				SetControlEnabled(MainToolbar, true);
+				SetControlEnabled(MenuBar, true);
+				ShowStatus(ResourceStringLoader.GetString(-1425459164));
+				return;
+			}
+		}
+
+		var myUpdatesContent = File.ReadAllText(myDownloadPath);
+
+		// Without the separator, no aliases are reset and an empty myUpdates is still written to
+		// the registry below.
+		if ((myUpdatesContent.Contains(ResourceStringLoader.GetString(-1425459170))))
+		{
+			string[] myFiles = telvevik.Core.Split(myUpdatesContent, ResourceStringLoader.GetString(-1425459170));
+			AppSettings.Preferences.AccountSettings.Aliases = new Hashtable();
+			// Element 0 is skipped, so the count is Length - 1. With four parts, Maximum is 3 and
+			// the values run 0, 1, 2 while the status shows 1 to 3 of 3.
+			SetProgressMaximum((myFiles.Length - 1));
+			for (int i = 1; (i <= (myFiles.Length - 1)); i++)
+			{
+				SetProgressValue((i - 1));
+				// The version string is the text before the first marker of each entry. It names
+				// both the local file and the download address.
+				string myVersionString = telvevik.Core.Split(myFiles[i], ResourceStringLoader.GetString(-1425458701))[0];
+				string myConstantTranslationString = string.Concat(ResourceStringLoader.GetString(-1425458693), i, ResourceStringLoader.GetString(-1425458726), (myFiles.Length - 1));
+				ShowStatus(myConstantTranslationString);
+				string myPath = (ResourceStringLoader.GetString(-1425458782) + myVersionString + ResourceStringLoader.GetString(-1425458764));
+				if (((!File.Exists(myPath) | forceDownload)))
+				{
+					try
+					{
+						telvevik.My.Net.DownloadFile(ResourceStringLoader.GetString(-1425458753) + myVersionString, ResourceStringLoader.GetString(-1425458782) + myVersionString + ResourceStringLoader.GetString(-1425458764), string.Empty, string.Empty, false, 100000, true);
+					}
+					catch
+					{
+						SetControlEnabled(MainTabs, true);
+						SetControlEnabled(MainToolbar, true);
+						SetControlEnabled(MenuBar, true);
+						ShowStatus(ResourceStringLoader.GetString(-1425459164));
+						return;
+					}
+				}
+
+				myUpdatesContent = File.ReadAllText(myPath);
+				string[] myDetails = telvevik.Core.Split(myUpdatesContent, ResourceStringLoader.GetString(-1425458826));
+				// Each detail after the first gives a target version and a path. After two
+				// substring replacements, the path is stored in lower case as the alias key.
+				for (int j = 1; j <= (myDetails.Length - 1); j++)
+				{
+					string myTargetVersionString = telvevik.Core.Split(myDetails[j], ResourceStringLoader.GetString(-1425458701))[0];
+					string myTargetPath = telvevik.Core.Extract(myDetails[j], ResourceStringLoader.GetString(-1425458860), ResourceStringLoader.GetString(-1425458701));
+					myTargetPath = myTargetPath.Replace(ResourceStringLoader.GetString(-1425458911), ResourceStringLoader.GetString(-1425458898));
+					myTargetPath = myTargetPath.Replace(ResourceStringLoader.GetString(-1425458890), ResourceStringLoader.GetString(-1425458942));
+					try
+					{
+						// Hashtable.Add throws on a duplicate key and the catch swallows it. The
+						// first version for a path wins and later duplicates are left out of
+						// myUpdates.
+						AppSettings.Preferences.AccountSettings.Aliases.Add(myTargetPath.ToLower(), myTargetVersionString);
+						myUpdates = (myUpdates + myTargetPath.ToLower() + ResourceStringLoader.GetString(-1425458934) + myTargetVersionString + ResourceStringLoader.GetString(-1425459228));
+					}
+					catch
+					{
+					}
+				}
+			}
+
+		}
+
+		SetProgressVisible(false);
+		SetCommandEnabled(SyncCommand, true);
+		SetCommandEnabled(ForceSyncCommand, true);
+		SetControlEnabled(MainTabs, true);
+		SetControlEnabled(MainToolbar, true);
+		SetControlEnabled(MenuBar, true);
+		// The collected path-to-version pairs are saved as one registry string.
+		telvevik.Registry.SetString(ResourceStringLoader.GetString(-1425470658), ResourceStringLoader.GetString(-1425458926), myUpdates);
+		ShowStatus(ResourceStringLoader.GetString(-1425458457));
+	}
+
+	/// <summary>
+	/// While the form is disabled, the overlay sits on top of every other control. Otherwise it is
+	/// hidden and sent behind them.
+	/// </summary>
+	private void UpdateBusyOverlay(object a, EventArgs b)
+	{
+		if (!Enabled)
+		{
+			BusyOverlay.Visible = true;
+			BusyOverlay.BringToFront();
+			return;
+		}
+		BusyOverlay.Visible = false;
+		BusyOverlay.SendToBack();
+	}
+
+	/// <summary>
+	/// Remembers the window state before minimizing so restoring returns to it, whether maximized
+	/// or normal. The taskbar entry and icon are hidden only while minimized.
+	/// </summary>
+	private void ToggleMinimizeToTray(object a, EventArgs b)
+	{
+		if (WindowState == FormWindowState.Minimized)
+		{
+			WindowState = previousWindowState;
+			ShowInTaskbar = true;
+			ShowIcon = true;
+			return;
+		}
+		previousWindowState = WindowState;
+		WindowState = FormWindowState.Minimized;
+		ShowInTaskbar = false;
+		ShowIcon = false;
+	}
+
+	/// <summary>
+	/// Activated or licensed shows green text. Otherwise the trial edition's tag is embedded in red
+	/// text.
+	/// </summary>
+	private void UpdateTrialBanner()
+	{
+		if (IsActivated() || IsLicensed())
+		{
+			TriggersView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458482);
+			TriggersView.LicenseLabel.ForeColor = Color.Green;
+			return;
+		}
+		TriggersView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458525) + telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag.ToString() + ResourceStringLoader.GetString(-1425458507);
+		TriggersView.LicenseLabel.ForeColor = Color.Red;
+	}
+
+	private void OpenUpdateWebsite(object a, CommandEventArgs vv)
+	{
+		Process.Start(telvevik.Products.Strings.TraditionalUpdateURL);
+	}
+
+	/// <summary>
+	/// Disables its own command until a check result or FinishUpdate re-enables it. The marquee
+	/// runs until HandleUpdateCheckResult switches back to blocks.
+	/// </summary>
+	private void StartInteractiveUpdate(object a, CommandEventArgs b)
+	{
+		ShowStatus(ResourceStringLoader.GetString(-1425458559));
+		StatusProgressBar.Visible = true;
+		StatusProgressBar.Style = ProgressStyle.Marquee;
+		SetCommandEnabled(MenuCommand.InteractiveUpdate, false);
+		Updater.Check();
+	}
+
+	private void HandleUpdateCheckResult(UpdateManager x, UpdateCheckResponseType o, string message)
+	{
+		StatusProgressBar.Style = ProgressStyle.Blocks;
+		switch (o)
+		{
+			// Clearing downloadStarted makes the first progress callback set up the bar for the
+			// new download.
+			case UpdateCheckResponseType.UpdateAvailable:
+				downloadStarted = false;
+				Updater.DownloadUpdate();
+				break;
+			case UpdateCheckResponseType.Error:
+				ShowStatus(message);
+				SetCommandEnabled(MenuCommand.InteractiveUpdate, true);
+				StatusProgressBar.Visible = false;
+				break;
+			case UpdateCheckResponseType.NoUpdateAvailable:
+				ShowStatus(ResourceStringLoader.GetString(-1425458533));
+				SetCommandEnabled(MenuCommand.InteractiveUpdate, true);
+				StatusProgressBar.Visible = false;
+				break;
+		}
+	}
+
+	/// <summary>
+	/// The first call only sets up the bar and its Maximum from total. Later calls show a
+	/// percentage: 512 of 2048 bytes gives 25.
+	/// </summary>
+	private void ReportUpdateProgress(UpdateManager x, long total, long transferred, string fileName)
+	{
+		if (!downloadStarted)
+		{
+			downloadStarted = true;
+			StatusProgressBar.Visible = true;
+			StatusProgressBar.Style = ProgressStyle.Blocks;
+			StatusProgressBar.Maximum = total;
+			ShowStatus(ResourceStringLoader.GetString(-1425458571));
+		}
+		else
+		{
+			ShowStatus(string.Format(ResourceStringLoader.GetString(-1425458609), fileName, string.Concat((int)((double)transferred / (double)total * 100d), ResourceStringLoader.GetString(-1425458638))));
+		}
+
+		StatusProgressBar.Value = (int)transferred;
+	}
+
+	private void FinishUpdate(UpdateManager x)
+	{
+		SetCommandEnabled(MenuCommand.InteractiveUpdate, true);
+		ShowStatus(ResourceStringLoader.GetString(-1425458630));
+		StatusProgressBar.Visible = false;
+		StatusProgressBar.Style = ProgressStyle.Blocks;
+	}
+
+	private void RunUpdate(UpdateManager x)
+	{
+		Updater.Update();
+	}
+
+	/// <summary>
+	/// Any download error ends the application after the message.
+	/// </summary>
+	private void ShowDownloadError(HTTPWorker x, Exception o, object state)
+	{
+		MessageBox.Show(ResourceStringLoader.GetString(-1425458665), ResourceStringLoader.GetString(-1425458274), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		Application.Exit();
+	}
+
+	/// <summary>
+	/// content must read day-month-year separated by '-'. The server date is compared with today,
+	/// and a gap of more than one whole day ends the application. A gap of exactly one day is
+	/// accepted. Missing parts, non-numbers or an invalid date land in the catch and also exit.
+	/// </summary>
+	private void CheckLicenseDate(HTTPWorker x, string content, string responseUri, CookieCollection cookies, object state)
+	{
+		try
+		{
+			int myDayO;
+			int myMonthO;
+			int myYearO;
+			myDayO = Convert.ToInt32(content.Split('-')[0]);
+			myMonthO = Convert.ToInt32(content.Split('-')[1]);
+			myYearO = Convert.ToInt32(content.Split('-')[2]);
+			DateTime myOValue = new DateTime(myYearO, myMonthO, myDayO);
+			TimeSpan myDiff = DateTime.Today.Subtract(myOValue);
+			if (Math.Abs(myDiff.Days) > 1)
+			{
+				MessageBox.Show(ResourceStringLoader.GetString(-1425458366), ResourceStringLoader.GetString(-1425458419), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Application.Exit();
+			}
+		}
+		catch
+		{
+			MessageBox.Show(ResourceStringLoader.GetString(-1425458665), ResourceStringLoader.GetString(-1425458274), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			Application.Exit();
+		}
+	}
+
+	#endregion
+
+	#region Find & Replace
+
+	/// <summary>
+	/// Keeps ChangeResponse in step with ConditionsView's enabled state. The next handler does the
+	/// same for BotsView.
+	/// </summary>
+	private void SyncChangeResponseCommand(object a, EventArgs b)
+	{
+		SetCommandEnabled(MenuCommand.ChangeResponse, ConditionsView.Enabled);
+	}
+
+	private void SyncChangeResponseAlt(object a, EventArgs b)
+	{
+		SetCommandEnabled(MenuCommand.ChangeResponse, BotsView.Enabled);
+	}
+
+	/// <summary>
+	/// Find and replace is offered only while BotController is not running.
+	/// </summary>
+	private void ToggleFindReplace(object a, EventArgs b)
+	{
+		if (!BotController.IsRunning())
+		{
+			SetCommandEnabled(MenuCommand.FindReplace, true);
+		}
+		else
+		{
+			SetCommandEnabled(MenuCommand.FindReplace, false);
+		}
+	}
+
+	private void DisableFindReplace(object a, EventArgs b)
+	{
+		SetCommandEnabled(MenuCommand.FindReplace, false);
+	}
+
+	/// <summary>
+	/// When ReloadCommand is disabled, the user must confirm first. Only Yes continues, by calling
+	/// ResetAfterStop, and No or Cancel abort. The engine is stopped before the window opens.
+	/// </summary>
+	private void ShowFindWindow(ConfigStore.SearchArgs x)
+	{
+		if (!ReloadCommand.Enabled)
+		{
+			if ((MessageBox.Show(ResourceStringLoader.GetString(-1425464089), ResourceStringLoader.GetString(-1425464132), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) == DialogResult.Yes))
+			{
+				ResetAfterStop(null, (CommandEventArgs)null);
+			}
+			else
+			{
+				return;
+			}
+		}
+
+		StopEngine(null, (CommandEventArgs)null);
+		// A closed window is disposed, so a new one is built with x. A live window is reused and
+		// shown again without x.
+		if ((Program.Config == null) || (Program.Config.IsDisposed))
+		{
+			Program.Config = new ConfigStore(x);
+		}
+
+		// Owner keeps the find window above the main window and minimizes it along with it.
+		Program.Config.Owner = this;
+		Program.Config.Show();
+	}
+
+	#endregion
+
+	#region Application Handlers
+
+	/// <summary>
+	/// Synchronized on an instance method locks the form instance, so concurrent adds and removes
+	/// on these delegates are serialized. Each pair changes the delegate field shown in its body,
+	/// whatever its own name says.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddEditedHandler(ActionCallback x)
+	{
+		ShutdownRequested += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveEditedHandler(ActionCallback x)
+	{
+		// Removing a callback that was never added leaves the delegate unchanged.
+		ShutdownRequested -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddSavedHandler(ActionCallback x)
+	{
+		savedCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveSavedHandler(ActionCallback x)
+	{
+		savedCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddLoadedHandler(ActionCallback x)
+	{
+		FileNameChanged += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveLoadedHandler(ActionCallback x)
+	{
+		FileNameChanged -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddClosingHandler(ActionCallback x)
+	{
+		closingCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveClosingHandler(ActionCallback x)
+	{
+		closingCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddClosedHandler(ActionCallback x)
+	{
+		closedCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveClosedHandler(ActionCallback x)
+	{
+		closedCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddSelectionHandler(ActionCallback x)
+	{
+		selectionCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveSelectionHandler(ActionCallback x)
+	{
+		selectionCallback -= x;
+	}
+
+	/// <summary>
+	/// Despite its name, this pair subscribes to stopCallback.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddUndoHandler(ActionCallback x)
+	{
+		stopCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveUndoHandler(ActionCallback x)
+	{
+		stopCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddRedoHandler(ActionCallback x)
+	{
+		responsesTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveRedoHandler(ActionCallback x)
+	{
+		responsesTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddImportHandler(ActionCallback x)
+	{
+		conditionsTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveImportHandler(ActionCallback x)
+	{
+		conditionsTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddExportHandler(ActionCallback x)
+	{
+		effectsTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveExportHandler(ActionCallback x)
+	{
+		effectsTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddRunHandler(ActionCallback x)
+	{
+		variablesTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveRunHandler(ActionCallback x)
+	{
+		variablesTabCallback -= x;
+	}
+
+	/// <summary>
+	/// This pair changes botsTabCallback.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddStopHandler(ActionCallback x)
+	{
+		botsTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveStopHandler(ActionCallback x)
+	{
+		botsTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddPauseHandler(ActionCallback x)
+	{
+		botGroupsTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemovePauseHandler(ActionCallback x)
+	{
+		botGroupsTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddResumeHandler(ActionCallback x)
+	{
+		logTabCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveResumeHandler(ActionCallback x)
+	{
+		logTabCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddUpdateHandler(ActionCallback x)
+	{
+		updateCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveUpdateHandler(ActionCallback x)
+	{
+		updateCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddErrorHandler(ActionCallback x)
+	{
+		errorCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveErrorHandler(ActionCallback x)
+	{
+		errorCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddWarningHandler(ActionCallback x)
+	{
+		warningCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveWarningHandler(ActionCallback x)
+	{
+		warningCallback -= x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddInfoHandler(ActionCallback x)
+	{
+		infoCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveInfoHandler(ActionCallback x)
+	{
+		infoCallback -= x;
+	}
+
+	/// <summary>
+	/// Progress callbacks go into progressCallback. Nothing in this part invokes it.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddProgressHandler(ActionCallback x)
+	{
+		progressCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveProgressHandler(ActionCallback x)
+	{
+		progressCallback -= x;
+	}
+
+	/// <summary>
+	/// Last pair: completedCallback, with the same lock as the others.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddCompletedHandler(ActionCallback x)
+	{
+		completedCallback += x;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveCompletedHandler(ActionCallback x)
+	{
+		completedCallback -= x;
+	}
+	#endregion
+}
