@@ -461,9 +461,9 @@ namespace telvevik.pikabot
 						if (state == 0)
 						{
 							string crumb = R.ResponseText.Extract("crumb=", "\r\n");
-							string Y = R.ResponseText.Extract("Y=", "\r\n");
+							string yCookie = R.ResponseText.Extract("Y=", "\r\n");
 							string T = R.ResponseText.Extract("T=", "\r\n");
-							Bot.Send(Bot._ymsg.SignIn(Bot.Username, crumb, challenge, Y, T));
+							Bot.Send(Bot._ymsg.SignIn(Bot.Username, crumb, challenge, yCookie, T));
 						}
 						else
 							Bot.OnError(new BotErrorEventArgs(BotErrorEventArgs.ErrorType.SignInErrorDuringTokenFetch));

@@ -15,6 +15,8 @@ namespace telvevik.pikabot
 		/// </summary>
 		public enum StatusType : short
 		{
+			[Description("Not Logged In")]
+			NotLoggedIn = 0,
 			[Description("Any")]
 			Any = short.MaxValue,            
 			[Symbol("0")]           
@@ -131,6 +133,7 @@ namespace telvevik.pikabot
 				case StatusType.NotInTheOffice:
 					return "Not In The Office";
 				
+				case StatusType.NotLoggedIn:
 				case StatusType.Offline:
 					return "";
 				

@@ -360,5 +360,13 @@ namespace telvevik.pikabot
         {
             return !obj.Cancel;
         }
+
+        /// <summary>
+        /// A Canceller reads as its Cancel value, so "C == false" means not cancelled.
+        /// </summary>
+        public static implicit operator bool(Canceller obj)
+        {
+            return obj.Cancel;
+        }
     }
 }
