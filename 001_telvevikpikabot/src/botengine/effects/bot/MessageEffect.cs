@@ -1,0 +1,17 @@
+/*
+ * A bot says a text in its room, or sends it as a private message to the user in the second
+ * parameter.
+ */
+namespace telvevik.pikabot.botengine.effects.bot
+{
+    [Friendly("Message", "Say something or send a private message", 0)]
+    public sealed class MessageEffect : Effect
+    {
+        public MessageEffect(string name, ResponseInfo info)
+            : base(name, info,
+                new FensanexParameter(1, new string[] { "Say", "Private message" }, string.Empty, new string[] { string.Empty }),
+                new FensanexParameter(2, new string[] { "To" }, string.Empty, new string[] { string.Empty }))
+        {
+        }
+    }
+}

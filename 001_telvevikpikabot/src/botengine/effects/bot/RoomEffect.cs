@@ -1,0 +1,14 @@
+/*
+ * A bot joins the room named, or leaves its room.
+ */
+namespace telvevik.pikabot.botengine.effects.bot
+{
+    [Friendly("Room", "Join or leave a room", 0)]
+    public sealed class RoomEffect : Effect
+    {
+        public RoomEffect(string name, ResponseInfo info)
+            : base(name, info, new FensanexParameter(1, new string[] { "Join", "Leave" }, string.Empty, new string[] { string.Empty }))
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * Appends a text to a file, or writes the file with it.
+ */
+namespace telvevik.pikabot.botengine.effects.file
+{
+    [Friendly("WriteFile", "Write a text to a file", 4)]
+    public sealed class FileEffect : Effect
+    {
+        public FileEffect(string name, ResponseInfo info)
+            : base(name, info,
+                new FensanexParameter(1, new string[] { "Append to", "Write to" }, string.Empty, new string[] { string.Empty }),
+                new FensanexParameter(2, new string[] { "Text" }, string.Empty, new string[] { string.Empty }))
+        {
+        }
+    }
+}

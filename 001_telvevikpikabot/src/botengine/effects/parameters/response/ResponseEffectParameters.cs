@@ -1,0 +1,29 @@
+/*
+ * Effect parameters whose values are responses of the response file: bot groups, variables or
+ * triggers. None is chosen at first.
+ */
+using System.Collections;
+
+namespace telvevik.pikabot.botengine.effects.parameters.response
+{
+    public sealed class BotGroupEffectParameter : FensanexParameter
+    {
+        public BotGroupEffectParameter(int index, string[] names, IEnumerable botGroups) : base(index, names, null, botGroups)
+        {
+        }
+    }
+
+    public sealed class VariableEffectParameter : FensanexParameter
+    {
+        public VariableEffectParameter(int index, string[] names, IEnumerable variables) : base(index, names, null, variables)
+        {
+        }
+    }
+
+    public sealed class TriggerEffectParameter : FensanexParameter
+    {
+        public TriggerEffectParameter(int index, string[] names, IEnumerable triggers) : base(index, names, null, triggers)
+        {
+        }
+    }
+}
