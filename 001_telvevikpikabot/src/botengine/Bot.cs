@@ -18,6 +18,19 @@ namespace telvevik.pikabot.botengine
         public string Password { get; set; }
         public string PrimaryServer { get; set; }
         public string SecondaryServer { get; set; }
+        /// <summary>
+        /// The bot's connection while the engine runs; null when it is stopped.
+        /// </summary>
+        public YahooBot Client { get; internal set; }
+
+        internal override void CopyTo(Response copy)
+        {
+            Bot bot = (Bot)copy;
+            bot.Username = Username;
+            bot.Password = Password;
+            bot.PrimaryServer = PrimaryServer;
+            bot.SecondaryServer = SecondaryServer;
+        }
 
         internal override string Statement()
         {
@@ -49,6 +62,14 @@ namespace telvevik.pikabot.botengine
         public void DeselectBot(Bot bot)
         {
             bots.Remove(bot);
+        }
+
+        internal override void CopyTo(Response copy)
+        {
+            foreach (Bot bot in bots)
+            {
+                ((BotGroup)copy).SelectBot(bot);
+            }
         }
 
         internal override string Statement()

@@ -97,6 +97,23 @@ namespace telvevik.pikabot.botengine
         internal abstract string Statement();
 
         /// <summary>
+        /// A copy under another name in the same response file: the same type, comments and
+        /// settings, naming the same other responses.
+        /// </summary>
+        public Response Clone(string name)
+        {
+            Response copy = (Response)Activator.CreateInstance(GetType(), name, Info);
+            copy.Comments = comments;
+            CopyTo(copy);
+            return copy;
+        }
+
+        /// <summary>
+        /// Gives copy, of this response's type, this response's settings.
+        /// </summary>
+        internal abstract void CopyTo(Response copy);
+
+        /// <summary>
         /// A quote inside the text is doubled; the script has no backslash escapes.
         /// </summary>
         internal static string Quote(string text)

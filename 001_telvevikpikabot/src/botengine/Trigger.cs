@@ -24,6 +24,14 @@ namespace telvevik.pikabot.botengine
         public List<ConditionStatement> ConStatements { get; private set; }
         public List<EffectStatement> EffStatements { get; private set; }
 
+        internal override void CopyTo(Response copy)
+        {
+            Trigger trigger = (Trigger)copy;
+            trigger.Enabled = Enabled;
+            trigger.ConStatements.AddRange(ConStatements.Select(statement => new ConditionStatement(statement.Condition)));
+            trigger.EffStatements.AddRange(EffStatements.Select(statement => new EffectStatement(statement.Effect, statement.Delay)));
+        }
+
         internal override string Statement()
         {
             return "trigger " + Quote(Name) + " = " + (Enabled ? "on" : "off") + " [" + NewLine

@@ -3,6 +3,7 @@
  * friendly name and gives each parameter's name, operator and value in order.
  */
 using System;
+using System.Globalization;
 using System.Linq;
 using telvevik.pikabot.botengine.conditions.parameters;
 
@@ -22,6 +23,43 @@ namespace telvevik.pikabot.botengine.conditions
         {
             Type type = FriendlyNameManager.FindType(typeof(Condition), text, false);
             return type == null ? null : (Condition)Activator.CreateInstance(type, args);
+        }
+
+        internal abstract bool Holds(EngineContext context);
+
+        /// <summary>
+        /// Text is compared in any case; Greater and Less compare numbers when both sides are
+        /// numbers, else text.
+        /// </summary>
+        protected static bool Compare(string left, ConditionOperatorType op, string right)
+        {
+            double a, b;
+            int order = double.TryParse(left, NumberStyles.Float, CultureInfo.InvariantCulture, out a) && double.TryParse(right, NumberStyles.Float, CultureInfo.InvariantCulture, out b)
+                ? a.CompareTo(b) : string.Compare(left, right, StringComparison.OrdinalIgnoreCase);
+            switch (op)
+            {
+                case ConditionOperatorType.Equal:
+                    return order == 0;
+                case ConditionOperatorType.NotEqual:
+                    return order != 0;
+                case ConditionOperatorType.Contains:
+                    return left.IndexOf(right, StringComparison.OrdinalIgnoreCase) != -1;
+                case ConditionOperatorType.Greater:
+                    return order > 0;
+                default:
+                    return order < 0;
+            }
+        }
+
+        internal override void CopyTo(Response copy)
+        {
+            for (int i = 0; i < Parameters.Count; i++)
+            {
+                ConditionParameter parameter = (ConditionParameter)((Condition)copy).Parameters[i];
+                parameter.Name = Parameters[i].Name;
+                parameter.conditionOperator = ((ConditionParameter)Parameters[i]).conditionOperator;
+                parameter.Value = Parameters[i].Value;
+            }
         }
 
         internal override string Statement()

@@ -2,6 +2,7 @@
  * The functions a parameter's text can call, written $Name(arguments).
  */
 using System;
+using System.Globalization;
 
 namespace telvevik.pikabot.botengine.functions
 {
@@ -30,13 +31,30 @@ namespace telvevik.pikabot.botengine.functions
         {
             return "$" + FriendlyNameManager.GetFriendlyName(GetType()) + "(" + arguments + ")";
         }
+
+        internal int ArgumentCount
+        {
+            get { return arguments.Split(',').Length; }
+        }
+
+        internal abstract string Invoke(string[] values);
     }
 
     [Friendly("Random", "Random number", 0)]
     public sealed class RandomFunction : Function
     {
+        private static readonly Random random = new Random();
+
         public RandomFunction() : base("min, max")
         {
+        }
+
+        /// <summary>
+        /// A whole number from min to max, both included.
+        /// </summary>
+        internal override string Invoke(string[] values)
+        {
+            return random.Next(int.Parse(values[0], CultureInfo.InvariantCulture), int.Parse(values[1], CultureInfo.InvariantCulture) + 1).ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -46,6 +64,11 @@ namespace telvevik.pikabot.botengine.functions
         public UpperFunction() : base("text")
         {
         }
+
+        internal override string Invoke(string[] values)
+        {
+            return values[0].ToUpperInvariant();
+        }
     }
 
     [Friendly("Lower", "Text in lower case", 1)]
@@ -53,6 +76,11 @@ namespace telvevik.pikabot.botengine.functions
     {
         public LowerFunction() : base("text")
         {
+        }
+
+        internal override string Invoke(string[] values)
+        {
+            return values[0].ToLowerInvariant();
         }
     }
 }

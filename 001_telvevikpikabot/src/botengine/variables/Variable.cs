@@ -74,6 +74,15 @@ namespace telvevik.pikabot.botengine.variables
 
         public bool PushButton { get; set; }
 
+        internal override void CopyTo(Response copy)
+        {
+            Variable variable = (Variable)copy;
+            variable.Type = Type;
+            variable.Scope = Scope;
+            variable.DefaultValue = DefaultValue;
+            variable.PushButton = PushButton;
+        }
+
         internal override string Statement()
         {
             return type + " " + Quote(Name) + " = " + Quote(ValueText(defaultValue)) + " " + Scope + (PushButton ? " button" : string.Empty) + ";";

@@ -12,5 +12,11 @@ namespace telvevik.pikabot.botengine.conditions.trigger
             : base(name, info, new TriggerConditionParameter(1, new string[] { "Is on", "Is off" }, new ConditionOperatorType[] { ConditionOperatorType.Equal }, info.Triggers))
         {
         }
+
+        internal override bool Holds(EngineContext context)
+        {
+            Trigger trigger = (Trigger)Parameters[0].Value;
+            return trigger != null && context.Engine.IsOn(trigger) == (Parameters[0].Name != "Is off");
+        }
     }
 }

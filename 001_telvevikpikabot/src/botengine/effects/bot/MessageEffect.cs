@@ -13,5 +13,20 @@ namespace telvevik.pikabot.botengine.effects.bot
                 new FensanexParameter(2, new string[] { "To" }, string.Empty, new string[] { string.Empty }))
         {
         }
+
+        internal override void Run(EngineContext context)
+        {
+            foreach (YahooBot client in context.Clients)
+            {
+                if (Parameters[0].Name == "Private message")
+                {
+                    client.SendPM(Text(context, 1), Text(context, 0));
+                }
+                else
+                {
+                    client.SendChatMessage(Text(context, 0), ChatMessageType.Normal);
+                }
+            }
+        }
     }
 }

@@ -10,5 +10,20 @@ namespace telvevik.pikabot.botengine.effects.bot
             : base(name, info, new FensanexParameter(1, new string[] { "Join", "Leave" }, string.Empty, new string[] { string.Empty }))
         {
         }
+
+        internal override void Run(EngineContext context)
+        {
+            foreach (YahooBot client in context.Clients)
+            {
+                if (Parameters[0].Name == "Leave")
+                {
+                    client.LeaveRoom();
+                }
+                else
+                {
+                    client.JoinRoom(Text(context, 0), string.Empty);
+                }
+            }
+        }
     }
 }

@@ -12,5 +12,20 @@ namespace telvevik.pikabot.botengine.effects.botgroup
             : base(name, info, new BotGroupEffectParameter(1, new string[] { "Sign in", "Sign out" }, info.BotGroups))
         {
         }
+
+        internal override void Run(EngineContext context)
+        {
+            foreach (Bot bot in ((BotGroup)Parameters[0].Value).SelectedBots)
+            {
+                if (Parameters[0].Name == "Sign out")
+                {
+                    bot.Client.SignOut();
+                }
+                else if (!bot.Client.IsSignedIn)
+                {
+                    bot.Client.SignIn();
+                }
+            }
+        }
     }
 }

@@ -12,5 +12,21 @@ namespace telvevik.pikabot.botengine.effects.trigger
             : base(name, info, new TriggerEffectParameter(1, new string[] { "Switch on", "Switch off", "Run" }, info.Triggers))
         {
         }
+
+        /// <summary>
+        /// A trigger that is run does its effects as if it had fired in this pass.
+        /// </summary>
+        internal override void Run(EngineContext context)
+        {
+            Trigger trigger = (Trigger)Parameters[0].Value;
+            if (Parameters[0].Name == "Run")
+            {
+                context.Engine.Post(() => context.Engine.RunEffects(trigger, context));
+            }
+            else
+            {
+                context.Engine.SwitchOn(trigger, Parameters[0].Name != "Switch off");
+            }
+        }
     }
 }

@@ -3,6 +3,9 @@
  * stands for the YahooBot field its friendly name names, which PacketHandler fills as packets
  * arrive.
  */
+using System;
+using System.Collections.Generic;
+
 namespace telvevik.pikabot.botengine.variables.system
 {
     public abstract class SystemVariable
@@ -10,6 +13,23 @@ namespace telvevik.pikabot.botengine.variables.system
         public string FriendlyText
         {
             get { return FriendlyNameManager.GetFriendlyText(GetType()); }
+        }
+
+        /// <summary>
+        /// What each system variable reads on the bot now, by friendly name in any case; nothing
+        /// when there is no bot.
+        /// </summary>
+        internal static Dictionary<string, string> Read(YahooBot bot)
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (bot != null)
+            {
+                foreach (string name in FriendlyNameManager.GetTypeNames(typeof(SystemVariable)))
+                {
+                    values[name] = Convert.ToString(typeof(YahooBot).GetField(name).GetValue(bot));
+                }
+            }
+            return values;
         }
     }
 

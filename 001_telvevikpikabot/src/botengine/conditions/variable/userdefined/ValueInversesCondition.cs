@@ -15,5 +15,12 @@ namespace telvevik.pikabot.botengine.conditions.variable.userdefined
             : base(name, info, new VariableConditionParameter(1, new string[] { "Turns over", "Becomes True", "Becomes False" }, new ConditionOperatorType[] { ConditionOperatorType.Equal }, info.Variables.Cast<Variable>().Where(variable => variable.Type == Variable.VariableType.Boolean)))
         {
         }
+
+        internal override bool Holds(EngineContext context)
+        {
+            string name = Parameters[0].Name;
+            return context.Changes(Parameters[0].Value)
+                && (name == "Becomes True" ? bool.Parse(context.NewValue) : name == "Becomes False" ? !bool.Parse(context.NewValue) : true);
+        }
     }
 }

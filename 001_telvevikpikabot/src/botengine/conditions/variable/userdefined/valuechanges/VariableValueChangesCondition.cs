@@ -12,5 +12,10 @@ namespace telvevik.pikabot.botengine.conditions.variable.userdefined.valuechange
             : base(name, info, new VariableConditionParameter(1, new string[] { "Changes" }, new ConditionOperatorType[] { ConditionOperatorType.Equal }, info.Variables))
         {
         }
+
+        internal override bool Holds(EngineContext context)
+        {
+            return context.Changes(Parameters[0].Value);
+        }
     }
 }

@@ -15,5 +15,10 @@ namespace telvevik.pikabot.botengine.conditions.variable.userdefined.valuechange
             : base(name, info, new VariableConditionParameter(1, new string[] { "Goes up", "Goes down" }, new ConditionOperatorType[] { ConditionOperatorType.Equal }, info.Variables.Cast<Variable>().Where(variable => variable.Type == Variable.VariableType.Integer)))
         {
         }
+
+        internal override bool Holds(EngineContext context)
+        {
+            return context.Changes(Parameters[0].Value) && (long.Parse(context.NewValue) > long.Parse(context.OldValue)) == (Parameters[0].Name != "Goes down");
+        }
     }
 }
