@@ -203,8 +203,9 @@ namespace telvevik
         }
 
         /// <summary>
-        /// The reverse of EnumToString, ignoring case. Text that names no value gives the first
-        /// declared value, so settings that were never saved still load.
+        /// The reverse of EnumToString, ignoring case. Text that names no value gives the last
+        /// declared value, so settings that were never saved still load (a window state, for
+        /// instance, then comes up maximized).
         /// </summary>
         public static object StringToEnum(string text, Type enumType)
         {
@@ -218,7 +219,7 @@ namespace telvevik
                     return value;
                 }
             }
-            return fields[0].GetValue(null);
+            return fields[fields.Length - 1].GetValue(null);
         }
 
         public static List<object> GetEnumValues(Type enumType)
