@@ -1,7 +1,7 @@
 /*
  * Edits one bot group: its name, and which bots from a shared Bots collection belong to it. The
  * bots appear as two lists of names, with members on the left (availableList) and all other bots
- * on the right (selectedList). SetEditedResponse fills both lists, and the _loading flag keeps
+ * on the right (selectedList). SetResponse fills both lists, and the _loading flag keeps
  * that fill from counting as a rename. The buttons move entries one at a time through
  * includeTargetBot and excludeTargetBot, which change the group and then tell listeners. List
  * entries are plain names, so every step from an entry back to a Bot matches by name and takes the
@@ -76,12 +76,12 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         return (BotGroup)editedResponse;
     }
 
-    public override Response GetEditedResponse()
+    public override Response GetResponse()
     {
         return editedResponse;
     }
 
-    public override void SetEditedResponse(Response value)
+    public override void SetResponse(Response value)
     {
         // Drawing stays halted for the whole rebuild and resumes on both paths.
         Core.HaltDraw(this);
@@ -92,7 +92,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
             GetSelectedTarget().NameChanged -= new Response.NameChangedEventHandler(_target_NameChanged);
             GetSelectedTarget().CommentsChanged -= new Response.CommentsChangedEventHandler(_target_CommentsChanged);
         }
-        base.SetEditedResponse(value);
+        base.SetResponse(value);
         if (GetSelectedTarget() != null)
         {
             GetSelectedTarget().NameChanged += new Response.NameChangedEventHandler(_target_NameChanged);
@@ -144,7 +144,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     }
 
     /// <summary>
-    /// Subscribed in SetEditedResponse but does nothing, so a name or comment change made elsewhere
+    /// Subscribed in SetResponse but does nothing, so a name or comment change made elsewhere
     /// does not update this editor.
     /// </summary>
     private void _target_NameChanged(Response Target, string oldValue)
@@ -163,7 +163,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     private void addSelectedBots_Click(object sender, EventArgs e)
     {
         removeBots(selectedList.SelectedItems);
-        this.RefreshTarget();
+        this.OnChanged();
     }
 
     private void removeSelectedBots_Click(object sender, EventArgs e)
@@ -175,7 +175,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
             excludeTargetBot(selectedList.Items[0]);
         }
         RefreshButtons();
-        this.RefreshTarget();
+        this.OnChanged();
     }
 
     private void removeAllBots_Click(object sender, EventArgs e)
@@ -186,7 +186,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
             includeTargetBot(availableList.Items[0]);
         }
         RefreshButtons();
-        this.RefreshTarget();
+        this.OnChanged();
     }
 
     /// <summary>
@@ -212,7 +212,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         {
             return;
         }
-        Canceller canceller = new Canceller(Canceller.TargetType.Targets, false);
+        Canceller canceller = new Canceller(Canceller.TargetType.NameValidation, false);
         OnBeforeRename(this, this.nameTextBox.Text, canceller);
         if (canceller.Cancel)
         {
@@ -222,7 +222,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         else
         {
             GetSelectedTarget().Name = this.nameTextBox.Text;
-            this.RefreshTarget();
+            this.OnChanged();
         }
     }
 
@@ -325,7 +325,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     private void addSelectedBotIds_Click(object sender, EventArgs e)
     {
         includeBots(availableList.SelectedItems);
-        this.RefreshTarget();
+        this.OnChanged();
     }
 
     /// <summary>
@@ -346,7 +346,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
                     {
                         if (GetBotCollection()[i].Name == box.SelectedItem.ToString())
                         {
-                            base.ForceRightclick(ResponseType.Bot, i, box.SelectedItem.ToString());
+                            base.OnChanging(ResponseType.Bot, i, box.SelectedItem.ToString());
                             return;
                         }
                     }

@@ -1,6 +1,6 @@
 /*
  * A panel that edits one bot condition: its name, its type and one editable row per parameter.
- * ApplyResponse binds a condition by subscribing to its parameter events, then rebuilds the rows,
+ * SetResponse binds a condition by subscribing to its parameter events, then rebuilds the rows,
  * so later additions and removals on the condition add or drop rows here. Choosing a type from the
  * menu builds a new condition that keeps the old name, info and comments, puts it in place of the
  * old one in every trigger that referenced it, and then rebinds the panel. Edits and focus changes
@@ -34,7 +34,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// </summary>
     Point _pnt = Point.Empty;
     /// <summary>
-    /// True while ApplyResponse writes NameBox, so the resulting TextChanged is not treated as a
+    /// True while SetResponse writes NameBox, so the resulting TextChanged is not treated as a
     /// user rename.
     /// </summary>
     bool _this_change;
@@ -224,7 +224,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     }
     private Condition GetCondition()
     {
-        return (Condition)this.m_response;
+        return (Condition)this.editedResponse;
     }
     public BotGroups GetBotGroups()
     {
@@ -237,7 +237,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
 
     public override Response GetResponse()
     {
-        return this.m_response;
+        return this.editedResponse;
     }
     /// <summary>
     /// Handlers are detached from the current condition before the base class replaces it, so the
@@ -245,7 +245,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// rebuilt from the new condition's parameters in order. A bound condition is expected to be a
     /// Condeaf. A null response disables the panel and shows the placeholder text.
     /// </summary>
-    public override void ApplyResponse(Response response)
+    public override void SetResponse(Response response)
     {
         // Drawing is paused during the rebuild and resumed, then refreshed, at the end.
         Core.HaltDraw(this);
@@ -256,7 +256,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
             ((Response)this.GetCondition()).NameChanged -= new Response.NameChangedEventHandler(_GetOtherDescription);
             ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_SetOtherDescription);
         }
-        base.ApplyResponse(response);
+        base.SetResponse(response);
         this.ParameterPanel.Controls.Clear();
         this.ParameterRows.Clear();
         if (this.GetCondition() != null)
@@ -307,9 +307,9 @@ public sealed class ConditionEditor : ResponseEditorBase2
         if (this.GetCondition() == null || _this_change)
             return;
 
-        Canceller can = new Canceller(Canceller.TargetType.Named, false);
+        Canceller can = new Canceller(Canceller.TargetType.NameValidation, false);
 
-        this.OnChanging(this, this.NameBox.Text, can);
+        this.OnBeforeRename(this, this.NameBox.Text, can);
 
         if (can.Cancel)
         {
@@ -349,7 +349,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
         Condition condition = Condition.FromFriendlyText(text, new object[] { ((Response)GetCondition()).Name, ((Response)GetCondition()).Info });
 
         #region Sync
-        // This must run before ApplyResponse, because GetCondition still returns the old condition
+        // This must run before SetResponse, because GetCondition still returns the old condition
         // here and statements are matched by reference to it.
         foreach (Trigger tri in GetTriggers())
         {
@@ -363,7 +363,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
         }
         #endregion
 
-        this.ApplyResponse(condition);
+        this.SetResponse(condition);
 
         // A null response after rebinding means the text produced no condition, so the error is
         // shown and the comments copy is skipped.

@@ -198,8 +198,9 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddDirtyChanged(ActionCallback handler)
     {
-        // This wrapper subscribes the handler to BotAdded; DirtyChanged, which OnUpdateDirty
-        // raises, is the event AddDescriptionChanged subscribes to.
+        // This wrapper subscribes the handler to BotAdded; DirtyChanged, which
+        // SetModuleHasChanges(object, bool) raises, is the event AddDescriptionChanged subscribes
+        // to.
         BotAdded += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -281,7 +282,7 @@ public sealed partial class MainForm : NForm
             StatusMessageChanged(s);
         }
     }
-    private void OnUpdateErrorMessage(
+    private void PerformItemRequest(
         object sender,
         string s)
     {
@@ -290,7 +291,7 @@ public sealed partial class MainForm : NForm
             ErrorMessageChanged(s);
         }
     }
-    private void OnUpdateDirty(
+    private void SetModuleHasChanges(
         object sender,
         bool is_dirty)
     {
@@ -299,7 +300,7 @@ public sealed partial class MainForm : NForm
             DirtyChanged(is_dirty);
         }
     }
-    private void OnUpdateDescription(
+    private void OnItemSelected(
         object sender,
         string s)
     {
@@ -308,7 +309,7 @@ public sealed partial class MainForm : NForm
             DescriptionChanged(s);
         }
     }
-    private void OnUpdateTitle(
+    private void OnItemDeselected(
         object sender,
         string s)
     {
@@ -318,7 +319,7 @@ public sealed partial class MainForm : NForm
         }
     }
 
-    private void OnConstructBots(
+    private void PerformItemRequest(
         object sender,
         int bot_group_index,
         string bot_group_name)
@@ -337,13 +338,13 @@ public sealed partial class MainForm : NForm
     {
         if (ResponseRemoved != null)
         {
-            // This uses the same index-then-name array layout as OnConstructBots, so a handler can
-            // serve both events.
+            // This uses the same index-then-name array layout as PerformItemRequest(object, int,
+            // string), so a handler can serve both events.
             ResponseRemoved(new object[] { bot_group_index, bot_group_name });
         }
     }
 
-    private void OnRetryRespones(
+    private void PerformItemRequest(
         ConditionOwner sender,
         int bot_group_index,
         Response response)
@@ -355,20 +356,20 @@ public sealed partial class MainForm : NForm
             ResponseSelected(new object[] { bot_group_index, response.Name });
         }
     }
-    private void OnStopRespones(
+    private void SetModuleHasChanges(
         ConditionOwner sender,
         int bot_group_index,
         Response response)
     {
         if (ResponseEdited != null)
         {
-            // This uses the same index-then-name payload as OnRetryRespones, only on
-            // ResponseEdited.
+            // This uses the same index-then-name payload as PerformItemRequest(ConditionOwner, int,
+            // Response), only on ResponseEdited.
             ResponseEdited(new object[] { bot_group_index, response.Name });
         }
     }
 
-    private void OnUpdateObjectSelection(
+    private void SetModuleHasChanges(
         object sender,
         ResponseType response_type,
         int response_index,
@@ -481,7 +482,7 @@ public sealed partial class MainForm : NForm
         SetCommandEnabled(MenuCommand.Redo, false);
     }
 
-    private void OnKeyUp(object sender, KeyEventArgs e)
+    private void PerformItemRequest(object sender, KeyEventArgs e)
     {
         // It reads the form's active control rather than sender, so Undo and Redo follow whichever
         // text box has focus after each keystroke.
@@ -643,12 +644,12 @@ public sealed partial class MainForm : NForm
 
         // Every view's edited item is cleared and all selections are reset to -1 before branching,
         // so no view keeps pointing into the previous collections.
-        ConditionsView.ApplyResponse(null);
-        BotsView.LoadResponse(null);
-        ResponseEditorInstance.LoadResponse(null);
+        ConditionsView.SetResponse(null);
+        BotsView.SetResponse(null);
+        ResponseEditorInstance.SetResponse(null);
         EffectsView.SetResponse(null);
-        TriggersView.LoadResponse(null);
-        VariablesView.SetEditedResponse(null);
+        TriggersView.SetResponse(null);
+        VariablesView.SetResponse(null);
 
         SelectedBotGroupIndex = -1;
         SelectedBotIndex = -1;
@@ -684,7 +685,7 @@ public sealed partial class MainForm : NForm
             ResponseEditorInstance.LoadCollection(Effects);
             ResponseEditorInstance.LoadCollection(Variables);
 
-            RulesViewItemClicked(null, null);
+            UpdateResponseView(null, null);
 
             // Collapsing the error panel and re-enabling MainSplitContainer undoes what the last
             // error branch does on a failed load.
@@ -840,6 +841,210 @@ public sealed partial class MainForm : NForm
                 BotController.Enabled = false;
                 break;
         }
+    }
+
+    /// <summary>
+    /// Asked before the document is replaced, as NewResponseFile asks: a running engine is stopped
+    /// only with Yes, and unsaved changes are saved (Yes), dropped (No) or kept (Cancel, which
+    /// keeps the document too).
+    /// </summary>
+    private bool ReadyToReplaceDocument(
+        object sender,
+        CommandEventArgs e)
+    {
+        if (BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped)
+        {
+            if (MessageBox.Show(
+                    ResourceStringLoader.GetString(-1425463618),
+                    ResourceStringLoader.GetString(-1425463719),
+                    MessageBoxButtons.YesNoCancel,
+                    MessageBoxIcon.Warning) != DialogResult.Yes)
+            {
+                return false;
+            }
+            ResetAfterStop(null, null);
+        }
+
+        if (HasUnsavedChanges())
+        {
+            switch (MessageBox.Show(
+                        ResourceStringLoader.GetString(-1425463758),
+                        ResourceStringLoader.GetString(-1425463358),
+                        MessageBoxButtons.YesNoCancel,
+                        MessageBoxIcon.Warning))
+            {
+                case DialogResult.Yes:
+                    SaveResponseFile(sender, e);
+                    break;
+
+                case DialogResult.Cancel:
+                    return false;
+            }
+        }
+        return true;
+    }
+
+    private void cmdAbrir_Click(
+        object sender,
+        CommandEventArgs e)
+    {
+        if (ReadyToReplaceDocument(sender, e) && dlgAbrir.ShowDialog(this) == DialogResult.OK)
+        {
+            OpenResponseFile(dlgAbrir.FileName);
+        }
+    }
+
+    /// <summary>
+    /// Reads the current file again from disk.
+    /// </summary>
+    private void refresh_Click(
+        object sender,
+        CommandEventArgs e)
+    {
+        if (AppSettings.StatusText != string.Empty && ReadyToReplaceDocument(sender, e))
+        {
+            OpenResponseFile(AppSettings.StatusText);
+        }
+    }
+
+    /// <summary>
+    /// Saves to the current file, or asks for one when the document has none yet.
+    /// </summary>
+    private void SaveResponseFile(
+        object sender,
+        CommandEventArgs e)
+    {
+        if (AppSettings.StatusText == string.Empty)
+        {
+            cmdGuardarProyectoComo_Click(sender, e);
+        }
+        else
+        {
+            SaveResponseFile(AppSettings.StatusText);
+        }
+    }
+
+    private void cmdGuardarProyectoComo_Click(
+        object sender,
+        CommandEventArgs e)
+    {
+        if (SaveFileDialog.ShowDialog(this) == DialogResult.OK)
+        {
+            SaveResponseFile(SaveFileDialog.FileName);
+        }
+    }
+
+    private void cmdSalir_Click(
+        object sender,
+        CommandEventArgs e)
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// The empty document: new collections, bound to the editors, an empty script and the lists
+    /// refreshed as after a load.
+    /// </summary>
+    private void ClearResponses(
+        object sender,
+        EventArgs e)
+    {
+        CurrentResponseInfo = new ResponseInfo();
+        BindCollections();
+        BotController.SetText(string.Empty);
+        LoadResponses(null);
+        SetModified(false);
+
+        if (ResponsesCleared != null)
+        {
+            ResponsesCleared(null);
+        }
+    }
+
+    private bool HasUnsavedChanges()
+    {
+        return isModified;
+    }
+
+    /// <summary>
+    /// Marks the document changed or saved; Save is offered only while there is something to save.
+    /// </summary>
+    private void SetModified(
+        bool value)
+    {
+        isModified = value;
+        SetCommandEnabled(MenuCommand.SaveFile, value);
+        SetModuleHasChanges(this, value);
+    }
+
+    /// <summary>
+    /// The owner the engine's loaders are given; safe to call from the compile worker.
+    /// </summary>
+    private object GetParentWindow()
+    {
+        return this;
+    }
+
+    /// <summary>
+    /// Writes the collections back into the script editor.
+    /// </summary>
+    private void RefreshScriptText(
+        object sender,
+        EventArgs e)
+    {
+        BotController.SetText(CurrentResponseInfo.ToString());
+    }
+
+    /// <summary>
+    /// Fills the list with the items of the collection the inner tab shows, and selects the item
+    /// last selected there.
+    /// </summary>
+    private void UpdateResponseView(
+        object sender,
+        EventArgs e)
+    {
+        Responses collection = null;
+        int selected = -1;
+        switch (MainTabControl.SelectedIndex)
+        {
+            case 0:
+                collection = Conditions;
+                selected = SelectedConditionIndex;
+                break;
+            case 1:
+                collection = Effects;
+                selected = SelectedEffectIndex;
+                break;
+            case 2:
+                collection = Variables;
+                selected = SelectedTriggerIndex;
+                break;
+            case 3:
+                collection = triggers;
+                selected = SelectedVariableIndex;
+                break;
+            case 4:
+                collection = Bots;
+                selected = SelectedBotIndex;
+                break;
+            case 5:
+                collection = botGroups;
+                selected = SelectedBotGroupIndex;
+                break;
+        }
+
+        isReordering = true;
+        ResponseList.Items.Clear();
+        foreach (Response response in collection)
+        {
+            ResponseList.Items.Add(new NListBoxItem(response.Name));
+        }
+        ResponseList.SelectedIndex = selected < collection.Count ? selected : -1;
+        isReordering = false;
+
+        RefreshResponseEditor(sender, e);
+        EditCommand.Properties.Visible = MainTabs.SelectedTab == ResponsesTab && (MainTabControl.SelectedTab == ConditionsPage || MainTabControl.SelectedTab == EffectsPage);
+        UpdateResponseCommands();
     }
     #endregion
 
@@ -1024,9 +1229,7 @@ public sealed partial class MainForm : NForm
 
         ShowStatus(ResourceStringLoader.GetString(-1425463644));
 
-        // Passing false clears the unsaved state; NewResponseFile calls the same method without an
-        // argument to ask whether a save is pending.
-        RetrySaveButtonState(false);
+        SetModified(false);
 
         if (FileNameChanged != null)
         {
@@ -1036,7 +1239,7 @@ public sealed partial class MainForm : NForm
         }
     }
 
-    private void ShowCommandTooltip(
+    private void command_Select(
         object sender,
         CommandEventArgs e)
     {
@@ -1061,7 +1264,7 @@ public sealed partial class MainForm : NForm
 
     }
 
-    private void HideCommandTooltip(
+    private void command_Deselect(
         object sender,
         CommandEventArgs e)
     {
@@ -1106,7 +1309,7 @@ public sealed partial class MainForm : NForm
 
         // With unsaved changes, Yes saves through the normal save handler, No discards them and
         // Cancel aborts the new file.
-        if (RetrySaveButtonState())
+        if (HasUnsavedChanges())
         {
             DialogResult r = MessageBox.Show(
                 ResourceStringLoader.GetString(-1425463758),
@@ -1120,7 +1323,7 @@ public sealed partial class MainForm : NForm
                     break;
 
                 case DialogResult.Yes:
-                    SaveResponseFileClicked(sender, e);
+                    SaveResponseFile(sender, e);
                     break;
 
                 case DialogResult.Cancel:

@@ -30,7 +30,7 @@ public sealed partial class MainForm : NForm
 	public delegate void CommandEnabledDelegate(Nevron.UI.WinForm.Controls.NCommand p0, bool p1);
 
 	/// <summary>
-	/// Matches OnResponsesLoaded, so a worker thread can pass a compile result to it through
+	/// Matches LoadResponses, so a worker thread can pass a compile result to it through
 	/// Control.Invoke.
 	/// </summary>
 	private delegate bool ResponseLoadHandler(telvevik.pikabot.botengine.ResponseFile.CompileError p0);
@@ -167,14 +167,14 @@ public sealed partial class MainForm : NForm
 		}
 		if (this.importFileDialog.ShowDialog() == DialogResult.OK)
 		{
-			this.ClearResponseFile(null, by);
+			this.ClearResponses(null, by);
 			AppSettings.StatusText = string.Empty;
 			// The form is disabled while the importer fills the condition, effect, trigger,
 			// variable, bot and group collections, which it receives by ref.
 			base.Enabled = false;
 			string[] array = File.ReadAllLines(this.importFileDialog.FileName);
-			telvevik.pikabot.botengine.YRBImporter.Import(this.GetResponseFile(), array, ref this.Conditions, ref this.Effects, ref this.triggers, ref this.Variables, ref this.Bots, ref this.botGroups, this.UiInvoker, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
-			this.OnResponsesLoaded(null);
+			telvevik.pikabot.botengine.YRBImporter.Import(this.GetParentWindow(), array, ref this.Conditions, ref this.Effects, ref this.triggers, ref this.Variables, ref this.Bots, ref this.botGroups, this.UiInvoker, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
+			this.LoadResponses(null);
 			base.Enabled = true;
 			// Imported content has not been written to a response file yet, so the document is
 			// marked modified.
@@ -205,10 +205,10 @@ public sealed partial class MainForm : NForm
 
 	private void LoadResponsesWorker(object @as, DoWorkEventArgs by)
 	{
-		// Compiles on the worker thread. Invoke then runs OnResponsesLoaded on the UI thread and
+		// Compiles on the worker thread. Invoke then runs LoadResponses on the UI thread and
 		// blocks this thread until it returns.
-		telvevik.pikabot.botengine.ResponseFile.CompileError result = telvevik.pikabot.botengine.Responses.Load(this.GetResponseFile(), by.Argument.ToString(), this.CurrentResponseInfo, telvevik.pikabot.botengine.Responses.ResponseFileFormat.Client, this.UiInvoker);
-		MainForm.ResponseLoadHandler @do = new MainForm.ResponseLoadHandler(this.OnResponsesLoaded);
+		telvevik.pikabot.botengine.ResponseFile.CompileError result = telvevik.pikabot.botengine.Responses.Load(this.GetParentWindow(), by.Argument.ToString(), this.CurrentResponseInfo, telvevik.pikabot.botengine.Responses.ResponseFileFormat.Client, this.UiInvoker);
+		MainForm.ResponseLoadHandler @do = new MainForm.ResponseLoadHandler(this.LoadResponses);
 		object[] args = new object[]
 		{
 			result
@@ -415,37 +415,37 @@ public sealed partial class MainForm : NForm
 			switch (by.KeyCode)
 			{
 			case Keys.F2:
-				this.HandleF2Command(@as, null);
+				this.showResponsesTab_Click(@as, null);
 				break;
 			case Keys.F3:
-				this.HandleF3Command(@as, null);
+				this.showConditionsTab_Click(@as, null);
 				break;
 			case Keys.F4:
-				this.HandleF4Command(@as, null);
+				this.showEffectsTab_Click(@as, null);
 				break;
 			case Keys.F5:
-				this.HandleF5Command(@as, null);
+				this.refresh_Click(@as, null);
 				break;
 			case Keys.F6:
-				this.HandleF6Command(@as, null);
+				this.showVariablesTab_Click(@as, null);
 				break;
 			case Keys.F7:
-				this.HandleF7Command(@as, null);
+				this.showBotsTab_Click(@as, null);
 				break;
 			case Keys.F8:
-				this.HandleF8Command(@as, null);
+				this.editCommand_Click(@as, null);
 				break;
 			case Keys.F9:
 				this.RunEngine(@as, null);
 				break;
 			case Keys.F10:
-				this.HandleF10Command(@as, null);
+				this.properties_Click(@as, null);
 				break;
 			case Keys.F11:
-				this.HandleF11Command(@as, null);
+				this.showBotGroupsTab_Click(@as, null);
 				break;
 			case Keys.F12:
-				this.HandleF12Command(@as, null);
+				this.showLogTab_Click(@as, null);
 				break;
 			}
 		}
@@ -460,4 +460,501 @@ public sealed partial class MainForm : NForm
 		telvevik.Registry.SetBoolean(ResourceStringLoader.GetString(-1425464688), ResourceStringLoader.GetString(-1425472052), this.saveOnExitCommand.Checked);
 		this.BotController.SetHighlightingEnabled(!this.saveOnExitCommand.Checked);
 	}
+
+	#region View
+
+	private void showResponsesTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.ResponsesTab;
+	}
+
+	private void showConditionsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.ConditionsTab;
+	}
+
+	private void showEffectsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.effectsTab;
+	}
+
+	private void showVariablesTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.variablesTab;
+	}
+
+	private void showBotsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.botsTab;
+	}
+
+	private void showBotGroupsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.BotGroupsTab;
+	}
+
+	private void showLogTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.MainTabs.SelectedTab = this.logTab;
+	}
+
+	/// <summary>
+	/// The six list pages are inner pages of the Responses tab.
+	/// </summary>
+	private void ShowListPage(Nevron.UI.WinForm.Controls.NTabPage page)
+	{
+		this.MainTabs.SelectedTab = this.ResponsesTab;
+		this.MainTabControl.SelectedTab = page;
+	}
+
+	private void showConditionsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.ConditionsPage);
+	}
+
+	private void showEffectsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.EffectsPage);
+	}
+
+	private void showVariablesPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.VariablesTab);
+	}
+
+	private void showTriggersPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.TriggersTab);
+	}
+
+	private void showBotsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.BotsTab);
+	}
+
+	private void showBotGroupsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		this.ShowListPage(this.BotGroupsTab2);
+	}
+
+	#endregion
+
+	#region Exit
+
+	/// <summary>
+	/// Runs when the window closes: the engine and the workers stop, the window layout is kept in
+	/// the settings for the next start, and the tray icon goes.
+	/// </summary>
+	private void ShutdownEngine()
+	{
+		if (this.closingCallback != null)
+		{
+			this.closingCallback(null);
+		}
+		this.BotEngine.Stop();
+		this.botWorker.CancelAsync();
+		if (this.workerThread != null && this.workerThread.IsAlive)
+		{
+			this.workerThread.Abort();
+		}
+		System.Drawing.Rectangle bounds = (base.WindowState == FormWindowState.Normal) ? base.Bounds : base.RestoreBounds;
+		string layoutKey = ResourceStringLoader.GetString(-1425461060);
+		telvevik.Registry.SetString(layoutKey, ResourceStringLoader.GetString(-1425461106), FormStartPosition.Manual.ToString());
+		telvevik.Registry.SetString(layoutKey, ResourceStringLoader.GetString(-1425461124), ((base.WindowState == FormWindowState.Minimized) ? this.previousWindowState : base.WindowState).ToString());
+		telvevik.Registry.SetString(layoutKey, ResourceStringLoader.GetString(-1425461150), bounds.X + "," + bounds.Y);
+		telvevik.Registry.SetString(layoutKey, ResourceStringLoader.GetString(-1425461135), bounds.Width + "," + bounds.Height);
+		this.notyIcon.Visible = false;
+		if (this.closedCallback != null)
+		{
+			this.closedCallback(null);
+		}
+	}
+
+	#endregion
+
+	#region Edit
+
+	/// <summary>
+	/// The text box that has the focus: a script editor box undoes through the editor's history.
+	/// </summary>
+	private TextBoxBase FocusedTextBox()
+	{
+		return telvevik.Core.GetActiveControl(this) as TextBoxBase;
+	}
+
+	private void cmdDeshacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box is telvevik.pikabot.controls.RichTextBox)
+		{
+			((telvevik.pikabot.controls.RichTextBox)box).Undo();
+		}
+		else if (box != null)
+		{
+			box.Undo();
+		}
+		this.PerformItemRequest(@as, (KeyEventArgs)null);
+	}
+
+	private void cmdRehacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box is telvevik.pikabot.controls.RichTextBox)
+		{
+			((telvevik.pikabot.controls.RichTextBox)box).Redo();
+		}
+		this.PerformItemRequest(@as, (KeyEventArgs)null);
+	}
+
+	private void Cut_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box != null)
+		{
+			box.Cut();
+			this.SetCommandEnabled(MenuCommand.Paste, true);
+		}
+	}
+
+	private void Copy_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box != null)
+		{
+			box.Copy();
+			this.SetCommandEnabled(MenuCommand.Paste, true);
+		}
+	}
+
+	private void cmdPaste_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box != null)
+		{
+			box.Paste();
+		}
+	}
+
+	private void cmdSelectAll_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		TextBoxBase box = this.FocusedTextBox();
+		if (box != null)
+		{
+			box.SelectAll();
+		}
+	}
+
+	/// <summary>
+	/// The collection of the list page shown, and the editor of that page.
+	/// </summary>
+	private telvevik.pikabot.botengine.Responses ActiveCollection()
+	{
+		switch (this.MainTabControl.SelectedIndex)
+		{
+		case 0:
+			return this.Conditions;
+		case 1:
+			return this.Effects;
+		case 2:
+			return this.Variables;
+		case 3:
+			return this.triggers;
+		case 4:
+			return this.Bots;
+		default:
+			return this.botGroups;
+		}
+	}
+
+	private ResponseEditorBase ActiveEditor()
+	{
+		switch (this.MainTabControl.SelectedIndex)
+		{
+		case 0:
+			return this.ConditionsView;
+		case 1:
+			return this.BotsView;
+		case 2:
+			return this.EffectsView;
+		case 3:
+			return this.ResponseEditorInstance;
+		case 4:
+			return this.TriggersView;
+		default:
+			return this.VariablesView;
+		}
+	}
+
+	/// <summary>
+	/// A new item for the page shown, under a name no other item has: a chat-event condition, a
+	/// message effect, a text variable, an empty trigger, bot or bot group. A bot beyond the
+	/// edition's limit is refused.
+	/// </summary>
+	private void add_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		telvevik.pikabot.botengine.Response response;
+		switch (this.MainTabControl.SelectedIndex)
+		{
+		case 0:
+			response = new telvevik.pikabot.botengine.conditions.bot.BotEventCondition(this.GetNextName(this.Conditions), this.CurrentResponseInfo);
+			break;
+		case 1:
+			response = new telvevik.pikabot.botengine.effects.bot.MessageEffect(this.GetNextName(this.Effects), this.CurrentResponseInfo);
+			break;
+		case 2:
+			response = new telvevik.pikabot.botengine.variables.Variable(this.GetNextName(this.Variables), this.CurrentResponseInfo);
+			break;
+		case 3:
+			response = new telvevik.pikabot.botengine.Trigger(this.ConditionsLabel(), this.CurrentResponseInfo);
+			break;
+		case 4:
+			if (this.Bots.Count >= (int)telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag)
+			{
+				MessageBox.Show("This edition allows " + telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag + " bots.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			response = new telvevik.pikabot.botengine.Bot(this.EffectsLabel(), this.CurrentResponseInfo);
+			break;
+		default:
+			response = new telvevik.pikabot.botengine.BotGroup(this.ChangesLabel(), this.CurrentResponseInfo);
+			break;
+		}
+		this.AddResponse(response);
+	}
+
+	/// <summary>
+	/// Puts response at the end of the page shown and selects it; a new bot group, trigger or
+	/// variable also becomes a choice of the parameters that take one.
+	/// </summary>
+	private void AddResponse(telvevik.pikabot.botengine.Response response)
+	{
+		telvevik.pikabot.botengine.Responses collection = this.ActiveCollection();
+		collection.Add(response);
+		this.ResponseList.Items.Add(new Nevron.UI.WinForm.Controls.NListBoxItem(response.Name));
+		if (response is telvevik.pikabot.botengine.BotGroup)
+		{
+			this.ObjectCreated((telvevik.pikabot.botengine.BotGroup)response);
+		}
+		else if (response is telvevik.pikabot.botengine.Trigger)
+		{
+			this.ObjectCreated((telvevik.pikabot.botengine.Trigger)response);
+		}
+		else if (response is telvevik.pikabot.botengine.variables.Variable)
+		{
+			this.ObjectCreated((telvevik.pikabot.botengine.variables.Variable)response);
+		}
+		this.ResponseList.SelectedIndex = collection.Count - 1;
+		this.ResponseEditorInstance.LoadCollection(collection);
+		this.SetModified(true);
+		this.RefreshScriptText(null, null);
+		this.PerformItemRequest(this, collection.Count - 1, response.Name);
+	}
+
+	/// <summary>
+	/// Removes the selected item and every use of it: statements of triggers, members of groups and
+	/// parameter values and choices; the next item is selected.
+	/// </summary>
+	private void DeleteSelectedResponse(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		int index = this.ResponseList.SelectedIndex;
+		telvevik.pikabot.botengine.Responses collection = this.ActiveCollection();
+		if (index < 0 || index >= collection.Count)
+		{
+			return;
+		}
+		telvevik.pikabot.botengine.Response response = collection[index];
+		foreach (telvevik.pikabot.botengine.Trigger trigger in this.triggers)
+		{
+			trigger.ConStatements.RemoveAll(statement => statement.Condition == response);
+			trigger.EffStatements.RemoveAll(statement => statement.Effect == response);
+		}
+		foreach (telvevik.pikabot.botengine.BotGroup group in this.botGroups)
+		{
+			if (response is telvevik.pikabot.botengine.Bot)
+			{
+				group.DeselectBot((telvevik.pikabot.botengine.Bot)response);
+			}
+		}
+		foreach (Condition condition in this.Conditions)
+		{
+			foreach (telvevik.pikabot.botengine.CondeafParameter parameter in condition.Parameters)
+			{
+				parameter.Values.Remove(response);
+				if (parameter.Value == response)
+				{
+					parameter.Value = null;
+				}
+			}
+		}
+		foreach (Effect effect in this.Effects)
+		{
+			foreach (telvevik.pikabot.botengine.FensanexParameter parameter in effect.Parameters)
+			{
+				parameter.Values.Remove(response);
+				if (parameter.Value == response)
+				{
+					parameter.Value = null;
+				}
+			}
+		}
+		collection.RemoveAt(index);
+		this.isReordering = true;
+		this.ResponseList.Items.RemoveAt(index);
+		this.isReordering = false;
+		this.ResponseList.SelectedIndex = Math.Min(index, collection.Count - 1);
+		this.RefreshResponseEditor(@as, by);
+		this.ResponseEditorInstance.LoadCollection(collection);
+		this.SetModified(true);
+		this.RefreshScriptText(null, null);
+		this.OnResetBots(this, index, response.Name);
+	}
+
+	/// <summary>
+	/// A copy of the selected item, under a new name, after the last item.
+	/// </summary>
+	private void copyItem_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		telvevik.pikabot.botengine.Response response = this.GetSelected(this.ActiveCollection());
+		if (response == null || (response is telvevik.pikabot.botengine.Bot && this.Bots.Count >= (int)telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag))
+		{
+			return;
+		}
+		this.AddResponse(response.Clone(this.GetNextName(this.ActiveCollection())));
+	}
+
+	/// <summary>
+	/// Puts the caret in the name box of the editor shown, its first text box, with the name
+	/// selected.
+	/// </summary>
+	private void rename_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		Control box = this.ActiveEditor();
+		while (box != null && !(box is TextBoxBase))
+		{
+			Control inner = null;
+			foreach (Control child in box.Controls)
+			{
+				if (child is TextBoxBase || (inner == null && child.Controls.Count > 0))
+				{
+					inner = child;
+				}
+			}
+			box = inner;
+		}
+		if (box != null)
+		{
+			box.Focus();
+			((TextBoxBase)box).SelectAll();
+		}
+	}
+
+	private void editCommand_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		if (this.MainTabControl.SelectedTab == this.ConditionsPage)
+		{
+			this.ConditionsView.OpenMenu();
+		}
+		else if (this.MainTabControl.SelectedTab == this.EffectsPage)
+		{
+			this.BotsView.OpenMenu();
+		}
+	}
+
+	/// <summary>
+	/// The comments box writes into the selected item's comments.
+	/// </summary>
+	private void txtLog_TextChanged(object @as, EventArgs by)
+	{
+		telvevik.pikabot.botengine.Response response = this.GetSelected(this.ActiveCollection());
+		if (response != null && response.Comments != this.CommentsBox.Text)
+		{
+			response.Comments = this.CommentsBox.Text;
+			this.SetModified(true);
+			this.RefreshScriptText(null, null);
+		}
+	}
+
+	/// <summary>
+	/// An editor changed its item: the document is changed, the script follows, and the list shows
+	/// the item's name.
+	/// </summary>
+	private void OnEditorDataChanged(object @as, EventArgs by)
+	{
+		if (this.isReordering)
+		{
+			return;
+		}
+		this.SetModified(true);
+		this.RefreshScriptText(null, null);
+		telvevik.pikabot.botengine.Response response = this.GetSelected(this.ActiveCollection());
+		if (response != null && this.ResponseList.Items[this.ResponseList.SelectedIndex].ToString() != response.Name)
+		{
+			this.isReordering = true;
+			this.ResponseList.Items[this.ResponseList.SelectedIndex] = new Nevron.UI.WinForm.Controls.NListBoxItem(response.Name);
+			this.isReordering = false;
+		}
+	}
+
+	#endregion
+
+	#region Engine
+
+	private void RunEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	private void pause_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	/// <summary>
+	/// Stops the engine if it runs; harmless when it is stopped.
+	/// </summary>
+	private void StopEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		if (this.BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped)
+		{
+			this.ResetAfterStop(@as, by);
+		}
+	}
+
+	#endregion
+
+	#region Help
+
+	private void helpContents_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	private void support_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	private void link_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	private void properties_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+	}
+
+	private void cmdAcercaDe_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+	}
+
+	/// <summary>
+	/// Turns starting with the system on or off; the setting keeps it.
+	/// </summary>
+	private void checkBuscarVariableTitle_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	{
+		AppSettings.Preferences.StartupOption.SetEnabled(!AppSettings.Preferences.StartupOption.IsEnabled());
+		this.cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
+	}
+
+	internal void ApplySkin(Nevron.UI.WinForm.Controls.NSkin skin)
+	{
+	}
+
+	#endregion
 }

@@ -289,7 +289,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdGuardar.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.ImageAndText;
         this.cmdGuardar.Properties.Text = ResourceStringLoader.GetString(-1425465547);
         this.cmdGuardar.Properties.TooltipText = ResourceStringLoader.GetString(-1425465599);
-        this.cmdGuardar.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.cmdGuardarProyecto_Click);
+        this.cmdGuardar.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.SaveResponseFile);
         this.cmdGuardar.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.cmdGuardar.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -654,7 +654,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdRemove.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.ImageAndText;
         this.cmdRemove.Properties.Text = ResourceStringLoader.GetString(-1425472155);
         this.cmdRemove.Properties.TooltipText = ResourceStringLoader.GetString(-1425472131);
-        this.cmdRemove.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.remove_Click);
+        this.cmdRemove.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.DeleteSelectedResponse);
         this.cmdRemove.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.cmdRemove.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -748,7 +748,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ReloadCommand.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.ImageAndText;
         this.ReloadCommand.Properties.Text = ResourceStringLoader.GetString(-1425471572);
         this.ReloadCommand.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
-        this.ReloadCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.reloadCommand_Click);
+        this.ReloadCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
         this.ReloadCommand.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.ReloadCommand.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -1055,7 +1055,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.tbSave.Properties.ImageShadow = true;
         this.tbSave.Properties.Text = ResourceStringLoader.GetString(-1425470116);
         this.tbSave.Properties.TooltipText = ResourceStringLoader.GetString(-1425465599);
-        this.tbSave.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.cmdGuardarProyecto_Click);
+        this.tbSave.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.SaveResponseFile);
         this.tbSave.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.tbSave.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -1140,7 +1140,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.tbRemove.Properties.ImageShadow = true;
         this.tbRemove.Properties.Text = ResourceStringLoader.GetString(-1425469711);
         this.tbRemove.Properties.TooltipText = ResourceStringLoader.GetString(-1425472131);
-        this.tbRemove.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.remove_Click);
+        this.tbRemove.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.DeleteSelectedResponse);
         this.tbRemove.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.tbRemove.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -1189,7 +1189,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NewResponseCommand.Properties.ImageShadow = true;
         this.NewResponseCommand.Properties.Text = ResourceStringLoader.GetString(-1425469767);
         this.NewResponseCommand.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
-        this.NewResponseCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.reloadCommand_Click);
+        this.NewResponseCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
         this.NewResponseCommand.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.NewResponseCommand.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
@@ -1571,7 +1571,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainTabControl.Size = new System.Drawing.Size(671, 260);
         this.MainTabControl.TabAlign = global::Nevron.UI.WinForm.Controls.TabAlign.Bottom;
         this.MainTabControl.TabIndex = 0;
-        this.MainTabControl.SelectedTabChanged += new global::System.EventHandler(this.NTabControl3_SelectedTabChanged);
+        this.MainTabControl.SelectedTabChanged += new global::System.EventHandler(this.UpdateResponseView);
         // 
         // ConditionsPage
         // 
@@ -1601,7 +1601,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ConditionsView.Location = new System.Drawing.Point(1, 38);
         this.ConditionsView.MinimumSize = new System.Drawing.Size(590, 2);
         this.ConditionsView.Name = ResourceStringLoader.GetString(-1425471486);
-        this.ConditionsView.ApplyResponse(null);
+        this.ConditionsView.SetResponse(null);
         this.ConditionsView.Size = new System.Drawing.Size(656, 183);
         this.ConditionsView.TabIndex = 2;
         this.ConditionsView.SetConditionOwner(null);
@@ -1832,7 +1832,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.VariablesView.Location = new System.Drawing.Point(0, 0);
         this.VariablesView.MinimumSize = new System.Drawing.Size(590, 2);
         this.VariablesView.Name = ResourceStringLoader.GetString(-1425470849);
-        this.VariablesView.SetEditedResponse(null);
+        this.VariablesView.SetResponse(null);
         this.VariablesView.Size = new System.Drawing.Size(654, 181);
         this.VariablesView.TabIndex = 3;
         this.VariablesView.AddEnterListener(new System.EventHandler(this.UpdateEditMenu));
@@ -2193,4 +2193,176 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         ((System.ComponentModel.ISupportInitialize)(this.commandBarsManager1)).EndInit();
         this.ResumeLayout(false);
     }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private System.ComponentModel.IContainer components;
+    internal System.Windows.Forms.NotifyIcon notyIcon;
+    internal Nevron.UI.WinForm.Controls.NPopupNotify cobxNot;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdArchivo;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdNuevo;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAbrir;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdGuardar;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdGuardarComo;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdSalir;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdEditar;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdDeshacer;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRehacer;
+    internal Nevron.UI.WinForm.Controls.NCommand Cut;
+    internal Nevron.UI.WinForm.Controls.NCommand Copy;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdPaste;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdSelectAll;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdInverterSelec;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdBuscar;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdVer;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowResponsesTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowConditionsPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowEffectsPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowVariablesPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowTriggersPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotsPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotGroupsPage;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowConditionsTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowEffectsTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowVariablesTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotsTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotGroupsTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowLogTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdSettings;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdBuscarVariable;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdViewOptions;
+    internal Nevron.UI.WinForm.Controls.NCommand saveOnExitCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdHerramientas;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAdd;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRemove;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdCopyItem;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRename;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRefresh;
+    internal Nevron.UI.WinForm.Controls.NCommand EditCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdProperties;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRun;
+    internal Nevron.UI.WinForm.Controls.NCommand ReloadCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdPause;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdStop;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRestart;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAction1;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAction2;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAction3;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAction4;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAction5;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLoad;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLoadResponses;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdReloadResponses;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdTools;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowLog;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdImport;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAyuda;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdHelpContents;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdUpdates;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdCheckUpdates;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdUpdateWebsite;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdSupport;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLinks;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLink1;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLink2;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdLink3;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdAcercaDe;
+    internal Nevron.UI.WinForm.Controls.NCommand tbNew;
+    internal Nevron.UI.WinForm.Controls.NCommand tbOpen;
+    internal Nevron.UI.WinForm.Controls.NCommand tbSave;
+    internal Nevron.UI.WinForm.Controls.NCommand tbCut;
+    internal Nevron.UI.WinForm.Controls.NCommand tbCopy;
+    internal Nevron.UI.WinForm.Controls.NCommand tbPaste;
+    internal Nevron.UI.WinForm.Controls.NCommand tbUndo;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRedo;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAdd;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRemove;
+    internal Nevron.UI.WinForm.Controls.NCommand tbCopyItem;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRename;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRefresh;
+    internal Nevron.UI.WinForm.Controls.NCommand NewResponseCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand tbPause;
+    internal Nevron.UI.WinForm.Controls.NCommand tbStop;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRestart;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAction1;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAction2;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAction3;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAction4;
+    internal Nevron.UI.WinForm.Controls.NCommand tbAction5;
+    internal Nevron.UI.WinForm.Controls.NCommand tbHelp;
+    internal Nevron.UI.WinForm.Controls.NStatusBar lblStatus;
+    internal telvevik.controls.MxProgressBar ProgressBar1;
+    internal Nevron.UI.WinForm.Controls.NStatusBarPanel StatusPanel;
+    internal Nevron.UI.WinForm.Controls.NStatusBarPanel statusPanelSecond;
+    internal Nevron.UI.WinForm.Controls.NStatusBarPanel statusPanelFirst;
+    internal Nevron.UI.WinForm.Controls.NStatusBarPanel sbpProgBar;
+    internal Nevron.UI.WinForm.Controls.NTabControl MainTabs;
+    internal Nevron.UI.WinForm.Controls.NTabPage ResponsesTab;
+    internal System.Windows.Forms.SplitContainer MainSplitContainer;
+    internal System.Windows.Forms.SplitContainer NSpliter2;
+    internal Nevron.UI.WinForm.Controls.NListBox ResponseList;
+    internal System.Windows.Forms.Panel Panel2;
+    internal System.Windows.Forms.Panel Panel1;
+    internal Nevron.UI.WinForm.Controls.NButton SaveButton;
+    internal Nevron.UI.WinForm.Controls.NButton ReloadButton;
+    internal Nevron.UI.WinForm.Controls.NButton DeleteResponseButton;
+    internal Nevron.UI.WinForm.Controls.NButton AddResponseButton;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBox1;
+    internal Nevron.UI.WinForm.Controls.NTextBox txtLog;
+    internal Nevron.UI.WinForm.Controls.NTabControl MainTabControl;
+    internal Nevron.UI.WinForm.Controls.NTabPage ConditionsPage;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx1;
+    internal ConditionEditor ConditionsView;
+    internal Nevron.UI.WinForm.Controls.NTabPage EffectsPage;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx3;
+    internal BotListControl BotsView;
+    internal Nevron.UI.WinForm.Controls.NTabPage VariablesTab;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx4;
+    internal VariableEditor EffectsView;
+    internal Nevron.UI.WinForm.Controls.NTabPage TriggersTab;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx2;
+    internal ConditionOwner ResponseEditorInstance;
+    internal Nevron.UI.WinForm.Controls.NTabPage BotsTab;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx5;
+    internal Nevron.UI.WinForm.Controls.NUIPanel leftPanel;
+    internal NameEditor TriggersView;
+    internal Nevron.UI.WinForm.Controls.NTabPage BotGroupsTab2;
+    internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx6;
+    internal Nevron.UI.WinForm.Controls.NUIPanel rightPanel;
+    internal BotMembershipEditor VariablesView;
+    internal System.Windows.Forms.Label StatusLabel;
+    internal Nevron.UI.WinForm.Controls.NTabPage ConditionsTab;
+    internal System.Windows.Forms.SplitContainer ResponseSplitContainer;
+    internal UndoRichTextEditor BotController;
+    internal Nevron.UI.WinForm.Controls.NListView ErrorListView;
+    internal System.Windows.Forms.ColumnHeader columnHeaderID;
+    internal System.Windows.Forms.ColumnHeader columnHeaderName;
+    internal System.Windows.Forms.ColumnHeader columnHeaderType;
+    internal System.Windows.Forms.ColumnHeader columnHeaderLoadSync;
+    internal Nevron.UI.WinForm.Controls.NTabPage logTab;
+    internal Nevron.UI.WinForm.Controls.NTextBox txtDebugger;
+    internal Nevron.UI.WinForm.Controls.NTabPage BotGroupsTab;
+    internal Nevron.UI.WinForm.Controls.NTabPage effectsTab;
+    internal Nevron.UI.WinForm.Controls.NTabPage variablesTab;
+    internal Nevron.UI.WinForm.Controls.NTabPage botsTab;
+    internal Nevron.UI.WinForm.Controls.NTabPage NTabPage12;
+    internal SplitChatView ucHttpDebug;
+    internal System.Windows.Forms.HelpProvider HelpProvider1;
+    internal System.Windows.Forms.Timer refreshTimer;
+    internal System.Windows.Forms.SaveFileDialog SaveFileDialog;
+    internal System.Windows.Forms.OpenFileDialog dlgAbrir;
+    internal System.Windows.Forms.OpenFileDialog importFileDialog;
+    internal System.Windows.Forms.Panel pnlMain;
+    internal System.Windows.Forms.Label lblMain;
+    internal System.ComponentModel.BackgroundWorker botWorker;
+    internal Nevron.UI.WinForm.Controls.NCommandBarsManager commandBarsManager1;
+    internal Nevron.UI.WinForm.Controls.NMenuBar mainMenu;
+    internal Nevron.UI.WinForm.Controls.NDockingToolbar MainToolbar;
 }

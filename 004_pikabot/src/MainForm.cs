@@ -25,6 +25,230 @@ using telvevik.Products;
 
 public sealed partial class MainForm : NForm
 {
+	#region Construction
+
+	internal Engine BotEngine;
+	internal ResponseInfo CurrentResponseInfo = new ResponseInfo();
+	internal Conditions Conditions;
+	internal Effects Effects;
+	internal Variables Variables;
+	internal Triggers triggers;
+	internal Bots Bots;
+	internal BotGroups botGroups;
+	private System.ComponentModel.ISynchronizeInvoke UiInvoker;
+	private UpdateManager Updater;
+	private System.Threading.Thread workerThread;
+	private bool isReordering;
+	private bool isModified;
+	private bool downloadStarted;
+	private FormWindowState previousWindowState;
+	private NCommand ActiveCommand;
+	private int SelectedConditionIndex = -1;
+	private int SelectedEffectIndex = -1;
+	private int SelectedVariableIndex = -1;
+	private int SelectedTriggerIndex = -1;
+	private int SelectedBotIndex = -1;
+	private int SelectedBotGroupIndex = -1;
+	private Panel actionPanelOne = new Panel();
+	private KeyHandlerPanel keyHandlerPanel = new KeyHandlerPanel();
+	private Panel botPanel = new Panel();
+	private Panel groupPanel = new Panel();
+
+	private ActionCallback ShutdownRequested, savedCallback, FileNameChanged, closingCallback, closedCallback, selectionCallback,
+		stopCallback, responsesTabCallback, conditionsTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
+		botGroupsTabCallback, logTabCallback, updateCallback, errorCallback, warningCallback, infoCallback, progressCallback,
+		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
+		EffectsChanged, TriggersChanged, ResponseAdded, ResponseRemoved, qy, qz, VariableAdded, VariableRemoved, BotAdded,
+		BotGroupChanged, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
+		DescriptionChanged, TitleChanged, EffectEdited, BotListRenamed;
+
+	public MainForm()
+	{
+		InitializeComponent();
+		UiInvoker = this;
+		BotEngine = new Engine(this);
+		Updater = new UpdateManager(this);
+		Updater.CheckCompleted += HandleUpdateCheckResult;
+		Updater.DownloadProgress += ReportUpdateProgress;
+		Updater.DownloadCompleted += FinishUpdate;
+		Updater.UpdateReady += RunUpdate;
+		notyIcon.DoubleClick += ToggleMinimizeToTray;
+		Panel1.Resize += ResizeListPanel;
+		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, BotsView, EffectsView, ResponseEditorInstance, TriggersView, VariablesView })
+		{
+			editor.AddRenameHandler(ValidateItemName);
+		}
+	}
+
+	/// <summary>
+	/// The names the code gives some of the designer's controls.
+	/// </summary>
+	private NStatusBar MainStatusBar { get { return lblStatus; } }
+	private telvevik.controls.MxProgressBar StatusProgressBar { get { return ProgressBar1; } }
+	private NMenuBar MenuBar { get { return mainMenu; } }
+	private Panel BusyOverlay { get { return pnlMain; } }
+	private NTextBox CommentsBox { get { return txtLog; } }
+	private Panel ListContainer { get { return Panel1; } }
+	private NCommand SyncCommand { get { return cmdLoadResponses; } }
+	private NCommand ForceSyncCommand { get { return cmdReloadResponses; } }
+	internal Form SmallTitle { get { return this; } }
+
+	/// <summary>
+	/// Takes the collections of CurrentResponseInfo into the form's fields and hands them to the
+	/// editors, after every load, clear and import.
+	/// </summary>
+	private void BindCollections()
+	{
+		Conditions = CurrentResponseInfo.Conditions;
+		Effects = CurrentResponseInfo.Effects;
+		Variables = CurrentResponseInfo.Variables;
+		triggers = CurrentResponseInfo.Triggers;
+		Bots = CurrentResponseInfo.Bots;
+		botGroups = CurrentResponseInfo.BotGroups;
+		ConditionsView.SetConditions(Conditions);
+		ConditionsView.SetTriggers(triggers);
+		ConditionsView.SetBotGroups(botGroups);
+		ConditionsView.SetConditionOwner(ResponseEditorInstance);
+		BotsView.SetEffects(Effects);
+		BotsView.SetTriggers(triggers);
+		BotsView.SetConditionOwner(ResponseEditorInstance);
+		EffectsView.SetVariables(Variables);
+		EffectsView.SetOwner(ResponseEditorInstance);
+		ResponseEditorInstance.SetConditions(Conditions);
+		ResponseEditorInstance.SetEffects(Effects);
+		ResponseEditorInstance.SetVariables(Variables);
+		VariablesView.SetBotCollection(Bots);
+	}
+
+	/// <summary>
+	/// Start-up work the designer leaves: the checkable commands from the settings, the licence
+	/// banner, and an empty document.
+	/// </summary>
+	private void frmPrincipal_Load(object sender, EventArgs e)
+	{
+		saveOnExitCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
+		BotController.SetHighlightingEnabled(!saveOnExitCommand.Checked);
+		cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
+		UpdateTrialBanner();
+		ClearResponses(null, null);
+		SetCommandEnabled(MenuCommand.BotEngine, true);
+	}
+
+	/// <summary>
+	/// The menu and toolbar commands behind each MenuCommand value the form switches.
+	/// </summary>
+	private NCommand[] CommandsOf(MenuCommand command)
+	{
+		switch (command)
+		{
+			case MenuCommand.SaveFile: return new NCommand[] { cmdGuardar, tbSave };
+			case MenuCommand.SaveAsFile: return new NCommand[] { cmdGuardarComo };
+			case MenuCommand.Undo: return new NCommand[] { cmdDeshacer, tbUndo };
+			case MenuCommand.Redo: return new NCommand[] { cmdRehacer, tbRedo };
+			case MenuCommand.Cut: return new NCommand[] { Cut, tbCut };
+			case MenuCommand.Copy: return new NCommand[] { Copy, tbCopy };
+			case MenuCommand.Paste: return new NCommand[] { cmdPaste, tbPaste };
+			case MenuCommand.SelectAll: return new NCommand[] { cmdSelectAll };
+			case MenuCommand.FindReplace: return new NCommand[] { cmdBuscar };
+			case MenuCommand.GUIBotMaker: return new NCommand[] { cmdShowResponsesTab };
+			case MenuCommand.ViewConditions: return new NCommand[] { cmdShowConditionsPage };
+			case MenuCommand.ViewEffects: return new NCommand[] { cmdShowEffectsPage };
+			case MenuCommand.ViewVariables: return new NCommand[] { cmdShowVariablesPage };
+			case MenuCommand.ViewTriggers: return new NCommand[] { cmdShowTriggersPage };
+			case MenuCommand.ViewBots: return new NCommand[] { cmdShowBotsPage };
+			case MenuCommand.ViewBotGroups: return new NCommand[] { cmdShowBotGroupsPage };
+			case MenuCommand.AddResponse: return new NCommand[] { cmdAdd, tbAdd };
+			case MenuCommand.DeleteResponse: return new NCommand[] { cmdRemove, tbRemove };
+			case MenuCommand.DuplicateResponse: return new NCommand[] { cmdCopyItem, tbCopyItem };
+			case MenuCommand.Reset: return new NCommand[] { cmdRename, tbRename };
+			case MenuCommand.Reload: return new NCommand[] { cmdRefresh, tbRefresh };
+			case MenuCommand.ChangeResponse: return new NCommand[] { EditCommand };
+			case MenuCommand.BotEngine: return new NCommand[] { cmdRun };
+			case MenuCommand.Run: return new NCommand[] { ReloadCommand, NewResponseCommand };
+			case MenuCommand.Pause: return new NCommand[] { cmdPause, tbPause };
+			case MenuCommand.Stop: return new NCommand[] { cmdStop, tbStop };
+			case MenuCommand.Restart: return new NCommand[] { cmdRestart, tbRestart };
+			case MenuCommand.Action1: return new NCommand[] { cmdAction1, tbAction1 };
+			case MenuCommand.Action2: return new NCommand[] { cmdAction2, tbAction2 };
+			case MenuCommand.Action3: return new NCommand[] { cmdAction3, tbAction3 };
+			case MenuCommand.Action4: return new NCommand[] { cmdAction4, tbAction4 };
+			case MenuCommand.Action5: return new NCommand[] { cmdAction5, tbAction5 };
+			case MenuCommand.InteractiveUpdate: return new NCommand[] { cmdCheckUpdates };
+		}
+		return new NCommand[0];
+	}
+
+	internal void SetCommandEnabled(MenuCommand x, bool o)
+	{
+		foreach (NCommand command in CommandsOf(x))
+		{
+			SetCommandEnabled(command, o);
+		}
+	}
+
+	/// <summary>
+	/// An edition bought in place of the trial's is activated; a paid-for one, with a bot limit,
+	/// is licensed. Neither holds during the trial.
+	/// </summary>
+	private bool IsActivated()
+	{
+		return telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition != EditionCatalog.TrialEdition;
+	}
+
+	private bool IsLicensed()
+	{
+		return IsActivated() && telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition != EditionCatalog.FreeEdition;
+	}
+
+	private Response GetSelected(Responses collection)
+	{
+		int index = ResponseList.SelectedIndex;
+		return (index >= 0 && index < collection.Count) ? collection[index] : null;
+	}
+
+	private Response GetSelectedCondition() { return GetSelected(Conditions); }
+	private Response GetSelectedEffect() { return GetSelected(Effects); }
+	private Response GetSelectedVariable() { return GetSelected(Variables); }
+	private Response GetSelectedTrigger() { return GetSelected(triggers); }
+	private Response GetSelectedBot() { return GetSelected(Bots); }
+	private Response GetSelectedBotGroup() { return GetSelected(botGroups); }
+
+	/// <summary>
+	/// The lowest number n from 1 for which no item of collection is named prefix + n.
+	/// </summary>
+	private int GetNextIndex(Responses collection, string prefix)
+	{
+		int n = 1;
+		while (FindResponse(collection, prefix + n) != null)
+		{
+			n++;
+		}
+		return n;
+	}
+
+	/// <summary>
+	/// A name no item of collection has: the kind of its items followed by the next free number.
+	/// </summary>
+	private string GetNextName(Responses collection)
+	{
+		string prefix = collection.GetType().Name.TrimEnd('s') + " ";
+		return prefix + GetNextIndex(collection, prefix);
+	}
+
+	private static Response FindResponse(Responses collection, string name)
+	{
+		foreach (Response response in collection)
+		{
+			if (response.Name == name)
+			{
+				return response;
+			}
+		}
+		return null;
+	}
+
+	#endregion
+
 	#region Editing Operations
 
 	/// <summary>
@@ -82,7 +306,7 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited condition into the slot of the list's selected row, so a row must be
 	/// selected. TriggersChanged then receives the condition's text.
 	/// </summary>
-	private void SetCondition(object a, telvevik.pikabot.botengine.conditions.Condition b)
+	private void SetModuleHasChanges(object a, telvevik.pikabot.botengine.conditions.Condition b)
 	{
 		Conditions[ResponseList.SelectedIndex] = b;
 		if ((TriggersChanged != null))
@@ -95,7 +319,7 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited effect into the slot of the selected row, then raises EffectEdited with
 	/// its text.
 	/// </summary>
-	private void SetEffect(object a, telvevik.pikabot.botengine.effects.Effect b)
+	private void SetModuleHasChanges(object a, telvevik.pikabot.botengine.effects.Effect b)
 	{
 		Effects[ResponseList.SelectedIndex] = b;
 		if ((EffectEdited != null))
@@ -108,7 +332,7 @@ public sealed partial class MainForm : NForm
 	/// Replaces the selected row's text with the new name, then raises one event chosen by the
 	/// editor's exact runtime type. Subclasses of these editors match no branch.
 	/// </summary>
-	private void NotifyItemRenamed(ResponseEditorBase a, string b)
+	private void OnItemRenamed(object a, string b)
 	{
 		// Keeps RefreshResponseEditor from reloading the editor while the list item is replaced.
 		isReordering = true;
@@ -267,8 +491,8 @@ public sealed partial class MainForm : NForm
 	/// </summary>
 	private void UpdateStatusCounts(object x, EventArgs o)
 	{
-		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), BotController.UndoCount());
-		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), BotController.RedoCount());
+		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), BotController.CaretLine());
+		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), BotController.CaretColumn());
 	}
 	#endregion
 
@@ -380,14 +604,14 @@ public sealed partial class MainForm : NForm
 	{
 		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex - 1));
 		ResponseList.SelectedIndex -= 1;
-		OnResponsesChanged(a, b);
+		OnEditorDataChanged(a, b);
 	}
 
 	private void MoveResponseDown(object a, EventArgs b)
 	{
 		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex + 1));
 		ResponseList.SelectedIndex += 1;
-		OnResponsesChanged(a, b);
+		OnEditorDataChanged(a, b);
 	}
 
 	/// <summary>
@@ -518,9 +742,7 @@ public sealed partial class MainForm : NForm
 		}
 
 		SetCommandEnabled(MenuCommand.DeleteResponse, (b != null));
-		// The duplicate command copies DuplicateButton's current state rather than computing its
-		// own.
-		SetCommandEnabled(MenuCommand.DuplicateResponse, DuplicateButton.Enabled);
+		SetCommandEnabled(MenuCommand.DuplicateResponse, (b != null));
 		// With no selection, every item button is disabled and the later position checks are
 		// skipped.
 		if ((ResponseList.SelectedIndex == -1))
@@ -913,7 +1135,7 @@ public sealed partial class MainForm : NForm
 	/// </summary>
 	private void ToggleFindReplace(object a, EventArgs b)
 	{
-		if (!BotController.IsRunning())
+		if (!BotController.HasTintedBackground())
 		{
 			SetCommandEnabled(MenuCommand.FindReplace, true);
 		}

@@ -18,7 +18,6 @@ internal static class Program
     public static MainForm MainWindow;
     public static NLayeredWindow SplashWindow;
 	public static ConfigStore Config;
-    public static Preferences Prefs;
     public static Catalog Library;
     static telvevik.evaluation.Edition[] supportedEditions;
     #endregion

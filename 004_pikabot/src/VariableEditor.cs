@@ -3,7 +3,7 @@
  * back into it. SetResponse unhooks the previous variable and fills the fields from the new one
  * while m_Loading mutes the write-back handlers. It then subscribes to the new variable's change
  * events so that outside edits refresh the fields. Each field handler sets the matching variable
- * property and then calls refreshVariableSuper. A name edit first goes through a cancellable
+ * property and then calls OnChanged. A name edit first goes through a cancellable
  * check. Focus, leave and key-up events from the name and default-value fields are passed to
  * handlers that the host registers.
  */
@@ -105,20 +105,20 @@ using telvevik.pikabot;
 		{
 			get
 			{
-				return (telvevik.pikabot.botengine.variables.Variable)(object)m_Response;
+				return (telvevik.pikabot.botengine.variables.Variable)(object)editedResponse;
 			}
 		}
 		
 		public override Response GetResponse()
 		{
-			return m_Response;
+			return editedResponse;
 		}
 		
 		public override void SetResponse(Response value)
 		{
 				telvevik.Core.HaltDraw(this);
 
-                // Detaches from the old variable before base.SetResponse replaces m_Response;
+                // Detaches from the old variable before base.SetResponse replaces editedResponse;
                 // otherwise the old variable would keep pushing its changes into this panel.
                 if(varCurrent != null)
                 {
@@ -245,8 +245,8 @@ using telvevik.pikabot;
 			
 			// Starts uncancelled; any listener reached through OnVarInputNameChanged can set
 			// Cancel to reject the typed name.
-			Canceller evt = new Canceller(Canceller.TargetType.VariableName, false);
-			base.OnVarInputNameChanged(this,_eleName.Text,evt);
+			Canceller evt = new Canceller(Canceller.TargetType.NameValidation, false);
+			base.OnBeforeRename(this,_eleName.Text,evt);
 			
 			if(evt.Cancel){
 				SystemSounds.Beep.Play();
@@ -263,7 +263,7 @@ using telvevik.pikabot;
         	// Tells the owner about the change, passing the project's whole variable set; SetOwner
         	// must have been called first, or this throws NullReferenceException.
         	GetOwner().onVariableChanged(GetVariables());
-			refreshVariableSuper();
+			OnChanged();
 				
 		}
 		
@@ -277,7 +277,7 @@ using telvevik.pikabot;
 			// "Number" becomes VariableType.Number.
 			varCurrent.Type = (telvevik.pikabot.botengine.variables.Variable.VariableType)telvevik.Core.StringToEnum(eleVarType.Text, typeof(telvevik.pikabot.botengine.variables.Variable.VariableType));
 			
-			refreshVariableSuper();
+			OnChanged();
 				
 		}
 		
@@ -292,7 +292,7 @@ using telvevik.pikabot;
 			// other string.
 			varCurrent.DefaultValue = _eleDefaultValue.Text;
 			
-			refreshVariableSuper();
+			OnChanged();
 				
 		}
 
@@ -411,7 +411,7 @@ using telvevik.pikabot;
 			// parses its text.
 			varCurrent.Scope = (telvevik.pikabot.botengine.variables.Variable.VariableScope)telvevik.Core.StringToEnum(eleVarScope.Text, typeof(telvevik.pikabot.botengine.variables.Variable.VariableScope));
 			
-			refreshVariableSuper();
+			OnChanged();
 			
 		}
 		
@@ -421,7 +421,7 @@ using telvevik.pikabot;
          	// throws FormatException.
          	varCurrent.PushButton = System.Convert.ToBoolean(elePushButton.Text);
          
-         	refreshVariableSuper();
+         	OnChanged();
 		}//SelectedIndexChanged1
 
 		/// <summary>
