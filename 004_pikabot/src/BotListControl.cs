@@ -254,9 +254,9 @@ public sealed class BotListControl : ResponseEditorBase2
         EffectButton.Size = new Size(260, 23);
         EffectButton.Text = "Pick an Effect";
         EffectButton.Click += delegate { OpenMenu(); };
+        headerPanel.Size = new Size(590, 34);
         headerPanel.Controls.AddRange(new Control[] { nameLabel, NameBox, effectLabel, EffectButton });
         headerPanel.Dock = DockStyle.Top;
-        headerPanel.Size = new Size(590, 34);
         ParameterPanel.AutoScroll = true;
         ParameterPanel.BorderStyle = BorderStyle.FixedSingle;
         ParameterPanel.Dock = DockStyle.Fill;

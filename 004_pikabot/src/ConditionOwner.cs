@@ -438,6 +438,10 @@ public sealed class ConditionOwner : ResponseEditorBase
         removeEffect.SetBounds(533, 94, 55, 23);
         removeEffect.Click += new EventHandler(RemoveEffect);
 
+        foreach (Label label in new Label[] { nameLabel, conditionsLabel, effectsLabel, delayLabel })
+        {
+            label.AutoSize = true;
+        }
         foreach (ListBox list in new ListBox[] { ConditionList, EffectList })
         {
             list.MouseUp += new MouseEventHandler(_StatementMouseUp);

@@ -398,9 +398,15 @@ public sealed partial class MainForm : NForm
                 MainTabControl.SelectedTab = BotGroupsTab2;
                 break;
         }
-        // The index is applied after the tab switch and goes to ResponseList unchanged, so it must
-        // be valid for that list or the control rejects it.
-        ResponseList.SelectedIndex = response_index;
+        // The index is the one in the editor's sorted value list, so the row is found by the
+        // item's name, given in conditions_path.
+        for (int i = 0; i < ResponseList.Items.Count; i++)
+        {
+            if (ResponseList.Items[i].Text == conditions_path)
+            {
+                ResponseList.SelectedIndex = i;
+            }
+        }
     }
 
     private void UpdateEditMenu(

@@ -179,6 +179,7 @@ public sealed partial class MainForm : NForm
 			// Imported content has not been written to a response file yet, so the document is
 			// marked modified.
 			this.SetModified(true);
+			this.RefreshScriptText(@as, by);
 			this.RefreshResponseEditor(@as, by);
 			this.UpdateResponseView(@as, by);
 		}
@@ -381,6 +382,7 @@ public sealed partial class MainForm : NForm
 		}
 		this.isReordering = false;
 		this.ResponseList.SelectedIndex = ((@as == this.DeleteResponseButton) ? (this.ResponseList.Items.Count - 1) : 0);
+		this.OnEditorDataChanged(@as, by);
 	}
 
 	private void LoadLastFile(object @as, EventArgs by)

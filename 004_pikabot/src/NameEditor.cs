@@ -177,6 +177,7 @@ public sealed class NameEditor : ResponseEditorBase
         {
             Label caption = new Label();
             caption.Text = captions[i];
+            caption.AutoSize = true;
             caption.SetBounds(3, 25 + i * 24, 100, 13);
             fields[i].SetBounds(105, 22 + i * 24, 200, 20);
             fields[i].TextChanged += new EventHandler(i == 0 ? _ChangeName : (EventHandler)_ChangeAccount);

@@ -50,6 +50,18 @@ internal sealed class MainWindow : IDisposable
     }
 
     /// <summary>
+    /// Switches the script editor's colouring off, as a user does from the View menu: its RTF
+    /// template is a hidden string, whose placeholder would take the place of the script.
+    /// </summary>
+    public void PlainScript()
+    {
+        if (Form.saveOnExitCommand.Checked)
+        {
+            Click(Form.saveOnExitCommand);
+        }
+    }
+
+    /// <summary>
     /// Clicks the command's item in the menu bar or the toolbar.
     /// </summary>
     public void Click(NCommand command)
@@ -96,6 +108,26 @@ internal sealed class MainWindow : IDisposable
     }
 
     /// <summary>
+    /// Pumps the window's messages until done holds, for at most ten seconds.
+    /// </summary>
+    public void Wait(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        do
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        while (!done() && DateTime.Now < end);
+        Application.DoEvents();
+    }
+
+    public static object Field(object target, string name)
+    {
+        return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    /// <summary>
     /// Calls a method of the window by name, as an event of one of its controls would.
     /// </summary>
     public object Call(string method, params object[] args)
@@ -133,6 +165,11 @@ internal sealed class MainWindow : IDisposable
             {
                 if (form.Modal)
                 {
+                    // A file dialog takes its file name from its own OK button.
+                    if (answer == DialogResult.OK && form.AcceptButton != null)
+                    {
+                        form.AcceptButton.PerformClick();
+                    }
                     form.DialogResult = answer;
                     shown++;
                     break;
