@@ -743,6 +743,7 @@ public sealed partial class MainForm : NForm
 
 		SetCommandEnabled(MenuCommand.DeleteResponse, (b != null));
 		SetCommandEnabled(MenuCommand.DuplicateResponse, (b != null));
+		SetCommandEnabled(MenuCommand.Reset, (b != null));
 		// With no selection, every item button is disabled and the later position checks are
 		// skipped.
 		if ((ResponseList.SelectedIndex == -1))

@@ -56,6 +56,8 @@ trigger ""Greet"" = on [
             Assert.Single(form.ErrorListView.Items);
             Assert.Equal("11", form.ErrorListView.Items[0].SubItems[2].Text);
             Assert.False(form.MainSplitContainer.Enabled);
+            Type(window, Script);
+            Assert.True(form.MainSplitContainer.Enabled);
         }
     }
 
@@ -76,6 +78,14 @@ trigger ""Greet"" = on [
             File.WriteAllText(file, Script.Replace("Greet\"", "Welcome\""));
             window.Click(form.cmdRefresh);
             Assert.Equal("Welcome", form.triggers[0].Name);
+
+            // Save goes to the file opened; its extension is none of the hidden ones, so the
+            // document is only marked saved.
+            window.Click(form.cmdAdd);
+            Assert.True(form.cmdGuardar.Enabled);
+            window.Click(form.cmdGuardar);
+            Assert.False(form.cmdGuardar.Enabled);
+            Assert.Equal(file, AppSettings.StatusText);
         }
         File.Delete(file);
     }

@@ -92,6 +92,22 @@ public class ListTests
     }
 
     [Fact]
+    public void BotsBeyondTheEditionsLimitAreRefused()
+    {
+        using (MainWindow window = new MainWindow())
+        {
+            MainForm form = window.Form;
+            telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition = EditionCatalog.FreeEdition;
+            window.Click(form.cmdShowBotsPage);
+            window.Click(form.cmdAdd);
+            window.Click(form.cmdCopyItem);
+            Assert.Equal(1, MainWindow.Answer(DialogResult.OK, () => window.Click(form.cmdAdd)));
+            window.Click(form.cmdCopyItem);
+            Assert.Equal(2, form.Bots.Count);
+        }
+    }
+
+    [Fact]
     public void MoveButtonsStopAtTheEndsOfTheList()
     {
         using (MainWindow window = new MainWindow())
