@@ -246,10 +246,19 @@ namespace telvevik.pikabot
 			}
 		}
 
+		/// <summary>
+		/// Sends nothing once the bot is signed out, as a late captcha answer may try to.
+		/// </summary>
 		public void Send(string packet)
 		{
 			byte[] bytes = Ansi.GetBytes(packet);
-			lock (_sync) _client.GetStream().Write(bytes, 0, bytes.Length);
+			lock (_sync)
+			{
+				if (_client != null)
+				{
+					_client.GetStream().Write(bytes, 0, bytes.Length);
+				}
+			}
 		}
 
 		public void SignOut()

@@ -1,6 +1,8 @@
 /*
- * The log window (Tools > Show log): the engine's log lines as they come, in a read-only box.
+ * The log window (Tools > Show log): the engine's log lines, those of the log tab so far and then
+ * each as it comes, in a read-only box.
  */
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -17,6 +19,12 @@ internal sealed class Catalog : Form
         this.logBox.ScrollBars = ScrollBars.Both;
         this.logBox.WordWrap = false;
         this.logBox.Dock = DockStyle.Fill;
+        this.logBox.Text = Program.MainWindow.txtDebugger.Text;
         this.Controls.Add(this.logBox);
+    }
+
+    internal void AddLine(string line)
+    {
+        this.logBox.AppendText(line + Environment.NewLine);
     }
 }

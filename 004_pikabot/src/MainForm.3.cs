@@ -901,12 +901,119 @@ public sealed partial class MainForm : NForm
 
 	#region Engine
 
+	/// <summary>
+	/// Puts the runtime panels on their pages and joins the engine's events to the log, the
+	/// runtime lists, the pause commands, the tutorial callbacks and the captcha.
+	/// </summary>
+	private void JoinEngine()
+	{
+		this.variablesTab.Controls.Add(this.actionPanelOne);
+		this.effectsTab.Controls.Add(this.keyHandlerPanel);
+		this.botsTab.Controls.Add(this.botPanel);
+		this.BotGroupsTab.Controls.Add(this.groupPanel);
+		this.actionPanelOne.Dock = this.botPanel.Dock = this.groupPanel.Dock = DockStyle.Fill;
+		this.BotEngine.Log += this.ShowEngineLine;
+		this.BotEngine.ErrorMessage += this.ShowEngineLine;
+		this.BotEngine.StateChanged += this.OnEngineStateChanged;
+		this.BotEngine.CaptchaRequired += this.ShowCaptcha;
+	}
+
+	/// <summary>
+	/// The inverse of ResetAfterStop. F9 comes here twice, by ReloadCommand's shortcut and by
+	/// OnKeyShortcut, so only a stopped engine with a script that compiled starts.
+	/// </summary>
 	private void RunEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		if (this.BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped || !this.cmdRun.Enabled)
+		{
+			return;
+		}
+		if (this.MainTabControl.SelectedTab == this.BotGroupsTab2 || this.MainTabControl.SelectedTab == this.BotsTab)
+		{
+			this.ResponseList.Enabled = false;
+		}
+		this.rightPanel.Enabled = false;
+		this.leftPanel.Enabled = false;
+		this.BotEngine.Start(this.CurrentResponseInfo, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
+		this.BotController.SetReadOnlyAppearance();
+		this.ToggleFindReplace(@as, by);
+		this.SetCommandEnabled(MenuCommand.Run, false);
+		this.SetCommandEnabled(MenuCommand.Pause, true);
+		this.SetCommandEnabled(MenuCommand.Stop, true);
+		this.SetCommandEnabled(MenuCommand.Restart, true);
+		// The menu items get the toolbar's captions too, as ActionButtonClicked reads the number
+		// from the caption of whichever was clicked.
+		for (int i = 1; i <= 5; i++)
+		{
+			foreach (Nevron.UI.WinForm.Controls.NCommand command in this.CommandsOf(MenuCommand.Action1 + i - 1))
+			{
+				command.Properties.Text = ResourceStringLoader.GetString(-1425459279) + i;
+				this.SetCommandEnabled(command, true);
+			}
+		}
+		this.actionPanelOne.ShowActions(new Nevron.UI.WinForm.Controls.NCommand[] { this.tbAction1, this.tbAction2, this.tbAction3, this.tbAction4, this.tbAction5 }, this.ActionButtonClicked);
+		this.botPanel.LoadBots(this.Bots);
+		this.groupPanel.LoadBots(this.Bots);
+		this.actionPanelOne.Enabled = this.keyHandlerPanel.Enabled = this.botPanel.Enabled = this.groupPanel.Enabled = true;
+		if (this.EngineStarted != null)
+		{
+			this.EngineStarted(null);
+		}
 	}
 
 	private void pause_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		if (this.BotEngine.EngineState == telvevik.pikabot.botengine.Engine.EngineStateType.Paused)
+		{
+			this.BotEngine.Resume();
+		}
+		else
+		{
+			this.BotEngine.Pause();
+		}
+	}
+
+	/// <summary>
+	/// The pause commands are checked while the engine is paused; a stop also raises
+	/// EngineStopped.
+	/// </summary>
+	private void OnEngineStateChanged(telvevik.pikabot.botengine.Engine sender, telvevik.pikabot.botengine.Engine.EngineStateType state)
+	{
+		foreach (Nevron.UI.WinForm.Controls.NCommand command in this.CommandsOf(MenuCommand.Pause))
+		{
+			command.Checked = (state == telvevik.pikabot.botengine.Engine.EngineStateType.Paused);
+		}
+		this.botPanel.Refresh();
+		this.groupPanel.Refresh();
+		if (this.StateChanged != null)
+		{
+			this.StateChanged(state);
+		}
+		if (state == telvevik.pikabot.botengine.Engine.EngineStateType.Stopped && this.EngineStopped != null)
+		{
+			this.EngineStopped(null);
+		}
+	}
+
+	/// <summary>
+	/// Each line the engine logs, errors too, goes to the log tab and the log window, and the
+	/// runtime lists take up what it tells of.
+	/// </summary>
+	private void ShowEngineLine(object sender, string line)
+	{
+		this.txtDebugger.AppendText(line + Environment.NewLine);
+		if (Program.Library != null && !Program.Library.IsDisposed)
+		{
+			Program.Library.AddLine(line);
+		}
+		this.botPanel.Refresh();
+		this.groupPanel.Refresh();
+	}
+
+	private void ShowCaptcha(telvevik.pikabot.YahooBot bot, string imageLocation, string captchaUrl)
+	{
+		this.botPanel.ShowCaptcha(bot, imageLocation, captchaUrl);
+		this.MainTabs.SelectedTab = this.botsTab;
 	}
 
 	/// <summary>
@@ -926,18 +1033,47 @@ public sealed partial class MainForm : NForm
 
 	private void helpContents_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		MainForm.OpenAddress(telvevik.Products.Strings.HelpURL);
 	}
 
 	private void support_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		MainForm.OpenAddress(telvevik.Products.Strings.SupportURL);
 	}
 
+	/// <summary>
+	/// Opens address in the browser, through TELVEVIK_HOSTS like every connection. Mono's
+	/// Process.Start finds no browser for an address, so there xdg-open is asked to open it.
+	/// </summary>
+	private static void OpenAddress(string address)
+	{
+		string target = telvevik.net.HostMap.Resolve(new Uri(address)).ToString();
+		if (Environment.OSVersion.Platform == PlatformID.Unix)
+		{
+			System.Diagnostics.Process.Start("xdg-open", target);
+		}
+		else
+		{
+			System.Diagnostics.Process.Start(target);
+		}
+	}
+
+	/// <summary>
+	/// Links 1 to 3 start the tutorials of the same order.
+	/// </summary>
 	private void link_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		this.ShowFindWindow(new ConfigStore.SearchArgs(Array.IndexOf(new object[] { this.cmdLink1, this.cmdLink2, this.cmdLink3 }, @as)));
 	}
 
+	/// <summary>
+	/// F10 switches to the list (MenuCommand.SwitchToList): the item list of the Responses tab
+	/// takes the focus.
+	/// </summary>
 	private void properties_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
+		this.MainTabs.SelectedTab = this.ResponsesTab;
+		this.ResponseList.Focus();
 	}
 
 	private void cmdAcercaDe_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
@@ -954,8 +1090,13 @@ public sealed partial class MainForm : NForm
 		this.cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 	}
 
+	/// <summary>
+	/// The Nevron stand-in paints no skin; the skin menu marks its default entry while no skin is
+	/// applied.
+	/// </summary>
 	internal void ApplySkin(Nevron.UI.WinForm.Controls.NSkin skin)
 	{
+		this.cmdViewOptions.Commands[0].Checked = (skin == null);
 	}
 
 	#endregion

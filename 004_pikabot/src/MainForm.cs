@@ -49,10 +49,10 @@ public sealed partial class MainForm : NForm
 	private int SelectedTriggerIndex = -1;
 	private int SelectedBotIndex = -1;
 	private int SelectedBotGroupIndex = -1;
-	private Panel actionPanelOne = new Panel();
-	private KeyHandlerPanel keyHandlerPanel = new KeyHandlerPanel();
-	private Panel botPanel = new Panel();
-	private Panel groupPanel = new Panel();
+	internal ActionPanel actionPanelOne = new ActionPanel();
+	internal KeyHandlerPanel keyHandlerPanel = new KeyHandlerPanel();
+	internal BotPanel botPanel = new BotPanel();
+	internal GroupPanel groupPanel = new GroupPanel();
 
 	private ActionCallback ShutdownRequested, savedCallback, FileNameChanged, closingCallback, closedCallback, selectionCallback,
 		stopCallback, responsesTabCallback, conditionsTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
@@ -73,6 +73,7 @@ public sealed partial class MainForm : NForm
 		Updater.DownloadCompleted += FinishUpdate;
 		Updater.UpdateReady += RunUpdate;
 		notyIcon.DoubleClick += ToggleMinimizeToTray;
+		JoinEngine();
 		Panel1.Resize += ResizeListPanel;
 		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, BotsView, EffectsView, ResponseEditorInstance, TriggersView, VariablesView })
 		{
@@ -122,7 +123,7 @@ public sealed partial class MainForm : NForm
 
 	/// <summary>
 	/// Start-up work the designer leaves: the checkable commands from the settings, the licence
-	/// banner, and an empty document.
+	/// banner, an empty document, the skin menu and the server-date check.
 	/// </summary>
 	private void frmPrincipal_Load(object sender, EventArgs e)
 	{
@@ -132,6 +133,13 @@ public sealed partial class MainForm : NForm
 		UpdateTrialBanner();
 		ClearResponses(null, null);
 		SetCommandEnabled(MenuCommand.BotEngine, true);
+		SkinMenuBuilder.BuildSkinCommands(cmdViewOptions);
+		// The server's date is checked against the clock. Its answer comes on a worker thread and is
+		// handled on this one while the window is open.
+		HTTPWorker dateCheck = new HTTPWorker(null, string.Empty);
+		dateCheck.DownloadCompleted += (x, content, uri, cookies, state) => { if (IsHandleCreated) BeginInvoke(new HTTPWorker.DownloadCompletedHandler(CheckLicenseDate), x, content, uri, cookies, state); };
+		dateCheck.DownloadError += (x, error, state) => { if (IsHandleCreated) BeginInvoke(new HTTPWorker.DownloadErrorHandler(ShowDownloadError), x, error, state); };
+		dateCheck.DoAsyncGet(telvevik.Products.Strings.DateCheckURL);
 	}
 
 	/// <summary>
@@ -999,7 +1007,7 @@ public sealed partial class MainForm : NForm
 
 	private void OpenUpdateWebsite(object a, CommandEventArgs vv)
 	{
-		Process.Start(telvevik.Products.Strings.TraditionalUpdateURL);
+		OpenAddress(telvevik.Products.Strings.TraditionalUpdateURL);
 	}
 
 	/// <summary>

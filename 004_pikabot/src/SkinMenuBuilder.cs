@@ -1,7 +1,7 @@
 /*
  * Rebuilds a skin menu with one default entry plus one entry per distinct skin name read from the
  * XML files in SkinDirectory, and caches a file-backed skin resource under each name. Every
- * entry's click runs Skin_Applied, which either clears the active MainForm's skin or loads the
+ * entry's click runs Skin_Applied, which either clears the main window's skin or loads the
  * cached resource and applies it.
  */
 using Nevron.UI.WinForm.Controls;
@@ -66,8 +66,7 @@ public static class SkinMenuBuilder
 	private static void Skin_Applied(object sender, CommandEventArgs e)
 	{
 		NCommand nCommand = (NCommand)sender;
-		// The cast throws if the active form is not a MainForm.
-		MainForm mainForm = (MainForm)Form.ActiveForm;
+		MainForm mainForm = Program.MainWindow;
 		if (((object)nCommand.Properties.Tag).ToString() == string.Empty)
 		{
 			mainForm.ApplySkin((NSkin)null);

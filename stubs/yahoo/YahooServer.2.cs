@@ -1,12 +1,18 @@
 /*
- * The rest of the stand-in: the web pages of login.yahoo.com and captcha.chat.yahoo.com, served
- * as plain HTTP on WebPort (TELVEVIK_HOSTS sends both names here).
+ * The rest of the stand-in: the web pages of login.yahoo.com and captcha.chat.yahoo.com, and the
+ * program's own services of www.telvevik.com and update.telvevik.com, served as plain HTTP on
+ * WebPort (TELVEVIK_HOSTS sends these names here).
  *   /config/pwtoken_get?login=&passwd=&chal=   first line 0 and "ymsgr=<token>", or 100 (missing
  *                                              fields), 1235 (no such user), 1212 (wrong password)
  *   /config/pwtoken_login?token=               first line 0 and crumb=, Y=, T=, or 100
  *   /captcha?id=                               the captcha page: its image and the answer form
  *   /img?id=                                   the image, a PNG with the code drawn on it
  *   /answer?id= (POST code=)                   200 when the code is right, 403 otherwise
+ *   /pikabot/date                              today's date "d-m-yyyy", DateOffsetDays away
+ *   /pikabot/version?version=                  UpdateVersion and the address of UpdateFile when
+ *                                              newer than the version asked, else that version
+ *   /pikabot/download/<name of UpdateFile>     the file
+ *   /pikabot/<page>                            any other page of the site: a page naming it
  */
 using System;
 using System.Collections.Generic;
@@ -23,6 +29,16 @@ namespace YahooStandIn
         // Login token to user; T cookie to user and crumb.
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
         private readonly Dictionary<string, string[]> logins = new Dictionary<string, string[]>();
+
+        /// <summary>
+        /// Days the date service's clock is off from the real date.
+        /// </summary>
+        public int DateOffsetDays;
+
+        /// <summary>
+        /// The version the update service offers and its file; none when null.
+        /// </summary>
+        public string UpdateVersion, UpdateFile;
 
         private void ServeWeb(TcpClient tcp)
         {
@@ -142,8 +158,31 @@ namespace YahooStandIn
                     if (c != null) c.CaptchaId = null;
                     break;
 
+                case "/pikabot/date":
+                    DateTime today = DateTime.Today.AddDays(DateOffsetDays);
+                    text = today.Day + "-" + today.Month + "-" + today.Year;
+                    break;
+
+                case "/pikabot/version":
+                    Version asked;
+                    if (!Version.TryParse(Get(form, "version"), out asked)) status = 400;
+                    else if (UpdateVersion != null && new Version(UpdateVersion) > asked) text = UpdateVersion + "\r\nhttp://www.telvevik.com/pikabot/download/" + Path.GetFileName(UpdateFile) + "\r\n";
+                    else text = asked + "\r\n";
+                    break;
+
                 default:
-                    status = 404;
+                    if (UpdateFile != null && path == "/pikabot/download/" + Path.GetFileName(UpdateFile))
+                    {
+                        type = "application/octet-stream";
+                        content = File.ReadAllBytes(UpdateFile);
+                        return status;
+                    }
+                    if (path.StartsWith("/pikabot/"))
+                    {
+                        type = "text/html";
+                        text = "<html><body><h1>pikabot " + path.Substring(9).Trim('/') + "</h1></body></html>";
+                    }
+                    else status = 404;
                     break;
             }
             content = Encoding.ASCII.GetBytes(text);

@@ -1,11 +1,12 @@
 /*
  * Stand-in for the Yahoo Messenger chat server (YMSG over TCP), which no longer exists; the web
- * pages it works with (login token, captcha) are in YahooServer.2.cs. Startable in-process on
- * 127.0.0.1. Every answer is made from what the clients send: sign-in checked against the login
- * token exchange, buddy lists with the statuses of the users signed in, private messages and
- * typing between them, chat rooms (captcha first, then the user list, chat lines, enter and leave
- * notices, "room full" at the room limit), add-buddy with accept and deny, delete, ignore and
- * status changes. Accounts, buddy lists and ignore lists live in memory while it runs.
+ * pages it works with (login token, captcha) and the program's own web services (server date,
+ * updates) are in YahooServer.2.cs. Startable in-process on 127.0.0.1. Every answer is made from
+ * what the clients send: sign-in checked against the login token exchange, buddy lists with the
+ * statuses of the users signed in, private messages and typing between them, chat rooms (captcha
+ * first, then the user list, chat lines, enter and leave notices, "room full" at the room limit),
+ * add-buddy with accept and deny, delete, ignore and status changes. Accounts, buddy lists and
+ * ignore lists live in memory while it runs.
  */
 using System;
 using System.Collections.Generic;
@@ -98,7 +99,7 @@ namespace YahooStandIn
         /// </summary>
         public string HostSetting
         {
-            get { return string.Format("{0}=127.0.0.1:{1};login.yahoo.com=127.0.0.1:{2};captcha.chat.yahoo.com=127.0.0.1:{2}", ChatHost, ChatPort, WebPort); }
+            get { return string.Format("{0}=127.0.0.1:{1};login.yahoo.com=127.0.0.1:{2};captcha.chat.yahoo.com=127.0.0.1:{2};www.telvevik.com=127.0.0.1:{2};update.telvevik.com=127.0.0.1:{2}", ChatHost, ChatPort, WebPort); }
         }
 
         /// <summary>
@@ -127,6 +128,8 @@ namespace YahooStandIn
                     }
                 }
                 catch (SocketException) { }
+                // Mono: a listener stopped between two accepts.
+                catch (ObjectDisposedException) { }
             });
             accept.IsBackground = true;
             accept.Start();

@@ -5,11 +5,14 @@
  */
 using System;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
 using telvevik.Evaluation;
 using telvevik.evaluation;
+using telvevik.net;
 using Xunit;
+using YahooStandIn;
 
 // The windows share one message queue, so the tests that open them run alone.
 [CollectionDefinition("UI", DisableParallelization = true)]
@@ -20,9 +23,26 @@ public class UiCollection
 internal sealed class MainWindow : IDisposable
 {
     public readonly MainForm Form;
+    private readonly SynchronizationContext context = SynchronizationContext.Current;
+    private static YahooServer dateServer;
 
     public MainWindow()
     {
+        // The window asks the server's date when it opens and ends the program when no date
+        // comes: a test that points the network nowhere gets a stand-in answering the real date.
+        if (Environment.GetEnvironmentVariable(HostMap.Setting) == null)
+        {
+            if (dateServer == null)
+            {
+                dateServer = new YahooServer(new string[0], 1);
+                dateServer.Start(0, 0);
+            }
+            Environment.SetEnvironmentVariable(HostMap.Setting, dateServer.HostSetting);
+        }
+        // The tests run on changing threads, while Mono ties its Windows Forms context to the
+        // first; work posted back (a finished compile) goes to the thread pool instead.
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
         Assert.True(CheckTrial());
         Form = new MainForm();
         Program.MainWindow = Form;
@@ -33,6 +53,7 @@ internal sealed class MainWindow : IDisposable
     public void Dispose()
     {
         Form.Dispose();
+        SynchronizationContext.SetSynchronizationContext(context);
     }
 
     /// <summary>
@@ -116,7 +137,7 @@ internal sealed class MainWindow : IDisposable
         do
         {
             Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
+            Thread.Sleep(20);
         }
         while (!done() && DateTime.Now < end);
         Application.DoEvents();
@@ -157,7 +178,7 @@ internal sealed class MainWindow : IDisposable
     public static int Answer(DialogResult answer, Action action)
     {
         int shown = 0;
-        Timer timer = new Timer();
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 50;
         timer.Tick += delegate
         {

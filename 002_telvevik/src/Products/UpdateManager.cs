@@ -1,9 +1,10 @@
 /*
- * Checks for a newer version of the program and fetches it. The address UpdateCheckURL answers with
- * two lines, the newest version and the address of its download. Check ends in CheckCompleted;
- * DownloadUpdate reports DownloadProgress as the file comes in, then DownloadCompleted and
- * UpdateReady; Update starts the downloaded file. Work runs on threads of its own, and the events
- * are raised on the thread of the owner given, so that a window can touch its controls.
+ * Checks for a newer version of the program (the version of its owner's assembly) and fetches it.
+ * The address UpdateCheckURL answers with two lines, the newest version and the address of its
+ * download. Check ends in CheckCompleted; DownloadUpdate reports DownloadProgress as the file comes
+ * in, then DownloadCompleted and UpdateReady; Update starts the downloaded file. Work runs on
+ * threads of its own, and the events are raised on the thread of the owner given, so that a window
+ * can touch its controls.
  */
 using System;
 using System.ComponentModel;
@@ -11,7 +12,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
-using System.Windows.Forms;
 using telvevik.net;
 
 namespace telvevik.Products
@@ -55,17 +55,20 @@ namespace telvevik.Products
         {
             Run(delegate
             {
+                Version current = owner.GetType().Assembly.GetName().Version;
                 string[] answer;
+                Version newest;
                 try
                 {
-                    answer = Core.Split(new HTTPWorker(null, string.Empty).DoGet(Strings.UpdateCheckURL + "?version=" + Application.ProductVersion).ResponseText.Trim(), "\n");
+                    answer = Core.Split(new HTTPWorker(null, string.Empty).DoGet(Strings.UpdateCheckURL + "?version=" + current).ResponseText.Trim(), "\n");
+                    newest = new Version(answer[0].Trim());
                 }
                 catch (Exception ex)
                 {
                     Raise(CheckCompleted, this, UpdateCheckResponseType.Error, ex.Message);
                     return;
                 }
-                if (new Version(answer[0].Trim()) > new Version(Application.ProductVersion))
+                if (newest > current)
                 {
                     downloadAddress = answer[1].Trim();
                     Raise(CheckCompleted, this, UpdateCheckResponseType.UpdateAvailable, answer[0].Trim());
@@ -118,7 +121,8 @@ namespace telvevik.Products
         }
 
         /// <summary>
-        /// Starts the downloaded file, the installer of the new version.
+        /// Starts the downloaded file, the installer of the new version. Mono starts a .NET program
+        /// (.exe) with the mono that runs this one.
         /// </summary>
         public void Update()
         {
