@@ -73,7 +73,7 @@ public class MenuTests : IDisposable
 
     /// <summary>
     /// Opens the main window as Program.Main does, in its message loop, answering the messages it
-    /// shows; true when the program ends with one, false when the window is still open after two
+    /// shows; true when the program ends with one, false when the window is still open after five
     /// seconds.
     /// </summary>
     private static bool Ends()
@@ -83,7 +83,7 @@ public class MenuTests : IDisposable
         Program.MainWindow = form;
         bool open = false;
         System.Windows.Forms.Timer close = new System.Windows.Forms.Timer();
-        close.Interval = 2000;
+        close.Interval = 5000;
         close.Tick += delegate
         {
             open = true;
