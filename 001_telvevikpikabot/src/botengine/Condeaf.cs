@@ -5,7 +5,6 @@
  */
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace telvevik.pikabot.botengine
 {
@@ -51,80 +50,10 @@ namespace telvevik.pikabot.botengine
         }
     }
 
-    /// <summary>
-    /// Name is picked from Names and Value from Values; Index counts from 1. A value that is not a
-    /// response is never null, because the editor asks the current value for its type.
-    /// </summary>
-    public abstract class CondeafParameter
+    public abstract class CondeafParameter : Parameter<CondeafParameter>
     {
-        public delegate void NameChangedEventHandler(CondeafParameter sender, string name);
-        public delegate void NameListChangedEventHandler(CondeafParameter sender, List<string> names);
-        public delegate void ValueChangedEventHandler(CondeafParameter sender, object value);
-        public delegate void ValueListChangedEventHandler(CondeafParameter sender, List<object> values);
-
-        public event NameChangedEventHandler NameChanged;
-        public event ValueChangedEventHandler ValueChanged;
-
-        private string name;
-        private object value;
-
-        protected CondeafParameter(int index, string[] names, object value, IEnumerable values)
+        protected CondeafParameter(int index, string[] names, object value, IEnumerable values) : base(index, names, value, values)
         {
-            Index = index;
-            Names = new List<string>(names);
-            name = names[0];
-            this.value = value;
-            Values = values.Cast<object>().ToList();
-        }
-
-        /// <summary>
-        /// The lists are changed in place and never replaced, so these are never raised.
-        /// </summary>
-        public event NameListChangedEventHandler NameListChanged
-        {
-            add { }
-            remove { }
-        }
-        public event ValueListChangedEventHandler ValueListChanged
-        {
-            add { }
-            remove { }
-        }
-
-        public int Index { get; private set; }
-        public List<string> Names { get; private set; }
-        public List<object> Values { get; private set; }
-
-        public string Name
-        {
-            get { return name; }
-            set
-            {
-                if (value != name)
-                {
-                    name = value;
-                    if (NameChanged != null)
-                    {
-                        NameChanged(this, value);
-                    }
-                }
-            }
-        }
-
-        public object Value
-        {
-            get { return value; }
-            set
-            {
-                if (!Equals(value, this.value))
-                {
-                    this.value = value;
-                    if (ValueChanged != null)
-                    {
-                        ValueChanged(this, value);
-                    }
-                }
-            }
         }
     }
 }
