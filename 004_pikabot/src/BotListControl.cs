@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
 using telvevik;
-using telvevik.pikabot;
 using telvevik.pikabot.botengine;
 using telvevik.pikabot.botengine.effects;
 
@@ -130,20 +129,14 @@ public sealed class BotListControl : ResponseEditorBase2
         {
             return;
         }
-        Canceller canceller = new Canceller(Canceller.TargetType.NameValidation, false);
-        OnBeforeRename(this, NameBox.Text, canceller);
-        if (canceller.Cancel)
+        if (Rename(NameBox))
         {
-            NameBox.Text = GetEffect().Name;
-            System.Media.SystemSounds.Beep.Play();
-            return;
+            if (renamed != null)
+            {
+                renamed(this, NameBox.Text);
+            }
+            OnChanged();
         }
-        GetEffect().Name = NameBox.Text;
-        if (renamed != null)
-        {
-            renamed(this, NameBox.Text);
-        }
-        OnChanged();
     }
 
     /// <summary>

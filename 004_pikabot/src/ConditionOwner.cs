@@ -10,7 +10,6 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using telvevik.pikabot;
 using telvevik.pikabot.botengine;
 using telvevik.pikabot.botengine.conditions;
 using telvevik.pikabot.botengine.effects;
@@ -259,16 +258,10 @@ public sealed class ConditionOwner : ResponseEditorBase
         {
             return;
         }
-        Canceller canceller = new Canceller(Canceller.TargetType.NameValidation, false);
-        OnBeforeRename(this, NameBox.Text, canceller);
-        if (canceller.Cancel)
+        if (Rename(NameBox))
         {
-            NameBox.Text = GetTrigger().Name;
-            System.Media.SystemSounds.Beep.Play();
-            return;
+            OnChanged();
         }
-        GetTrigger().Name = NameBox.Text;
-        OnChanged();
     }
 
     private void _ChangeOn(object sender, EventArgs e)

@@ -850,35 +850,45 @@ public sealed partial class MainForm : NForm
     }
 
     /// <summary>
-    /// Asked before the document is replaced, as NewResponseFile asks: a running engine is stopped
-    /// only with Yes, and unsaved changes are saved (Yes), dropped (No) or kept (Cancel, which
-    /// keeps the document too).
+    /// Asked before the document is replaced (New, Open, reload): false when the user keeps it.
     /// </summary>
     private bool ReadyToReplaceDocument(
         object sender,
         CommandEventArgs e)
     {
+        // A running engine must be dealt with first: only Yes continues, after ResetAfterStop,
+        // while No and Cancel both abort.
         if (BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped)
         {
             if (MessageBox.Show(
                     ResourceStringLoader.GetString(-1425463618),
                     ResourceStringLoader.GetString(-1425463719),
                     MessageBoxButtons.YesNoCancel,
-                    MessageBoxIcon.Warning) != DialogResult.Yes)
+                    MessageBoxIcon.Warning) == DialogResult.Yes)
+            {
+                ResetAfterStop(null, null);
+            }
+            else
             {
                 return false;
             }
-            ResetAfterStop(null, null);
         }
 
+        // With unsaved changes, Yes saves through the normal save handler, No discards them and
+        // Cancel keeps the document.
         if (HasUnsavedChanges())
         {
-            switch (MessageBox.Show(
-                        ResourceStringLoader.GetString(-1425463758),
-                        ResourceStringLoader.GetString(-1425463358),
-                        MessageBoxButtons.YesNoCancel,
-                        MessageBoxIcon.Warning))
+            DialogResult r = MessageBox.Show(
+                ResourceStringLoader.GetString(-1425463758),
+                ResourceStringLoader.GetString(-1425463358),
+                MessageBoxButtons.YesNoCancel,
+                MessageBoxIcon.Warning);
+
+            switch (r)
             {
+                case DialogResult.No:
+                    break;
+
                 case DialogResult.Yes:
                     SaveResponseFile(sender, e);
                     break;
@@ -1295,46 +1305,9 @@ public sealed partial class MainForm : NForm
         object sender,
         CommandEventArgs e)
     {
-        // A running engine must be dealt with first: only Yes continues, after ResetAfterStop,
-        // while No and Cancel both abort.
-        if (BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped)
+        if (!ReadyToReplaceDocument(sender, e))
         {
-            if (MessageBox.Show(
-                    ResourceStringLoader.GetString(-1425463618),
-                    ResourceStringLoader.GetString(-1425463719),
-                    MessageBoxButtons.YesNoCancel,
-                    MessageBoxIcon.Warning) == DialogResult.Yes)
-            {
-                ResetAfterStop(null, null);
-            }
-            else
-            {
-                return;
-            }
-        }
-
-        // With unsaved changes, Yes saves through the normal save handler, No discards them and
-        // Cancel aborts the new file.
-        if (HasUnsavedChanges())
-        {
-            DialogResult r = MessageBox.Show(
-                ResourceStringLoader.GetString(-1425463758),
-                ResourceStringLoader.GetString(-1425463358),
-                MessageBoxButtons.YesNoCancel,
-                MessageBoxIcon.Warning);
-
-            switch (r)
-            {
-                case DialogResult.No:
-                    break;
-
-                case DialogResult.Yes:
-                    SaveResponseFile(sender, e);
-                    break;
-
-                case DialogResult.Cancel:
-                    return;
-            }
+            return;
         }
 
         // The form is disabled while ClearResponses runs, so user input cannot reach it mid-clear.

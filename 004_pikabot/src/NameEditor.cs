@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using telvevik;
-using telvevik.pikabot;
 using telvevik.pikabot.botengine;
 
 public sealed class NameEditor : ResponseEditorBase
@@ -62,20 +61,14 @@ public sealed class NameEditor : ResponseEditorBase
         {
             return;
         }
-        Canceller canceller = new Canceller(Canceller.TargetType.NameValidation, false);
-        OnBeforeRename(this, NameBox.Text, canceller);
-        if (canceller.Cancel)
+        if (Rename(NameBox))
         {
-            NameBox.Text = GetBot().Name;
-            System.Media.SystemSounds.Beep.Play();
-            return;
+            if (nameChanged != null)
+            {
+                nameChanged(this, NameBox.Text);
+            }
+            Edited();
         }
-        GetBot().Name = NameBox.Text;
-        if (nameChanged != null)
-        {
-            nameChanged(this, NameBox.Text);
-        }
-        Edited();
     }
 
     private void _ChangeAccount(object sender, EventArgs e)

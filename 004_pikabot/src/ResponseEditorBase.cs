@@ -82,6 +82,24 @@ public class ResponseEditorBase : UserControl
         }
     }
 
+    /// <summary>
+    /// Offers the text of box to the rename check as the edited response's new name. Refused, the
+    /// box shows the name again, with a beep; taken, the response has it. True when taken.
+    /// </summary>
+    protected bool Rename(TextBox box)
+    {
+        Canceller canceller = new Canceller(Canceller.TargetType.NameValidation, false);
+        OnBeforeRename(this, box.Text, canceller);
+        if (canceller.Cancel)
+        {
+            box.Text = editedResponse.Name;
+            System.Media.SystemSounds.Beep.Play();
+            return false;
+        }
+        editedResponse.Name = box.Text;
+        return true;
+    }
+
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddItemChangedHandler(ItemChangedHandler handler)
     {
