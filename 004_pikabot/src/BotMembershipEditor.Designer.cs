@@ -172,8 +172,8 @@ partial class BotMembershipEditor
         this.addButton.Name = "addSelectedBots";
         this.addButton.Size = new System.Drawing.Size(124, 25);
         this.addButton.TabIndex = 19;
-        this.addButton.Text = "Include";
-        this.toolTip1.SetToolTip(this.addButton, "Include Selected Bots");
+        this.addButton.Text = "Exclude";
+        this.toolTip1.SetToolTip(this.addButton, "Exclude Selected Bots");
         this.addButton.UseVisualStyleBackColor = true;
         this.addButton.Click += new System.EventHandler(this.addSelectedBotIds_Click);
         // 
@@ -187,8 +187,8 @@ partial class BotMembershipEditor
         this.addAllButton.Name = "removedSelectedBots";
         this.addAllButton.Size = new System.Drawing.Size(123, 25);
         this.addAllButton.TabIndex = 20;
-        this.addAllButton.Text = "Exclude";
-        this.toolTip1.SetToolTip(this.addAllButton, "Remove Selected Bots");
+        this.addAllButton.Text = "Exclude All";
+        this.toolTip1.SetToolTip(this.addAllButton, "Exclude All Bots");
         this.addAllButton.UseVisualStyleBackColor = true;
         this.addAllButton.Click += new System.EventHandler(this.removeAllBots_Click);
         // 
@@ -260,8 +260,8 @@ partial class BotMembershipEditor
         this.removeButton.Name = "removeAllBots";
         this.removeButton.Size = new System.Drawing.Size(124, 25);
         this.removeButton.TabIndex = 19;
-        this.removeButton.Text = "Exclude All";
-        this.toolTip1.SetToolTip(this.removeButton, "Exclude All Bots");
+        this.removeButton.Text = "Include";
+        this.toolTip1.SetToolTip(this.removeButton, "Include Selected Bots");
         this.removeButton.UseVisualStyleBackColor = true;
         this.removeButton.Click += new System.EventHandler(this.addSelectedBots_Click);
         // 
