@@ -406,6 +406,7 @@ public sealed class ConditionOwner : ResponseEditorBase
         conditionsLabel.SetBounds(3, 30, 280, 13);
         ConditionList.SetBounds(3, 45, 280, 45);
         ConditionChoice.DropDownStyle = ComboBoxStyle.DropDownList;
+        ConditionChoice.DisplayMember = "Name";
         ConditionChoice.SetBounds(3, 95, 160, 21);
         addCondition.Text = "Add";
         addCondition.SetBounds(168, 94, 55, 23);
@@ -418,6 +419,7 @@ public sealed class ConditionOwner : ResponseEditorBase
         effectsLabel.SetBounds(295, 30, 290, 13);
         EffectList.SetBounds(295, 45, 290, 45);
         EffectChoice.DropDownStyle = ComboBoxStyle.DropDownList;
+        EffectChoice.DisplayMember = "Name";
         EffectChoice.SetBounds(295, 95, 120, 21);
         DelayBox.DecimalPlaces = 1;
         DelayBox.Maximum = 3600;

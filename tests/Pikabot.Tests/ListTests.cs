@@ -168,6 +168,8 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             window.Click(form.cmdShowConditionsPage);
             window.Click(form.cmdAdd);
             Response first = form.Conditions[0];
+            ComboBox choice = form.ResponseEditorInstance.ConditionChoice;
+            Assert.Equal(first.Name, choice.GetItemText(choice.Items[1]));
             form.ResponseEditorInstance.SetResponse(form.triggers[0]);
             ((Trigger)form.triggers[0]).ConStatements.Add(new Trigger.ConditionStatement((telvevik.pikabot.botengine.conditions.Condition)first));
 
