@@ -590,6 +590,9 @@ public sealed partial class MainForm : NForm
 		if (box is telvevik.pikabot.controls.RichTextBox)
 		{
 			((telvevik.pikabot.controls.RichTextBox)box).Undo();
+			// The script editor raises no content change for its own undo and redo: the restored
+			// script is compiled and the document marked changed, as typing does.
+			this.UpdateUndoRedoState(box, EventArgs.Empty);
 		}
 		else if (box != null)
 		{
@@ -604,6 +607,7 @@ public sealed partial class MainForm : NForm
 		if (box is telvevik.pikabot.controls.RichTextBox)
 		{
 			((telvevik.pikabot.controls.RichTextBox)box).Redo();
+			this.UpdateUndoRedoState(box, EventArgs.Empty);
 		}
 		this.PerformItemRequest(@as, (KeyEventArgs)null);
 	}

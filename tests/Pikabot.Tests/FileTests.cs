@@ -25,12 +25,18 @@ trigger ""Greet"" = on [
 ";
 
     /// <summary>
-    /// Types text into the script editor and waits for the compile that follows a pause.
+    /// Types text into the script editor and waits for the compile that follows a pause; Compiled
+    /// waits for it alone.
     /// </summary>
     private static void Type(MainWindow window, string text)
     {
         RichTextBox box = (RichTextBox)MainWindow.Field(window.Form.BotController, "rtfBox");
         box.Text = text;
+        Compiled(window);
+    }
+
+    private static void Compiled(MainWindow window)
+    {
         window.Wait(() => !window.Form.refreshTimer.Enabled && !window.Form.botWorker.IsBusy);
     }
 
@@ -58,6 +64,17 @@ trigger ""Greet"" = on [
             Assert.False(form.MainSplitContainer.Enabled);
             Type(window, Script);
             Assert.True(form.MainSplitContainer.Enabled);
+
+            // Cut from the Code tab empties the lists; Undo brings the script and its lists back.
+            window.Click(form.cmdShowConditionsTab);
+            ((Control)MainWindow.Field(form.BotController, "rtfBox")).Focus();
+            window.Click(form.cmdSelectAll);
+            window.Click(form.Cut);
+            Compiled(window);
+            Assert.Empty(form.Conditions);
+            window.Click(form.cmdDeshacer);
+            Compiled(window);
+            Assert.Single(form.Conditions);
         }
     }
 
