@@ -114,6 +114,7 @@ internal sealed class BotPanel : RuntimeList
             this.BeginInvoke((MethodInvoker)delegate { this.list.Focus(); sender.Dispose(); });
         };
         dialog.Dock = DockStyle.Top;
+        dialog.MaximumSize = dialog.Size;
         dialog.AddSubmittedHandler(delegate(CaptchaDialog sender) { sender.Bot.PostCaptchaCode(); close(sender); });
         dialog.AddLeaveHandler(close);
         this.Controls.Add(dialog);
