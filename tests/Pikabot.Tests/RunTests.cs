@@ -152,12 +152,14 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
     }
 
     [Fact]
-    public void PauseHaltsTheAnswersAndResumeBringsThemBack()
+    public void PauseHaltsTheAnswersAndActionsAndResumeBringsThemBack()
     {
         MainForm form = window.Form;
         Run(() => window.Key(Keys.F9));
         window.Click(form.cmdPause);
         Assert.True(form.tbPause.Checked);
+        // An action button is refused while paused: Go stays False.
+        window.Click(form.tbAction1);
         amy.SendChatMessage("hi paused", ChatMessageType.Normal);
         Logged("Pika: amy says hi paused");
         Assert.DoesNotContain("Answer runs Greet", form.txtDebugger.Text.Substring(read));
@@ -166,6 +168,8 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
         Assert.False(form.cmdPause.Checked);
         amy.SendChatMessage("hi again", ChatMessageType.Normal);
         Heard("pika says Hello amy: hi again");
+        window.Click(form.tbAction1);
+        Heard("pika says Go is True");
     }
 
     [Fact]

@@ -143,11 +143,11 @@ namespace telvevik.pikabot.botengine
         /// <summary>
         /// index is the button's number, 1 to 5. Button n works the n-th variable marked for a
         /// button: a Boolean turns over, an Integer or a Number counts one up, a Text keeps its
-        /// value; each is a change all the same.
+        /// value; each is a change all the same. A press while the engine is not running is refused.
         /// </summary>
         public void ActionButtonClick(int index)
         {
-            if (state == EngineStateType.Stopped)
+            if (state != EngineStateType.Running)
             {
                 return;
             }
