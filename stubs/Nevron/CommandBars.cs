@@ -48,6 +48,8 @@ namespace Nevron.UI.WinForm.Controls
         public NMenuBar()
         {
             Commands = new NCommandCollection(delegate { NCommand.Fill(Items, Commands, false); });
+            // Menus that don't fit wrap onto further rows, as a command bar does.
+            LayoutStyle = ToolStripLayoutStyle.Flow;
         }
 
         public NCommandCollection Commands { get; private set; }
