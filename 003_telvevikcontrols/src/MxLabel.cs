@@ -36,7 +36,7 @@ namespace telvevik.controls
             MouseEnter += new EventHandler(MxLabel_MouseEnter);
             MouseLeave += new EventHandler(MxLabel_MouseLeave);
             this.Cursor = Cursors.Hand;
-            base.ForeColor = Color.FromArgb(0, 153, 255);
+            this.ForeColor = Color.FromArgb(0, 153, 255);
             colHover = Color.FromArgb(0, 153, 0);
             colDown = Color.FromArgb(0, 68, 0);
         }
