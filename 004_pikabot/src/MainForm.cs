@@ -864,7 +864,8 @@ public sealed partial class MainForm : NForm
 		}
 
 		// The index file downloads only when absent or when forced. If the download throws, the
-		// tabs, toolbar and menu are re-enabled, a status is shown and nothing is parsed.
+		// tabs, toolbar, menu and Load commands are re-enabled, the progress bar hidden, a status is
+		// shown and nothing is parsed.
 		if ((!File.Exists(myDownloadPath) | forceDownload))
 		{
 			try
@@ -876,6 +877,9 @@ public sealed partial class MainForm : NForm
 				SetControlEnabled(MainTabs, true);
 				SetControlEnabled(MainToolbar, true);
 				SetControlEnabled(MenuBar, true);
+				SetCommandEnabled(SyncCommand, true);
+				SetCommandEnabled(ForceSyncCommand, true);
+				SetProgressVisible(false);
 				ShowStatus(ResourceStringLoader.GetString(-1425459164));
 				return;
 			}
@@ -912,6 +916,9 @@ public sealed partial class MainForm : NForm
 						SetControlEnabled(MainTabs, true);
 						SetControlEnabled(MainToolbar, true);
 						SetControlEnabled(MenuBar, true);
+						SetCommandEnabled(SyncCommand, true);
+						SetCommandEnabled(ForceSyncCommand, true);
+						SetProgressVisible(false);
 						ShowStatus(ResourceStringLoader.GetString(-1425459164));
 						return;
 					}
