@@ -315,6 +315,7 @@ public sealed class PacketViewerControl : System.Windows.Forms.UserControl {
       this.SetProgressVisible(false);
     } catch (System.Exception ex) {
       System.Console.WriteLine(ex.ToString());
+      this.SetProgressVisible(false);
     }
   }
 
