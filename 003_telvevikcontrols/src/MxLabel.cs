@@ -63,7 +63,7 @@ namespace telvevik.controls
             }
             else
             {
-                this.Font = new Font(this.Font, this.Font.Style ^ FontStyle.Underline);
+                this.Font = new Font(this.Font, this.Font.Style & ~FontStyle.Underline);
             }
         }
 

@@ -1,7 +1,7 @@
 /*
  * The shared libraries as the protocol, the settings and the chat display use them: characters as
- * Windows-1252 bytes, the token answer's fields, the registry, the host setting and the chat-text
- * filters.
+ * Windows-1252 bytes, the token answer's fields, the registry, the host setting, the chat-text
+ * filters and the link label.
  */
 using System;
 using System.Collections.Generic;
@@ -12,6 +12,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using telvevik;
+using telvevik.controls;
 using telvevik.net;
 using telvevik.pikabot.Parser;
 using Xunit;
@@ -138,6 +139,17 @@ public class LibraryTests
         Assert.Equal(2, chars.Count);
         Assert.Equal(Color.Red.ToArgb(), chars[0].Color.ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), chars[1].Color.ToArgb());
+    }
+
+    [Fact]
+    public void LinkLabelComesBackToItsLookWhenThePointerLeaves()
+    {
+        MxLabel label = new MxLabel();
+        label.HoverUnderline = false;
+        MainWindow.Call(label, "OnMouseEnter", EventArgs.Empty);
+        Assert.False(label.Font.Underline);
+        MainWindow.Call(label, "OnMouseLeave", EventArgs.Empty);
+        Assert.Equal(Color.FromArgb(0, 153, 255), ((Control)label).ForeColor);
     }
 
     private static int FreePort()
