@@ -273,7 +273,10 @@ namespace telvevik.controls
             pt = new PointF(leftImage.Width, Math.Min(topLeftImage.Height, topImage.Height));
             polyPoints.Add(pt);
 
-            g.FillPolygon(new SolidBrush(this.BackColor), polyPoints.ToArray());
+            using (SolidBrush brush = new SolidBrush(this.BackColor))
+            {
+                g.FillPolygon(brush, polyPoints.ToArray());
+            }
 
             // Corners are drawn after the fill, so they cover its edges.
             g.DrawImage(this.topLeftImage, 0, 0);
@@ -282,10 +285,12 @@ namespace telvevik.controls
             g.DrawImage(this.bottomRightImage, this.Width - bottomRightImage.Width, this.Height - bottomRightImage.Height);
             // The top edge is tiled, while the other three edges are stretched. The brush tiles
             // from the surface origin, which matches the strip starting at y 0.
-            TextureBrush texture = new TextureBrush(topImage, WrapMode.Tile, new Rectangle(0, 0, topImage.Width, topImage.Height));
-            // The strip spans the gap between the two top corners. For example, a width of 200
-            // with 10-pixel corners gives 180 pixels.
-            g.FillRectangle(texture, new Rectangle(topLeftImage.Width, 0, this.Width - (topLeftImage.Width + topRightImage.Width), topImage.Height));
+            using (TextureBrush texture = new TextureBrush(topImage, WrapMode.Tile, new Rectangle(0, 0, topImage.Width, topImage.Height)))
+            {
+                // The strip spans the gap between the two top corners. For example, a width of 200
+                // with 10-pixel corners gives 180 pixels.
+                g.FillRectangle(texture, new Rectangle(topLeftImage.Width, 0, this.Width - (topLeftImage.Width + topRightImage.Width), topImage.Height));
+            }
 
             // One pixel wider than the gap between the bottom corners, so it runs one pixel under
             // the bottom-right corner.
@@ -298,11 +303,13 @@ namespace telvevik.controls
             g.DrawImage(this.rightImage, r);
 
             System.String tempstring = null;
-            System.Drawing.Font myFont = new System.Drawing.Font(titleFont, System.Drawing.FontStyle.Bold);
-            tempstring = text;
-            // The title starts just right of the top-left corner, 5 pixels down, in white over the
-            // border images.
-            g.DrawString(tempstring, myFont, Brushes.White, topLeftImage.Width, 5);
+            using (System.Drawing.Font myFont = new System.Drawing.Font(titleFont, System.Drawing.FontStyle.Bold))
+            {
+                tempstring = text;
+                // The title starts just right of the top-left corner, 5 pixels down, in white over the
+                // border images.
+                g.DrawString(tempstring, myFont, Brushes.White, topLeftImage.Width, 5);
+            }
         }
 
         private void MxPanel_Resize(object sender, EventArgs e)
