@@ -29,6 +29,7 @@ namespace telvevik.controls
             : base()
         {
             InitializeComponent();
+            Resize += new EventHandler(MxPanel_Resize);
 
             // Built from the Font at construction time, so a later Font change does not alter the
             // title. It is 11 pixels bold, since the unit is pixels.
