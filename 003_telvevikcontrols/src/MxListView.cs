@@ -20,6 +20,7 @@ namespace telvevik.controls
             {
                 base.Dispose();
             }
+            SetStyle(ControlStyles.EnableNotifyMessage, true);
         }
 
         protected override void Dispose(bool disposing)
