@@ -25,6 +25,13 @@ namespace telvevik
             // SetClipboardViewer returns the next watcher in the chain, which every notice is
             // forwarded to.
             this.p = SetClipboardViewer(owner.Handle);
+            owner.HandleDestroyed += new EventHandler(owner_HandleDestroyed);
+        }
+
+        void owner_HandleDestroyed(object sender, EventArgs e)
+        {
+            // The departing window leaves the chain, and its next watcher takes its place.
+            ChangeClipboardChain(((Form)sender).Handle, this.p);
         }
 
         public void Chain(Message m)
