@@ -77,13 +77,15 @@ namespace telvevik.pikabot
 		}
 
 		/// <summary>
-		/// Marks the buddy at key 7 as Available with no message. An empty user is ignored.
+		/// Marks the buddy at key 7 as Available with no message. An empty user, or one not on the
+		/// buddy list, is ignored.
 		/// </summary>
 		public void BuddyOnline(YahooBot Bot, YahooPacketData Y)
 		{
 			string user = Y.GetValue(7);
 			if (user == "") return;
 			Buddy Buddy = Bot.GetBuddy(user);
+			if (Buddy == null) return;
 			Buddy.Status = new UserStatus(UserStatus.StatusType.Available);
 			Bot.OnBuddyComesOnline(Buddy);
 		}
@@ -209,6 +211,8 @@ namespace telvevik.pikabot
 					if (username != "" && sCurrentStatus != "")
 					{
 						Buddy Buddy = Bot.GetBuddy(username);
+						// A user not on the buddy list (e.g. just deleted) is skipped.
+						if (Buddy == null) continue;
 						switch (sCurrentStatus)
 						{
 							case ""://Yahoo status reports come blank when user cloaks

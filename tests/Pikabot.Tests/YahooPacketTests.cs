@@ -1,6 +1,7 @@
 /*
  * The packet rules the bot's jobs rest on: cutting the stream into packets, reading repeated keys,
- * and keeping a buddy or ignore list that is split across packets until its end arrives.
+ * keeping a buddy or ignore list that is split across packets until its end arrives, and statuses
+ * that name users not on the buddy list.
  */
 using System.Collections.Generic;
 using telvevik.pikabot;
@@ -53,5 +54,18 @@ public class YahooPacketTests
         Assert.Equal(new[] { "bob", "carol", "dave" }, bot.Buddies.ConvertAll(b => b.Name));
         Assert.Same(bot.GetGroup("Work"), bot.GetBuddy("dave").Group);
         Assert.Equal(new[] { "eve", "mallory" }, bot.IgnoredUsernames);
+    }
+
+    [Fact]
+    public void StatusOfAUserNotOnTheBuddyListIsPassedOver()
+    {
+        YahooBot bot = new YahooBot("alice", "", "");
+        PacketHandler handler = new PacketHandler();
+        handler.ParseGroups(bot, new YahooPacketData("55", "À€87À€Friends:bob\nÀ€"));
+        // eve, who is not a buddy, comes first in the packet; bob's status after her still counts.
+        handler.BuddyStatusChange(bot, new YahooPacketData("F0", "À€300À€315À€7À€eveÀ€10À€2À€301À€315À€300À€315À€7À€bobÀ€10À€2À€301À€315À€"), true);
+        Assert.Equal(UserStatus.StatusType.Busy, bot.GetBuddy("bob").Status.Type);
+        // A notice that she is back is passed over too.
+        handler.BuddyOnline(bot, new YahooPacketData("4", "À€7À€eveÀ€"));
     }
 }
