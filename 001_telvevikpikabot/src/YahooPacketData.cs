@@ -72,7 +72,7 @@ namespace telvevik.pikabot
 
                 if (indexString == "")
                 {
-                    index = index + 3;
+                    index = index + 2;
                     continue;
                 }
 
