@@ -349,9 +349,9 @@ namespace telvevik.pikabot.Parser
                 colorEnd = 0;
             }
             tagEnd = 0;
-            // The scan starts at 1, so a tag at position 0 is not removed here. Only the first tag
-            // found is removed. string.Replace removes every identical copy of that text.
-            for (int i = 1; i < message.Length; i++)
+            // Only the first tag found is removed. string.Replace removes every identical copy of
+            // that text.
+            for (int i = 0; i < message.Length; i++)
             {
                 if ((message.Length > (i + 5)) && (message.Substring(i, 5).ToLower() == BinaryStringTable.i(1881855876)))
                 {
@@ -434,9 +434,7 @@ namespace telvevik.pikabot.Parser
                     }
                     if (end > 0)
                     {
-                        // Unlike the other spans, this one and the 7-character span use <, so
-                        // their last character is not marked and gets coloured.
-                        for (int k = start; k < end; k++)
+                        for (int k = start; k <= end; k++)
                         {
                             excluded[k] = true;
                         }
@@ -455,7 +453,7 @@ namespace telvevik.pikabot.Parser
                 {
                     start = i;
                     end = i + 6;
-                    for (int k = start; k < end; k++)
+                    for (int k = start; k <= end; k++)
                     {
                         excluded[k] = true;
                     }
@@ -471,9 +469,7 @@ namespace telvevik.pikabot.Parser
                 }
             }
             colorIndex = 1;
-            // Output starts at index 1, so the character at position 0 is never copied into
-            // result.
-            for (int i = 1; i < message.Length; i++)
+            for (int i = 0; i < message.Length; i++)
             {
                 if (!excluded[i])
                 {
