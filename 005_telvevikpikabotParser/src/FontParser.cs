@@ -544,14 +544,12 @@ namespace telvevik.pikabot.Parser
                 colorEnd = 0;
             }
             tagEnd = 0;
-            // The bounds are <= message.Length. A tag with no closing character can reach
-            // Substring at the end of the string and throw.
-            for (int i = 1; i <= message.Length; i++)
+            for (int i = 0; i < message.Length; i++)
             {
                 if ((message.Length > (i + 6)) && (message.Substring(i, 6).ToLower() == BinaryStringTable.i(1881855818)))
                 {
                     tagStart = i;
-                    for (int j = i + 5; j <= message.Length; j++)
+                    for (int j = i + 5; j < message.Length; j++)
                     {
                         if (message.Substring(j, 1) == BinaryStringTable.i(1881857420))
                         {
@@ -599,13 +597,12 @@ namespace telvevik.pikabot.Parser
             {
                 excluded[i] = false;
             }
-            // Marking starts at position 1, so a span at position 0 is treated as visible text.
-            for (int position = 1; position < message.Length; position++)
+            for (int position = 0; position < message.Length; position++)
             {
                 if (Core.Substr(message, position, 9).ToLower() == BinaryStringTable.i(1881855858))
                 {
                     start = position;
-                    for (int j = position + 9; j <= message.Length; j++)
+                    for (int j = position + 9; j < message.Length; j++)
                     {
                         if (message.Substring(j, 1) == BinaryStringTable.i(1881857420))
                         {
@@ -618,9 +615,6 @@ namespace telvevik.pikabot.Parser
                         for (int k = start; k <= end; k++)
                         {
                             excluded[k] = true;
-                            // excludedCount goes up once for each mark, even when a position is
-                            // already marked. Overlapping spans therefore make colorableCount
-                            // smaller than the true number of unmarked characters.
                             excludedCount++;
                         }
                     }
@@ -697,13 +691,20 @@ namespace telvevik.pikabot.Parser
                 }
             }
             charIndex = 1;
+            // Overlapping spans mark some positions more than once, so the marks are counted here.
+            excludedCount = Array.FindAll(excluded, marked => marked).Length;
             colorableCount = message.Length - excludedCount;
             Color[] textColor = new Color[colorCount];
 
             // Each colour must have one leading character followed by six hex digits. Example:
-            // digits FF8000 give red 255, green 128 and blue 0. A shorter string throws.
+            // digits FF8000 give red 255, green 128 and blue 0. A shorter one leaves the message
+            // unfaded.
             for (int i = 0; i < colorCount; i++)
             {
+                if (fadeColors[i].Length < 7)
+                {
+                    return message;
+                }
                 int red = Core.HexToInt32(fadeColors[i].Substring(1, 2));
                 int green = Core.HexToInt32(fadeColors[i].Substring(3, 2));
                 int blue = Core.HexToInt32(fadeColors[i].Substring(5, 2));
@@ -730,8 +731,7 @@ namespace telvevik.pikabot.Parser
             charIndex = 0;
             for (int k = 0; k < message.Length; k++)
             {
-                // charIndex moves on only for unmarked characters. If the unmarked characters
-                // outnumber chars, chars[charIndex] throws.
+                // charIndex moves on only for unmarked characters, one entry of chars each.
                 if (!excluded[k])
                 {
                     byte redValue = chars[charIndex].Color.R;
