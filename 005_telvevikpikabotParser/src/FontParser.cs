@@ -843,9 +843,7 @@ namespace telvevik.pikabot.Parser
                         if (results[resultIndex].Frequency > 0)
                         {
                             int location = 0;
-                            // Only the first Frequency - 1 locations are checked. For a code found
-                            // once, the check is skipped entirely.
-                            while (location < (results[resultIndex].Frequency - 1))
+                            while (location < results[resultIndex].Frequency)
                             {
                                 if (results[resultIndex].StartLocations[location] == 1)
                                 {
@@ -870,7 +868,7 @@ namespace telvevik.pikabot.Parser
                 {
                     // Removes every copy of the marker, not only the leading one.
                     message = message.Replace(BinaryStringTable.i(1881855428), string.Empty);
-                    rawMessage = message.Replace(BinaryStringTable.i(1881855428), string.Empty);
+                    rawMessage = rawMessage.Replace(BinaryStringTable.i(1881855428), string.Empty);
                     messageType = telvevik.pikabot.parser.ChatMessageType.Emote;
                 }
             }
