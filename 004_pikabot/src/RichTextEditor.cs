@@ -59,8 +59,10 @@ public sealed partial class RichTextEditor : System.Windows.Forms.UserControl
             boldButton.Checked = editorText.SelectionFont.Bold;
             italicButton.Checked = editorText.SelectionFont.Italic;
             undelrineButton.Checked = editorText.SelectionFont.Underline;
+            updatingFont = true;
             fontComboBox.Text = editorText.SelectionFont.Name;
             fontSizeComboBox.Text = editorText.SelectionFont.Size.ToString();
+            updatingFont = false;
         }
     }
 
@@ -78,12 +80,21 @@ public sealed partial class RichTextEditor : System.Windows.Forms.UserControl
     {
         if (e.Control)
         {
+            // A shortcut flips its button as a click does, so the click handler removes a style
+            // the selection has.
             if (e.KeyCode == Keys.B)
+            {
+                boldButton.Checked = !boldButton.Checked;
                 boldButton_Click(sender, e);
+            }
             else if (e.KeyCode == Keys.U)
+            {
+                undelrineButton.Checked = !undelrineButton.Checked;
                 undelrineButton_Click(sender, e);
+            }
             else if (e.KeyCode == Keys.I)
             {
+                italicButton.Checked = !italicButton.Checked;
                 italicButton_Click(sender, e);
                 e.SuppressKeyPress = true;
             }

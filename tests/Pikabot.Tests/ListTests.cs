@@ -1,7 +1,8 @@
 /*
  * The six lists of the Responses tab and their editors: adding, renaming, commenting, copying,
  * moving and deleting items on every page, the rename checks, changing a condition's type, the
- * choices a new item adds, jumping to a named item, and the Edit menu on a text box.
+ * choices a new item adds, jumping to a named item, the Edit menu on a text box, and the
+ * formatted-text box's font boxes and shortcuts.
  */
 using System;
 using System.Windows.Forms;
@@ -218,6 +219,35 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             window.Click(form.cmdPaste);
             Assert.Equal("pikapika", box.Text);
             Assert.Equal("pikapika", ((Bot)form.Bots[0]).Username);
+        }
+    }
+
+    [Fact]
+    public void FormattedTextKeepsItsFontWhenSelectedAndCtrlBTogglesBold()
+    {
+        using (Form host = new Form())
+        {
+            RichTextEditor editor = new RichTextEditor();
+            host.Controls.Add(editor);
+            host.Show();
+            RichTextBox box = (RichTextBox)MainWindow.Field(editor, "editorText");
+            box.Text = "one two";
+            // Pasted text in another family, at a size the size box doesn't list.
+            box.Select(4, 3);
+            box.SelectionFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 40);
+            box.Select(0, 3);
+            box.Select(4, 3);
+            Assert.Equal(40, box.SelectionFont.Size);
+
+            // Ctrl+B on text that the bold button, following the selection, shows bold.
+            KeyEventArgs ctrlB = new KeyEventArgs(Keys.Control | Keys.B);
+            box.Select(0, 3);
+            MainWindow.Call(editor, "editorText_KeyDown", box, ctrlB);
+            box.Select(4, 3);
+            box.Select(0, 3);
+            Assert.True(box.SelectionFont.Bold);
+            MainWindow.Call(editor, "editorText_KeyDown", box, ctrlB);
+            Assert.False(box.SelectionFont.Bold);
         }
     }
 }
