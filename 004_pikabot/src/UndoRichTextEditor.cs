@@ -499,6 +499,8 @@ public sealed class UndoRichTextEditor : UserControl
         }
 
         value = value.Replace(@"\", @" \\ ");
+        value = value.Replace("{", @"\{");
+        value = value.Replace("}", @"\}");
         value = value.Replace("[", @" \b ");
         value = value.Replace("]", @" \b0 ");
         return value;
@@ -564,6 +566,7 @@ public sealed class UndoRichTextEditor : UserControl
         Pen pen = new Pen(Color.FromArgb(0, 145, 75), 1);
         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
         e.Graphics.DrawLine(pen, new Point(40, 0), new Point(40, Height));
+        pen.Dispose();
 
         Font font = new Font("Courier New", 10);
         int fontheight = 16;
@@ -574,7 +577,9 @@ public sealed class UndoRichTextEditor : UserControl
             format.Alignment = StringAlignment.Far;
 
             e.Graphics.DrawString(Convert.ToString(i / fontheight + firstLineNumber), font, Brushes.Green, new Rectangle(new Point(1, i), new Size(40, 12)), format);
+            format.Dispose();
         }
+        font.Dispose();
     }
 
     /// <summary>
