@@ -348,6 +348,14 @@ public sealed class ConditionEditor : ResponseEditorBase2
         string text = command.Properties.Text;
         Condition condition = Condition.FromFriendlyText(text, new object[] { ((Response)GetCondition()).Name, ((Response)GetCondition()).Info });
 
+        // A text that produces no condition shows the error and leaves the old condition in every
+        // trigger and in this panel.
+        if (condition == null)
+        {
+            MessageBox.Show(command.Properties.Text + " failed to be sure its valid", "Invalid command signature", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+
         #region Sync
         // This must run before SetResponse, because GetCondition still returns the old condition
         // here and statements are matched by reference to it.
@@ -364,16 +372,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
         #endregion
 
         this.SetResponse(condition);
-
-        // A null response after rebinding means the text produced no condition, so the error is
-        // shown and the comments copy is skipped.
-        if (this.GetResponse() == null)
-        {
-            MessageBox.Show(command.Properties.Text + " failed to be sure its valid", "Invalid command signature", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            return;
-        }
-        else
-            this.GetResponse().Comments = ccomment;
+        this.GetResponse().Comments = ccomment;
 
         this.ConditionButton.Text = ((Condeaf)GetCondition()).FriendlyText;
         // Condition-changed listeners are told of the new condition, and a change is raised only
