@@ -34,8 +34,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// </summary>
     Point _pnt = Point.Empty;
     /// <summary>
-    /// True while SetResponse writes NameBox, so the resulting TextChanged is not treated as a
-    /// user rename.
+    /// True while SetResponse or a refused rename writes NameBox, so the resulting TextChanged is
+    /// not treated as a user rename.
     /// </summary>
     bool _this_change;
 
@@ -313,7 +313,9 @@ public sealed class ConditionEditor : ResponseEditorBase2
 
         if (can.Cancel)
         {
+            this._this_change = true;
             this.NameBox.Text = ((Response)this.GetCondition()).Name;
+            this._this_change = false;
 
             System.Media.SystemSounds.Beep.Play();
             return;

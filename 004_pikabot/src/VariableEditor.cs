@@ -252,7 +252,9 @@ using telvevik.pikabot;
 				SystemSounds.Beep.Play();
 				// On rejection the box goes back to the variable's current name, and the variable
 				// is never changed.
+				m_Loading = true;
 				_eleName.Text = varCurrent.Name;
+				m_Loading = false;
 				
 				return;
 			}
