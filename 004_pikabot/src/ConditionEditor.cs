@@ -132,6 +132,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
             cpli.RemoveResponseMenuHandler(new ResponseEditorBase.ItemChangedHandler(_ResponseMenuItemChanged));
             this.ParameterRows.RemoveAt(index);
             this.ParameterPanel.Controls.Remove(cpli);
+            cpli.Dispose();
         }
     }
 
@@ -241,9 +242,9 @@ public sealed class ConditionEditor : ResponseEditorBase2
     }
     /// <summary>
     /// Handlers are detached from the current condition before the base class replaces it, so the
-    /// old condition stops driving this editor's rows. The panel and list are then cleared and
-    /// rebuilt from the new condition's parameters in order. A bound condition is expected to be a
-    /// Condeaf. A null response disables the panel and shows the placeholder text.
+    /// old condition stops driving this editor's rows. The old rows are disposed, and the panel and
+    /// list cleared and rebuilt from the new condition's parameters in order. A bound condition is
+    /// expected to be a Condeaf. A null response disables the panel and shows the placeholder text.
     /// </summary>
     public override void SetResponse(Response response)
     {
@@ -257,6 +258,10 @@ public sealed class ConditionEditor : ResponseEditorBase2
             ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_SetOtherDescription);
         }
         base.SetResponse(response);
+        foreach (ConditionParameterEditor cpli in this.ParameterRows)
+        {
+            cpli.Dispose();
+        }
         this.ParameterPanel.Controls.Clear();
         this.ParameterRows.Clear();
         if (this.GetCondition() != null)

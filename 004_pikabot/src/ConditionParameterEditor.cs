@@ -75,6 +75,11 @@ public sealed class ConditionParameterEditor : UserControl
         {
             this.components.Dispose();
         }
+        // Unbinds, so the parameter, which lives on, no longer redraws this editor.
+        if (disposing)
+        {
+            SetParameter(null);
+        }
         base.Dispose(disposing);
     }
 

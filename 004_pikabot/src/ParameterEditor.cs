@@ -410,13 +410,18 @@ public sealed class ParameterEditor : UserControl
     }
 
     /// <summary>
-    /// Disposes designer-created components before the base control releases its own resources.
+    /// Disposes designer-created components and unbinds the parameter, which lives on, before the
+    /// base control releases its own resources.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing)
+        {
+            SetParameter(null);
         }
         base.Dispose(disposing);
     }
