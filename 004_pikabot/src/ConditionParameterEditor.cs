@@ -679,7 +679,6 @@ public sealed class ConditionParameterEditor : UserControl
     {
         valueComboBox.Text += text;
         ValuesCombo_TextChanged(sender, EventArgs.Empty);
-        RaiseChanged();
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]

@@ -351,7 +351,6 @@ public sealed class ParameterEditor : UserControl
     {
         ComboBoxHelper.SetComboBoxDisplayValue(valueCombo, valueCombo.Text + message);
         valueCombo_Changed(sender, EventArgs.Empty);
-        OnChanged();
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
