@@ -24,9 +24,9 @@ using telvevik.pikabot;
        #region Fields
 
        /// <summary>
-       /// While true, SendValueChanged, eleVarType_SelectedIndexChanged and
-       /// _eleDefaultValue_Validated return at once, so values the panel fills in itself are not
-       /// written back to the variable.
+       /// While true, SendValueChanged, eleVarType_SelectedIndexChanged, _eleDefaultValue_Validated,
+       /// eleVarScope_SelectedIndexChanged and SelectedIndexChanged1 return at once, so values the
+       /// panel fills in itself are not written back to the variable.
        /// </summary>
        private bool m_Loading = false;
 		
@@ -409,6 +409,10 @@ using telvevik.pikabot;
    		
    		private void eleVarScope_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if(varCurrent is null || m_Loading){
+				return;
+			}
+			
 			// Parses the scope combo text into VariableScope, in the same way the type handler
 			// parses its text.
 			varCurrent.Scope = (telvevik.pikabot.botengine.variables.Variable.VariableScope)telvevik.Core.StringToEnum(eleVarScope.Text, typeof(telvevik.pikabot.botengine.variables.Variable.VariableScope));
@@ -419,6 +423,10 @@ using telvevik.pikabot;
 		
 		private void SelectedIndexChanged1(object sender, EventArgs e)
 		{
+			if(varCurrent is null || m_Loading){
+				return;
+			}
+			
          	// Convert.ToBoolean accepts "True" or "False" in any letter case; any other text
          	// throws FormatException.
          	varCurrent.PushButton = System.Convert.ToBoolean(elePushButton.Text);
