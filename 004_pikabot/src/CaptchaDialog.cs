@@ -183,8 +183,8 @@ public sealed class CaptchaDialog : UserControl {
     
     private void tb_captcha_KeyUp(object sender, KeyEventArgs e) {
         // Enter and Escape call the button handlers directly, so the keyboard does the same work
-        // as clicking.
-        if ((e.KeyCode == Keys.Return)) {
+        // as clicking; Enter only while OK can be clicked.
+        if ((e.KeyCode == Keys.Return) && this.btn_OK.Enabled) {
             this.btn_OK_Click(sender, e);
         }
         else {
