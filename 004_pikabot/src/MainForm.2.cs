@@ -891,6 +891,11 @@ public sealed partial class MainForm : NForm
 
                 case DialogResult.Yes:
                     SaveResponseFile(sender, e);
+                    // A save that wrote nothing keeps the document.
+                    if (HasUnsavedChanges())
+                    {
+                        return false;
+                    }
                     break;
 
                 case DialogResult.Cancel:
@@ -1236,9 +1241,16 @@ public sealed partial class MainForm : NForm
                 return;
             }
         }
+        else
+        {
+            // With neither extension nothing is written, so the document stays unsaved and its
+            // path unrecorded.
+            ShowStatus(ResourceStringLoader.GetString(-1425463555));
 
-        // This is reached after either branch writes, and also when neither recognised extension
-        // matched.
+            return;
+        }
+
+        // This is reached after either branch writes.
         AppSettings.StatusText = file_name;
 
         telvevik.Registry.SetString(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425464040), file_name);

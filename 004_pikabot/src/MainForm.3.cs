@@ -154,12 +154,16 @@ public sealed partial class MainForm : NForm
 		if (this.HasUnsavedChanges())
 		{
 			DialogResult dialogResult = MessageBox.Show(ResourceStringLoader.GetString(-1425463758), ResourceStringLoader.GetString(-1425463358), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
-			// Yes saves first and then imports. No imports and drops the edits. Cancel aborts
-			// before the file dialog opens.
+			// Yes saves first and then imports, unless the save wrote nothing. No imports and drops
+			// the edits. Cancel aborts before the file dialog opens.
 			switch (dialogResult)
 			{
 			case DialogResult.Yes:
 				this.SaveResponseFile(@as, by);
+				if (this.HasUnsavedChanges())
+				{
+					return;
+				}
 				break;
 			case DialogResult.Cancel:
 				return;

@@ -810,7 +810,8 @@ public sealed partial class MainForm : NForm
 
 	/// <summary>
 	/// With unsaved changes: Yes saves then closes, No closes without saving, and Cancel aborts the
-	/// close. ShutdownEngine runs on every path that lets the window close.
+	/// close, as does a Yes whose save wrote nothing. ShutdownEngine runs on every path that lets
+	/// the window close.
 	/// </summary>
 	private void ConfirmClose(object a, FormClosingEventArgs b)
 	{
@@ -822,6 +823,12 @@ public sealed partial class MainForm : NForm
 				if ((c == DialogResult.Yes))
 				{
 					SaveResponseFile(a, (CommandEventArgs)null);
+					// A save that wrote nothing keeps the window open with its changes.
+					if ((HasUnsavedChanges()))
+					{
+						b.Cancel = true;
+						return;
+					}
 				}
 
 			}

@@ -96,12 +96,12 @@ trigger ""Greet"" = on [
             window.Click(form.cmdRefresh);
             Assert.Equal("Welcome", form.triggers[0].Name);
 
-            // Save goes to the file opened; its extension is none of the hidden ones, so the
-            // document is only marked saved.
+            // Save goes to the file opened; its extension is none of the hidden ones, so nothing
+            // is written and the document stays unsaved.
             window.Click(form.cmdAdd);
             Assert.True(form.cmdGuardar.Enabled);
             window.Click(form.cmdGuardar);
-            Assert.False(form.cmdGuardar.Enabled);
+            Assert.True(form.cmdGuardar.Enabled);
             Assert.Equal(file, AppSettings.StatusText);
         }
         File.Delete(file);
@@ -115,6 +115,9 @@ trigger ""Greet"" = on [
             MainForm form = window.Form;
             window.Click(form.cmdAdd);
             Assert.Equal(1, MainWindow.Answer(DialogResult.Cancel, () => window.Click(form.cmdNuevo)));
+            Assert.Single(form.Conditions);
+            // Yes, then a save that writes nothing: the document stays.
+            MainWindow.Answer(DialogResult.Yes, () => window.Click(form.cmdNuevo));
             Assert.Single(form.Conditions);
             Assert.Equal(1, MainWindow.Answer(DialogResult.No, () => window.Click(form.cmdNuevo)));
             Assert.Empty(form.Conditions);

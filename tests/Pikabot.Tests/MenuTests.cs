@@ -146,7 +146,11 @@ public class MenuTests : IDisposable
             window.Click(form.cmdLink2);
             window.Click(form.cmdAdd);
             Assert.Equal(OnScreen(form.MainToolbar), Framed(Program.Config));
+            // Without a hidden extension Save writes nothing, so the step waits until the document
+            // counts as unchanged, as it does once discarded.
             window.Click(form.cmdGuardar);
+            Assert.NotNull(Program.Config);
+            MainWindow.Answer(DialogResult.No, () => window.Click(form.cmdNuevo));
             Assert.Null(Program.Config);
 
             window.Click(form.cmdLink3);

@@ -75,6 +75,9 @@ public class ProgramTests
             window.Call("SetModified", true);
             Assert.Equal(1, MainWindow.Answer(DialogResult.Cancel, () => window.Click(window.Form.cmdSalir)));
             Assert.False(window.Form.IsDisposed);
+            // Yes, then a save that writes nothing: the window stays.
+            MainWindow.Answer(DialogResult.Yes, () => window.Click(window.Form.cmdSalir));
+            Assert.False(window.Form.IsDisposed);
             Assert.Equal(1, MainWindow.Answer(DialogResult.No, () => window.Click(window.Form.cmdSalir)));
             Assert.True(window.Form.IsDisposed);
         }
