@@ -171,12 +171,22 @@ public sealed partial class MainForm : NForm
 		}
 		if (this.importFileDialog.ShowDialog() == DialogResult.OK)
 		{
+			// A file that can't be read is reported before anything is cleared.
+			string[] array;
+			try
+			{
+				array = File.ReadAllLines(this.importFileDialog.FileName);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, ResourceStringLoader.GetString(-1425463719), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			this.ClearResponses(null, by);
 			AppSettings.StatusText = string.Empty;
 			// The form is disabled while the importer fills the condition, effect, trigger,
 			// variable, bot and group collections, which it receives by ref.
 			base.Enabled = false;
-			string[] array = File.ReadAllLines(this.importFileDialog.FileName);
 			telvevik.pikabot.botengine.YRBImporter.Import(this.GetParentWindow(), array, ref this.Conditions, ref this.Effects, ref this.triggers, ref this.Variables, ref this.Bots, ref this.botGroups, this.UiInvoker, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
 			this.LoadResponses(null);
 			base.Enabled = true;

@@ -136,6 +136,15 @@ trigger ""Greet"" = on [
         {
             MainForm form = window.Form;
             form.importFileDialog.FileName = file;
+            // A file held open without sharing is reported, and the document stays as it was.
+            window.Click(form.cmdAdd);
+            window.Call("SetModified", false);
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Assert.Equal(2, MainWindow.Answer(DialogResult.OK, () => window.Click(form.cmdImport)));
+            }
+            Assert.True(form.Enabled);
+            Assert.Single(form.Conditions);
             MainWindow.Answer(DialogResult.OK, () => window.Click(form.cmdImport));
             Assert.Equal(new[] { "pika", "chu" }, new[] { ((Bot)form.Bots[0]).Username, ((Bot)form.Bots[1]).Username });
             Assert.Single(form.botGroups);
