@@ -198,15 +198,14 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddDirtyChanged(ActionCallback handler)
     {
-        // This wrapper subscribes the handler to BotAdded; DirtyChanged, which
-        // SetModuleHasChanges(object, bool) raises, is the event AddDescriptionChanged subscribes
-        // to.
-        BotAdded += handler;
+        // DirtyChanged is raised by SetModuleHasChanges(object, bool); AddDescriptionChanged
+        // subscribes to it too.
+        DirtyChanged += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveDirtyChanged(ActionCallback handler)
     {
-        BotAdded -= handler;
+        DirtyChanged -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddStatusMessageChanged(ActionCallback handler)
@@ -261,12 +260,12 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddFileNameChanged(ActionCallback handler)
     {
-        TitleChanged += handler;
+        FileNameChanged += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveFileNameChanged(ActionCallback handler)
     {
-        TitleChanged -= handler;
+        FileNameChanged -= handler;
     }
 
     // event handlers

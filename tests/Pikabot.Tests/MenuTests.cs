@@ -5,6 +5,7 @@
  */
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -159,6 +160,18 @@ public class MenuTests : IDisposable
             Assert.Null(Program.Config);
         }
         File.Delete(file);
+    }
+
+    [Fact]
+    public void ATutorialStepWaitingForAChangedDocumentHearsOfIt()
+    {
+        using (MainWindow window = new MainWindow())
+        {
+            List<object> heard = new List<object>();
+            window.Form.AddDirtyChanged(heard.Add);
+            window.Click(window.Form.cmdAdd);
+            Assert.Equal(new object[] { true }, heard);
+        }
     }
 
     [Fact]
