@@ -1175,7 +1175,11 @@ public sealed partial class MainForm : NForm
                        ResourceStringLoader.GetString(-1425463569),
                        true))
             {
-                password_form.ShowDialog(this);
+                // Cancel leaves the file as it was.
+                if (password_form.ShowDialog(this) == DialogResult.Cancel)
+                {
+                    return;
+                }
                 password = password_form.Value;
             }
 
@@ -1201,9 +1205,14 @@ public sealed partial class MainForm : NForm
                 CurrentResponseInfo,
                 UiInvoker);
 
-            serializer.Save(password);
-
-            file_stream.Close();
+            try
+            {
+                serializer.Save(password);
+            }
+            finally
+            {
+                file_stream.Close();
+            }
         }
         else if (lower_extension == ResourceStringLoader.GetString(-1425464174))
         {
