@@ -202,8 +202,8 @@ public sealed partial class MainForm : NForm
 	private void StartBotWorker(object @as, EventArgs by)
 	{
 		// CancelAsync only requests cancellation. If the worker is still busy, RunWorkerAsync
-		// throws InvalidOperationException, the empty catch swallows it, and this run is skipped.
-		// The current editor text is the worker argument.
+		// throws InvalidOperationException and the timer starts again, so the text is compiled
+		// once the worker is free. The current editor text is the worker argument.
 		this.refreshTimer.Stop();
 		if (this.botWorker.IsBusy)
 		{
@@ -215,6 +215,7 @@ public sealed partial class MainForm : NForm
 		}
 		catch
 		{
+			this.refreshTimer.Start();
 		}
 	}
 
