@@ -69,8 +69,10 @@ internal static class Program
 		}
 		catch( System.Exception ex )
 		{
-			// Appends to the existing title text rather than replacing it.
+			// Appends to the existing title text rather than replacing it, and shows that text, as
+			// the window is no longer there to show it.
 			MainWindow.SmallTitle.Text += ex.Message + ResourceStringLoader.GetString(-1425459228);
+			MessageBox.Show(MainWindow.SmallTitle.Text);
 		}
 	}
 }
