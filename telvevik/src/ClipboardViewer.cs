@@ -18,40 +18,40 @@ namespace telvevik
         [DllImport("User32", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr p0, int p1, IntPtr p2, IntPtr p3);
 
-        private IntPtr p;
+        private IntPtr nextViewer;
 
         public ClipboardViewer(Form owner)
         {
             // SetClipboardViewer returns the next watcher in the chain, which every notice is
             // forwarded to.
-            this.p = SetClipboardViewer(owner.Handle);
+            this.nextViewer = SetClipboardViewer(owner.Handle);
             owner.HandleDestroyed += new EventHandler(owner_HandleDestroyed);
         }
 
         void owner_HandleDestroyed(object sender, EventArgs e)
         {
             // The departing window leaves the chain, and its next watcher takes its place.
-            ChangeClipboardChain(((Form)sender).Handle, this.p);
+            ChangeClipboardChain(((Form)sender).Handle, this.nextViewer);
         }
 
         public void Chain(Message m)
         {
             // Forwarding keeps the chain intact, since later watchers only hear of changes through
             // us.
-            SendMessage(this.p, m.Msg, m.WParam, m.LParam);
+            SendMessage(this.nextViewer, m.Msg, m.WParam, m.LParam);
         }
 
         public void ChangeChain(Message m)
         {
             // When the departing watcher is our next one, its successor in LParam becomes our new
             // next watcher and the notice stops here; otherwise it passes down the chain.
-            if (m.WParam == this.p)
+            if (m.WParam == this.nextViewer)
             {
-                this.p = m.LParam;
+                this.nextViewer = m.LParam;
                 return;
             }
 
-            SendMessage(this.p, m.Msg, m.WParam, m.LParam);
+            SendMessage(this.nextViewer, m.Msg, m.WParam, m.LParam);
         }
     }
 }
