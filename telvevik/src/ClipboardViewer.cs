@@ -7,16 +7,16 @@ namespace telvevik
     public class ClipboardViewer
     {
         [DllImport("User32", EntryPoint = "SetClipboardViewer")]
-        private static extern IntPtr SetClipboardViewer(IntPtr p0);
+        private static extern IntPtr SetClipboardViewer(IntPtr hWndNewViewer);
 
         [DllImport("User32", EntryPoint = "ChangeClipboardChain")]
-        private static extern bool ChangeClipboardChain(IntPtr p0, IntPtr p1);
+        private static extern bool ChangeClipboardChain(IntPtr hWndRemove, IntPtr hWndNewNext);
 
         [DllImport("User32", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr p0, WindowsMessaging.WindowMessage p1, IntPtr p2, IntPtr p3);
+        private static extern int SendMessage(IntPtr hWnd, WindowsMessaging.WindowMessage msg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("User32", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr p0, int p1, IntPtr p2, IntPtr p3);
+        private static extern int SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
         private IntPtr nextViewer;
 
