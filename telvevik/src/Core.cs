@@ -44,7 +44,7 @@ namespace telvevik
 
         public static int AscW(char c)
         {
-            return (int)c;
+            return c;
         }
 
         /// <summary>
