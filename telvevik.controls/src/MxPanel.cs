@@ -303,13 +303,11 @@ namespace telvevik.controls
             r = new Rectangle(this.Width - rightImage.Width, topRightImage.Height, rightImage.Width, Height - (topRightImage.Height + bottomRightImage.Height));
             g.DrawImage(this.rightImage, r);
 
-            System.String tempstring = null;
             using (System.Drawing.Font myFont = new System.Drawing.Font(titleFont, System.Drawing.FontStyle.Bold))
             {
-                tempstring = text;
                 // The title starts just right of the top-left corner, 5 pixels down, in white over the
                 // border images.
-                g.DrawString(tempstring, myFont, Brushes.White, topLeftImage.Width, 5);
+                g.DrawString(text, myFont, Brushes.White, topLeftImage.Width, 5);
             }
         }
 
