@@ -179,26 +179,25 @@ namespace telvevik.pikabot.Parser
         /// </summary>
         private static SearchReturn Search(string code, string text, bool matchCase)
         {
-            string source = text;
             SearchReturn result = new SearchReturn();
             string candidate = null;
-            bool[] excluded = new bool[source.Length];
+            bool[] excluded = new bool[text.Length];
             int start = 0;
             int end = 0;
-            for (int i = 0; i < source.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
                 excluded[i] = false;
             }
-            for (int i = 0; i < source.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
                 // A span is checked only when more characters follow it (>, not >=), so a span
                 // that ends exactly at the end of the text is not marked.
-                if ((source.Length > (i + 6)) && (source.Substring(i, 6).ToLower() == BinaryStringTable.i(1881856022)))
+                if ((text.Length > (i + 6)) && (text.Substring(i, 6).ToLower() == BinaryStringTable.i(1881856022)))
                 {
                     start = i;
-                    for (int j = i + 5; j < source.Length; j++)
+                    for (int j = i + 5; j < text.Length; j++)
                     {
-                        if (source.Substring(j, 1) == BinaryStringTable.i(1881857420))
+                        if (text.Substring(j, 1) == BinaryStringTable.i(1881857420))
                         {
                             end = j;
                             break;
@@ -214,12 +213,12 @@ namespace telvevik.pikabot.Parser
                         }
                     }
                 }
-                if ((source.Length > (i + 5)) && (source.Substring(i, 5).ToLower() == BinaryStringTable.i(1881855963)))
+                if ((text.Length > (i + 5)) && (text.Substring(i, 5).ToLower() == BinaryStringTable.i(1881855963)))
                 {
                     start = i;
-                    for (int j = i + 4; j < source.Length; j++)
+                    for (int j = i + 4; j < text.Length; j++)
                     {
-                        if (source.Substring(j, 1) == BinaryStringTable.i(1881857420))
+                        if (text.Substring(j, 1) == BinaryStringTable.i(1881857420))
                         {
                             end = j;
                             break;
@@ -235,7 +234,7 @@ namespace telvevik.pikabot.Parser
                 }
                 // Fixed-width spans of 3, 7 and 4 characters are marked whole, with no search for
                 // a closing character.
-                if ((source.Length > (i + 3)) && Regex.IsMatch(source.Substring(i, 3), BinaryStringTable.i(1881855975), RegexOptions.IgnoreCase))
+                if ((text.Length > (i + 3)) && Regex.IsMatch(text.Substring(i, 3), BinaryStringTable.i(1881855975), RegexOptions.IgnoreCase))
                 {
                     start = i;
                     end = i + 2;
@@ -244,7 +243,7 @@ namespace telvevik.pikabot.Parser
                         excluded[k] = true;
                     }
                 }
-                if ((source.Length > (i + 7)) && (source.Substring(i, 7).ToLower() == BinaryStringTable.i(1881856512)))
+                if ((text.Length > (i + 7)) && (text.Substring(i, 7).ToLower() == BinaryStringTable.i(1881856512)))
                 {
                     start = i;
                     end = i + 6;
@@ -253,7 +252,7 @@ namespace telvevik.pikabot.Parser
                         excluded[k] = true;
                     }
                 }
-                if ((source.Length > (i + 4)) && Regex.IsMatch(source.Substring(i, 4), BinaryStringTable.i(1881855991), RegexOptions.IgnoreCase))
+                if ((text.Length > (i + 4)) && Regex.IsMatch(text.Substring(i, 4), BinaryStringTable.i(1881855991), RegexOptions.IgnoreCase))
                 {
                     start = i;
                     end = i + 3;
