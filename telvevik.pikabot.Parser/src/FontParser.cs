@@ -733,12 +733,9 @@ namespace telvevik.pikabot.Parser
                 // charIndex moves on only for unmarked characters, one entry of chars each.
                 if (!excluded[k])
                 {
-                    byte redValue = chars[charIndex].Color.R;
-                    string redHex = redValue.ToString(BinaryStringTable.i(1881857945));
-                    byte greenValue = chars[charIndex].Color.G;
-                    string greenHex = greenValue.ToString(BinaryStringTable.i(1881857945));
-                    byte blueValue = chars[charIndex].Color.B;
-                    string blueHex = blueValue.ToString(BinaryStringTable.i(1881857945));
+                    string redHex = chars[charIndex].Color.R.ToString(BinaryStringTable.i(1881857945));
+                    string greenHex = chars[charIndex].Color.G.ToString(BinaryStringTable.i(1881857945));
+                    string blueHex = chars[charIndex].Color.B.ToString(BinaryStringTable.i(1881857945));
                     // The hex format can give one digit for values below 16. It is padded to two
                     // digits, so 10 gives "0A" rather than "A".
                     if (redHex.Length == 1)
