@@ -299,7 +299,6 @@ namespace telvevik.pikabot.Parser
             int tagEnd = 0;
             int colorStart = 0;
             int colorEnd = 0;
-            string color = null;
             int colorCount = 0;
             for (int i = 0; i < message.Length; i++)
             {
@@ -337,9 +336,8 @@ namespace telvevik.pikabot.Parser
                             Array.Resize<string>(ref alternateColors, colorCount + 2);
                             if (colorEnd != 0)
                             {
-                                color = message.Substring(colorStart, colorEnd - colorStart);
                                 colorCount++;
-                                alternateColors[colorCount] = color;
+                                alternateColors[colorCount] = message.Substring(colorStart, colorEnd - colorStart);
                             }
                         }
                     }
@@ -500,7 +498,6 @@ namespace telvevik.pikabot.Parser
             int tagEnd = 0;
             int colorStart = 0;
             int colorEnd = 0;
-            string color = null;
             int colorCount = 0;
             for (int i = 0; i < message.Length; i++)
             {
@@ -532,8 +529,7 @@ namespace telvevik.pikabot.Parser
                             Array.Resize<string>(ref fadeColors, colorCount + 1);
                             if (colorEnd != 0)
                             {
-                                color = message.Substring(colorStart, colorEnd - colorStart);
-                                fadeColors[colorCount] = color;
+                                fadeColors[colorCount] = message.Substring(colorStart, colorEnd - colorStart);
                                 colorCount++;
                             }
                         }
