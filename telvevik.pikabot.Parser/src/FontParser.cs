@@ -765,10 +765,7 @@ namespace telvevik.pikabot.Parser
         /// </summary>
         public static string FormatMessage(string message, Control gbSmiley)
         {
-            string result = message;
-            // The first replacement reads message, not result. Starting from message keeps any
-            // later edits to result from being lost.
-            result = Regex.Replace(message, BinaryStringTable.i(1881855778), string.Empty, RegexOptions.IgnoreCase);
+            string result = Regex.Replace(message, BinaryStringTable.i(1881855778), string.Empty, RegexOptions.IgnoreCase);
             result = HTMLParser.MakeLinks(result);
             result = ConvertStyleCodes(result);
             result = ConvertColorCodes(result);
