@@ -95,7 +95,7 @@ public sealed class BotListControl : ResponseEditorBase2
         {
             NameBox.Text = GetEffect().Name;
             EffectButton.Text = GetEffect().FriendlyText;
-            foreach (FensanexParameter parameter in GetEffect().Parameters)
+            foreach (EffectParameter parameter in GetEffect().Parameters)
             {
                 ParameterEditor row = new ParameterEditor(parameter);
                 row.AddEnterHandler(new EventHandler(_Enter));

@@ -809,7 +809,7 @@ public sealed partial class MainForm : NForm
 		}
 		foreach (Effect effect in this.Effects)
 		{
-			foreach (telvevik.pikabot.botengine.FensanexParameter parameter in effect.Parameters)
+			foreach (telvevik.pikabot.botengine.EffectParameter parameter in effect.Parameters)
 			{
 				parameter.Values.Remove(response);
 				if (parameter.Value == response)

@@ -19,7 +19,7 @@ using telvevik.pikabot.botengine.effects.parameters.response;
 
 public sealed class ParameterEditor : UserControl
 {
-    protected FensanexParameter parameter;
+    protected EffectParameter parameter;
     private EventHandler enterHandler;
     private EventHandler leaveHandler;
     private KeyEventHandler keyUpHandler;
@@ -45,12 +45,12 @@ public sealed class ParameterEditor : UserControl
         this.Dock = DockStyle.Top;
     }
 
-    public ParameterEditor(FensanexParameter parameter) : this()
+    public ParameterEditor(EffectParameter parameter) : this()
     {
         SetParameter(parameter);
     }
 
-    public FensanexParameter GetParameter()
+    public EffectParameter GetParameter()
     {
         return parameter;
     }
@@ -60,22 +60,22 @@ public sealed class ParameterEditor : UserControl
     /// editor never reacts to a parameter it no longer shows. A null value is accepted; RefreshView
     /// then returns early and the controls keep their previous contents.
     /// </summary>
-    public void SetParameter(FensanexParameter value)
+    public void SetParameter(EffectParameter value)
     {
         if (parameter != null)
         {
-            parameter.NameChanged -= new FensanexParameter.NameChangedEventHandler(OnNameChanged);
-            parameter.NameListChanged -= new FensanexParameter.NameListChangedEventHandler(OnNameListChanged);
-            parameter.ValueChanged -= new FensanexParameter.ValueChangedEventHandler(OnValueChanged);
-            parameter.ValueListChanged -= new FensanexParameter.ValueListChangedEventHandler(OnValueListChanged);
+            parameter.NameChanged -= new EffectParameter.NameChangedEventHandler(OnNameChanged);
+            parameter.NameListChanged -= new EffectParameter.NameListChangedEventHandler(OnNameListChanged);
+            parameter.ValueChanged -= new EffectParameter.ValueChangedEventHandler(OnValueChanged);
+            parameter.ValueListChanged -= new EffectParameter.ValueListChangedEventHandler(OnValueListChanged);
         }
         parameter = value;
         if (parameter != null)
         {
-            parameter.NameChanged += new FensanexParameter.NameChangedEventHandler(OnNameChanged);
-            parameter.NameListChanged += new FensanexParameter.NameListChangedEventHandler(OnNameListChanged);
-            parameter.ValueChanged += new FensanexParameter.ValueChangedEventHandler(OnValueChanged);
-            parameter.ValueListChanged += new FensanexParameter.ValueListChangedEventHandler(OnValueListChanged);
+            parameter.NameChanged += new EffectParameter.NameChangedEventHandler(OnNameChanged);
+            parameter.NameListChanged += new EffectParameter.NameListChangedEventHandler(OnNameListChanged);
+            parameter.ValueChanged += new EffectParameter.ValueChangedEventHandler(OnValueChanged);
+            parameter.ValueListChanged += new EffectParameter.ValueListChangedEventHandler(OnValueListChanged);
         }
         RefreshView();
     }
@@ -124,7 +124,7 @@ public sealed class ParameterEditor : UserControl
     /// Only the first element is inspected to choose the mode, so the list is treated as holding a
     /// single kind of value. A null or empty list disables the whole row.
     /// </summary>
-    private void OnValueListChanged(FensanexParameter sender, List<object> values)
+    private void OnValueListChanged(EffectParameter sender, List<object> values)
     {
         valueCombo.Items.Clear();
         if (values != null && values.Count > 0)
@@ -162,7 +162,7 @@ public sealed class ParameterEditor : UserControl
         this.Enabled = false;
     }
 
-    private void OnValueChanged(FensanexParameter sender, object value)
+    private void OnValueChanged(EffectParameter sender, object value)
     {
         if (value != null)
         {
@@ -179,7 +179,7 @@ public sealed class ParameterEditor : UserControl
         }
     }
 
-    private void OnNameListChanged(FensanexParameter sender, List<string> names)
+    private void OnNameListChanged(EffectParameter sender, List<string> names)
     {
         nameCombo.Items.Clear();
         if (names != null)
@@ -188,7 +188,7 @@ public sealed class ParameterEditor : UserControl
         }
     }
 
-    private void OnNameChanged(FensanexParameter sender, string name)
+    private void OnNameChanged(EffectParameter sender, string name)
     {
         if (name != null)
         {

@@ -268,7 +268,7 @@ namespace telvevik.pikabot.botengine.ResponseFile
                 effect.Comments = comment;
                 Apply(effect.Parameters.Count, arguments, delegate(int i, Argument argument)
                 {
-                    FensanexParameter parameter = effect.Parameters[i];
+                    EffectParameter parameter = effect.Parameters[i];
                     parameter.Name = argument.Name.Value;
                     parameter.Value = Value(parameter, parameter.Values, argument.Value);
                 });

@@ -10,12 +10,12 @@ namespace telvevik.pikabot.botengine.effects
 {
     public abstract class Effect : Response
     {
-        protected Effect(string name, ResponseInfo info, params FensanexParameter[] parameters) : base(name, info)
+        protected Effect(string name, ResponseInfo info, params EffectParameter[] parameters) : base(name, info)
         {
-            Parameters = new List<FensanexParameter>(parameters);
+            Parameters = new List<EffectParameter>(parameters);
         }
 
-        public List<FensanexParameter> Parameters { get; private set; }
+        public List<EffectParameter> Parameters { get; private set; }
 
         /// <summary>
         /// A new effect of the type whose menu text this is, made with args as its constructor's

@@ -9,8 +9,8 @@ namespace telvevik.pikabot.botengine.effects.bot
     {
         public MessageEffect(string name, ResponseInfo info)
             : base(name, info,
-                new FensanexParameter(1, new string[] { "Say", "Private message" }, string.Empty, new string[] { string.Empty }),
-                new FensanexParameter(2, new string[] { "To" }, string.Empty, new string[] { string.Empty }))
+                new EffectParameter(1, new string[] { "Say", "Private message" }, string.Empty, new string[] { string.Empty }),
+                new EffectParameter(2, new string[] { "To" }, string.Empty, new string[] { string.Empty }))
         {
         }
 

@@ -7,7 +7,7 @@ namespace telvevik.pikabot.botengine.effects.bot
     public sealed class RoomEffect : Effect
     {
         public RoomEffect(string name, ResponseInfo info)
-            : base(name, info, new FensanexParameter(1, new string[] { "Join", "Leave" }, string.Empty, new string[] { string.Empty }))
+            : base(name, info, new EffectParameter(1, new string[] { "Join", "Leave" }, string.Empty, new string[] { string.Empty }))
         {
         }
 

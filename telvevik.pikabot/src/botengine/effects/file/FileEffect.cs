@@ -10,8 +10,8 @@ namespace telvevik.pikabot.botengine.effects.file
     {
         public FileEffect(string name, ResponseInfo info)
             : base(name, info,
-                new FensanexParameter(1, new string[] { "Append to", "Write to" }, string.Empty, new string[] { string.Empty }),
-                new FensanexParameter(2, new string[] { "Text" }, string.Empty, new string[] { string.Empty }))
+                new EffectParameter(1, new string[] { "Append to", "Write to" }, string.Empty, new string[] { string.Empty }),
+                new EffectParameter(2, new string[] { "Text" }, string.Empty, new string[] { string.Empty }))
         {
         }
 

@@ -12,7 +12,7 @@ namespace telvevik.pikabot.botengine.effects.net
     {
         public NetEffect(string name, ResponseInfo info)
             : base(name, info,
-                new FensanexParameter(1, new string[] { "URL" }, string.Empty, new string[] { string.Empty }),
+                new EffectParameter(1, new string[] { "URL" }, string.Empty, new string[] { string.Empty }),
                 new VariableEffectParameter(2, new string[] { "Store in" }, info.Variables))
         {
         }

@@ -13,7 +13,7 @@ namespace telvevik.pikabot.botengine.effects.variable
         public SetValueEffect(string name, ResponseInfo info)
             : base(name, info,
                 new VariableEffectParameter(1, new string[] { "Set", "Add", "Subtract" }, info.Variables),
-                new FensanexParameter(2, new string[] { "Value" }, string.Empty, new string[] { string.Empty }))
+                new EffectParameter(2, new string[] { "Value" }, string.Empty, new string[] { string.Empty }))
         {
         }
 

@@ -6,21 +6,21 @@ using System.Collections;
 
 namespace telvevik.pikabot.botengine.effects.parameters.response
 {
-    public sealed class BotGroupEffectParameter : FensanexParameter
+    public sealed class BotGroupEffectParameter : EffectParameter
     {
         public BotGroupEffectParameter(int index, string[] names, IEnumerable botGroups) : base(index, names, null, botGroups)
         {
         }
     }
 
-    public sealed class VariableEffectParameter : FensanexParameter
+    public sealed class VariableEffectParameter : EffectParameter
     {
         public VariableEffectParameter(int index, string[] names, IEnumerable variables) : base(index, names, null, variables)
         {
         }
     }
 
-    public sealed class TriggerEffectParameter : FensanexParameter
+    public sealed class TriggerEffectParameter : EffectParameter
     {
         public TriggerEffectParameter(int index, string[] names, IEnumerable triggers) : base(index, names, null, triggers)
         {

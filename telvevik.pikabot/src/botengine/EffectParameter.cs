@@ -6,9 +6,9 @@ using System.Collections;
 
 namespace telvevik.pikabot.botengine
 {
-    public class FensanexParameter : Parameter<FensanexParameter>
+    public class EffectParameter : Parameter<EffectParameter>
     {
-        public FensanexParameter(int index, string[] names, object value, IEnumerable values) : base(index, names, value, values)
+        public EffectParameter(int index, string[] names, object value, IEnumerable values) : base(index, names, value, values)
         {
         }
     }
