@@ -77,7 +77,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// Raises a change only when the base class's _handleChanges flag is false, then wires the new
     /// row's events to this editor before showing it.
     /// </summary>
-    void _AddConditionParameter(CondeafParameter param)
+    void _AddConditionParameter(ConditionParameterBase param)
     {
         if (this._handleChanges == false)
             this.OnChanged();
@@ -107,7 +107,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
             _parameterInvoked(sender, index, text);
         }
     }
-    void _ReplaceConditionParameter(int index, CondeafParameter param)
+    void _ReplaceConditionParameter(int index, ConditionParameterBase param)
     {
         this.OnChanged();
         this.ParameterRows[index].SetParameter(param);
@@ -244,7 +244,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// Handlers are detached from the current condition before the base class replaces it, so the
     /// old condition stops driving this editor's rows. The old rows are disposed, and the panel and
     /// list cleared and rebuilt from the new condition's parameters in order. A bound condition is
-    /// expected to be a Condeaf. A null response disables the panel and shows the placeholder text.
+    /// expected to be a ConditionBase. A null response disables the panel and shows the placeholder text.
     /// </summary>
     public override void SetResponse(Response response)
     {
@@ -252,8 +252,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
         Core.HaltDraw(this);
         if (this.GetCondition() != null)
         {
-            ((Condeaf)this.GetCondition()).ParameterAdded -= new Condeaf.ParameterAddedEventHandler(_ConditionParameterAdded);
-            ((Condeaf)this.GetCondition()).ParameterRemoved -= new Condeaf.ParameterRemovedEventHandler(_ConditionParameterRemoved);
+            ((ConditionBase)this.GetCondition()).ParameterAdded -= new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
+            ((ConditionBase)this.GetCondition()).ParameterRemoved -= new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
             ((Response)this.GetCondition()).NameChanged -= new Response.NameChangedEventHandler(_GetOtherDescription);
             ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_SetOtherDescription);
         }
@@ -268,16 +268,16 @@ public sealed class ConditionEditor : ResponseEditorBase2
         {
             this._this_change = true;
             this.NameBox.Text = ((Response)this.GetCondition()).Name;
-            this.ConditionButton.Text = ((Condeaf)this.GetCondition()).FriendlyText;
+            this.ConditionButton.Text = ((ConditionBase)this.GetCondition()).FriendlyText;
 
-            ((Condeaf)this.GetCondition()).ParameterAdded += new Condeaf.ParameterAddedEventHandler(_ConditionParameterAdded);
-            ((Condeaf)this.GetCondition()).ParameterRemoved += new Condeaf.ParameterRemovedEventHandler(_ConditionParameterRemoved);
+            ((ConditionBase)this.GetCondition()).ParameterAdded += new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
+            ((ConditionBase)this.GetCondition()).ParameterRemoved += new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
             ((Response)this.GetCondition()).NameChanged += new Response.NameChangedEventHandler(_GetOtherDescription);
             ((Response)this.GetCondition()).CommentsChanged += new Response.CommentsChangedEventHandler(_SetOtherDescription);
 
-            for (int i = 0; i < ((Condeaf)this.GetCondition()).Parameters.Count; i++)
+            for (int i = 0; i < ((ConditionBase)this.GetCondition()).Parameters.Count; i++)
             {
-                CondeafParameter param = ((Condeaf)this.GetCondition()).Parameters[i];
+                ConditionParameterBase param = ((ConditionBase)this.GetCondition()).Parameters[i];
                 this._AddConditionParameter(param);
             }
             this._this_change = false;
@@ -300,8 +300,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
     {
 
     }
-    private void _ConditionParameterRemoved(Condeaf sender, int index) { this._RemoveConditionParameter(index); }
-    private void _ConditionParameterAdded(Condeaf sender, int index, CondeafParameter param) { this._AddConditionParameter(param); }
+    private void _ConditionParameterRemoved(ConditionBase sender, int index) { this._RemoveConditionParameter(index); }
+    private void _ConditionParameterAdded(ConditionBase sender, int index, ConditionParameterBase param) { this._AddConditionParameter(param); }
     /// <summary>
     /// The rename is first offered to OnChanging with a Canceller. If it is cancelled, the box
     /// returns to the stored name with a beep. Otherwise the name is stored, the owner gets the
@@ -381,7 +381,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
         this.SetResponse(condition);
         this.GetResponse().Comments = ccomment;
 
-        this.ConditionButton.Text = ((Condeaf)GetCondition()).FriendlyText;
+        this.ConditionButton.Text = ((ConditionBase)GetCondition()).FriendlyText;
         // Condition-changed listeners are told of the new condition, and a change is raised only
         // when such a listener exists.
         if (_conditionChanged != null)

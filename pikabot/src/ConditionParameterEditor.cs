@@ -64,7 +64,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// Chains to the parameterless constructor so the child controls exist before SetParameter
     /// fills them.
     /// </summary>
-    public ConditionParameterEditor(CondeafParameter Condition_Parameter) : this()
+    public ConditionParameterEditor(ConditionParameterBase Condition_Parameter) : this()
     {
         SetParameter(Condition_Parameter);
     }
@@ -214,7 +214,7 @@ public sealed class ConditionParameterEditor : UserControl
 
     #region Properties ================================================
 
-    public CondeafParameter GetParameter()
+    public ConditionParameterBase GetParameter()
     {
         return conditionParameter;
     }
@@ -225,28 +225,28 @@ public sealed class ConditionParameterEditor : UserControl
     /// the Fill overload that takes a list, and each single-item event with the one that takes an
     /// item. Passing null unbinds, and RefreshView then returns at once.
     /// </summary>
-    public void SetParameter(CondeafParameter Condition_Parameter)
+    public void SetParameter(ConditionParameterBase Condition_Parameter)
     {
         if (conditionParameter != null)
         {
-            conditionParameter.NameChanged -= new CondeafParameter.NameChangedEventHandler(FillNames);
-            conditionParameter.NameListChanged -= new CondeafParameter.NameListChangedEventHandler(FillNames);
+            conditionParameter.NameChanged -= new ConditionParameterBase.NameChangedEventHandler(FillNames);
+            conditionParameter.NameListChanged -= new ConditionParameterBase.NameListChangedEventHandler(FillNames);
             conditionParameter.OperatorChanged -= new ConditionParameter.OperatorChangedEventHandler(FillOperators);
             conditionParameter.OperatorsChanged -= new ConditionParameter.OperatorsChangedEventHandler(FillOperators);
-            conditionParameter.ValueChanged -= new CondeafParameter.ValueChangedEventHandler(FillValues);
-            conditionParameter.ValueListChanged -= new CondeafParameter.ValueListChangedEventHandler(FillValues);
+            conditionParameter.ValueChanged -= new ConditionParameterBase.ValueChangedEventHandler(FillValues);
+            conditionParameter.ValueListChanged -= new ConditionParameterBase.ValueListChangedEventHandler(FillValues);
         }
 
         conditionParameter = (ConditionParameter)(object)Condition_Parameter;
 
         if (conditionParameter != null)
         {
-            conditionParameter.NameChanged += new CondeafParameter.NameChangedEventHandler(FillNames);
-            conditionParameter.NameListChanged += new CondeafParameter.NameListChangedEventHandler(FillNames);
+            conditionParameter.NameChanged += new ConditionParameterBase.NameChangedEventHandler(FillNames);
+            conditionParameter.NameListChanged += new ConditionParameterBase.NameListChangedEventHandler(FillNames);
             conditionParameter.OperatorChanged += new ConditionParameter.OperatorChangedEventHandler(FillOperators);
             conditionParameter.OperatorsChanged += new ConditionParameter.OperatorsChangedEventHandler(FillOperators);
-            conditionParameter.ValueChanged += new CondeafParameter.ValueChangedEventHandler(FillValues);
-            conditionParameter.ValueListChanged += new CondeafParameter.ValueListChangedEventHandler(FillValues);
+            conditionParameter.ValueChanged += new ConditionParameterBase.ValueChangedEventHandler(FillValues);
+            conditionParameter.ValueListChanged += new ConditionParameterBase.ValueListChangedEventHandler(FillValues);
         }
 
         // The whole refresh runs with isUpdating set, so selecting the initial value is not taken
@@ -325,7 +325,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// example, ["a", "b"] is fixed while ["a"] lets the user type. A null or empty list disables
     /// the whole editor, not just the value box.
     /// </summary>
-    private void FillValues(CondeafParameter Condition_Parameter, List<object> Values)
+    private void FillValues(ConditionParameterBase Condition_Parameter, List<object> Values)
     {
         valueComboBox.Items.Clear();
         // Add new values
@@ -389,7 +389,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// isUpdating, so the reset is not handled as a selection. A null value on any other list
     /// leaves the old text showing.
     /// </summary>
-    private void FillValues(CondeafParameter Condition_Parameter, object Value)
+    private void FillValues(ConditionParameterBase Condition_Parameter, object Value)
     {
         if (Value != null)
         {
@@ -409,7 +409,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// Operators are listed in their Core.EnumToString form, which OperatorsCombo_TextChanged
     /// converts back with Core.StringToEnum.
     /// </summary>
-    private void FillOperators(CondeafParameter Condition_Parameter, List<ConditionOperatorType> Value)
+    private void FillOperators(ConditionParameterBase Condition_Parameter, List<ConditionOperatorType> Value)
     {
         operatorComboBox.Items.Clear();
         if (Value != null)
@@ -420,12 +420,12 @@ public sealed class ConditionParameterEditor : UserControl
             }
         }
     }
-    private void FillOperators(CondeafParameter Condition_Parameter, ConditionOperatorType Value)
+    private void FillOperators(ConditionParameterBase Condition_Parameter, ConditionOperatorType Value)
     {
         ComboBoxHelper.SetComboBoxDisplayValue(operatorComboBox, Value);
     }
 
-    private void FillNames(CondeafParameter Condition_Parameter, List<string> Value)
+    private void FillNames(ConditionParameterBase Condition_Parameter, List<string> Value)
     {
         nameComboBox.Items.Clear();
 
@@ -436,7 +436,7 @@ public sealed class ConditionParameterEditor : UserControl
         }
     }
 
-    private void FillNames(CondeafParameter Condition_Parameter, string Value)
+    private void FillNames(ConditionParameterBase Condition_Parameter, string Value)
     {
         if (Value != null)
         {

@@ -798,7 +798,7 @@ public sealed partial class MainForm : NForm
 		}
 		foreach (Condition condition in this.Conditions)
 		{
-			foreach (telvevik.pikabot.botengine.CondeafParameter parameter in condition.Parameters)
+			foreach (telvevik.pikabot.botengine.ConditionParameterBase parameter in condition.Parameters)
 			{
 				parameter.Values.Remove(response);
 				if (parameter.Value == response)

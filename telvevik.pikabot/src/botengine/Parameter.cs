@@ -1,7 +1,7 @@
 /*
  * A parameter of a condition or an effect: the name and value the editor shows for it, picked from
  * Names and Values, and the events the editor listens to. T is the parameter's own class, the
- * sender the events name (CondeafParameter or EffectParameter).
+ * sender the events name (ConditionParameterBase or EffectParameter).
  */
 using System.Collections;
 using System.Collections.Generic;

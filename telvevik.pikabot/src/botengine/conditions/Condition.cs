@@ -9,7 +9,7 @@ using telvevik.pikabot.botengine.conditions.parameters;
 
 namespace telvevik.pikabot.botengine.conditions
 {
-    public abstract class Condition : Condeaf
+    public abstract class Condition : ConditionBase
     {
         protected Condition(string name, ResponseInfo info, params ConditionParameter[] parameters) : base(name, info, parameters)
         {

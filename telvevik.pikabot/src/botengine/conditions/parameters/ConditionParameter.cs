@@ -7,10 +7,10 @@ using System.Collections.Generic;
 
 namespace telvevik.pikabot.botengine.conditions.parameters
 {
-    public class ConditionParameter : CondeafParameter
+    public class ConditionParameter : ConditionParameterBase
     {
-        public delegate void OperatorChangedEventHandler(CondeafParameter sender, ConditionOperatorType value);
-        public delegate void OperatorsChangedEventHandler(CondeafParameter sender, List<ConditionOperatorType> value);
+        public delegate void OperatorChangedEventHandler(ConditionParameterBase sender, ConditionOperatorType value);
+        public delegate void OperatorsChangedEventHandler(ConditionParameterBase sender, List<ConditionOperatorType> value);
 
         public event OperatorChangedEventHandler OperatorChanged;
 

@@ -17,14 +17,14 @@ namespace telvevik.pikabot.botengine
         Less
     }
 
-    public abstract class Condeaf : Response
+    public abstract class ConditionBase : Response
     {
-        public delegate void ParameterAddedEventHandler(Condeaf sender, int index, CondeafParameter param);
-        public delegate void ParameterRemovedEventHandler(Condeaf sender, int index);
+        public delegate void ParameterAddedEventHandler(ConditionBase sender, int index, ConditionParameterBase param);
+        public delegate void ParameterRemovedEventHandler(ConditionBase sender, int index);
 
-        protected Condeaf(string name, ResponseInfo info, CondeafParameter[] parameters) : base(name, info)
+        protected ConditionBase(string name, ResponseInfo info, ConditionParameterBase[] parameters) : base(name, info)
         {
-            Parameters = new List<CondeafParameter>(parameters);
+            Parameters = new List<ConditionParameterBase>(parameters);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace telvevik.pikabot.botengine
             remove { }
         }
 
-        public List<CondeafParameter> Parameters { get; private set; }
+        public List<ConditionParameterBase> Parameters { get; private set; }
 
         public string FriendlyText
         {
@@ -50,9 +50,9 @@ namespace telvevik.pikabot.botengine
         }
     }
 
-    public abstract class CondeafParameter : Parameter<CondeafParameter>
+    public abstract class ConditionParameterBase : Parameter<ConditionParameterBase>
     {
-        protected CondeafParameter(int index, string[] names, object value, IEnumerable values) : base(index, names, value, values)
+        protected ConditionParameterBase(int index, string[] names, object value, IEnumerable values) : base(index, names, value, values)
         {
         }
     }
