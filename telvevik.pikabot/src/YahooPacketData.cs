@@ -31,7 +31,7 @@ namespace telvevik.pikabot
             if (valueList != null)
             {
                 // Only the first value of a repeated key; "" when the key is absent.
-                return (string)valueList[0];
+                return valueList[0];
             }
             return "";
         }
