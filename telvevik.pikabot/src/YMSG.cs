@@ -308,15 +308,13 @@ namespace telvevik.pikabot
         /// </summary>
         private static string ProcessAuth16(string crumb, string challengeCode)
         {
-            string str1 = crumb + challengeCode;
             HashAlgorithm hashAlgorithm = HashAlgorithm.Create("MD5");
             // Encoding.Default is the machine's ANSI code page on .NET Framework, so the bytes of
             // non-ASCII characters depend on that setting.
             Encoding encoding = Encoding.Default;
-            byte[] bytes = encoding.GetBytes(str1);
+            byte[] bytes = encoding.GetBytes(crumb + challengeCode);
             byte[] buffer = hashAlgorithm.ComputeHash(bytes);
-            string text1 = Convert.ToBase64String(buffer).Replace("+", ".").Replace("/", "_").Replace("=", "-");
-            return text1;
+            return Convert.ToBase64String(buffer).Replace("+", ".").Replace("/", "_").Replace("=", "-");
         }
 
         public enum Status
