@@ -44,7 +44,7 @@ public sealed class BotListControl : ResponseEditorBase2
     public BotListControl()
     {
         InitializeComponent();
-        MenuBuilder.PopulateMenu(typeof(Effect), ContextMenus.Commands, new CommandEventHandler(_Variable_Checker));
+        MenuBuilder.PopulateMenu(typeof(Effect), ContextMenus.Commands, new CommandEventHandler(_ChangeResponseType));
     }
 
     public Effects GetEffects()
@@ -143,7 +143,7 @@ public sealed class BotListControl : ResponseEditorBase2
     /// The chosen menu text names the new effect type; the triggers are pointed at the new effect
     /// before the panel shows it.
     /// </summary>
-    protected override void _Variable_Checker(object sender, CommandEventArgs e)
+    protected override void _ChangeResponseType(object sender, CommandEventArgs e)
     {
         Effect old = GetEffect();
         Effect effect = Effect.FromFriendlyText(((NCommand)sender).Properties.Text, new object[] { old.Name, old.Info });

@@ -69,8 +69,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
     {
         InitializeComponent();
         // Fills the shared command menu with entries built from the Condition type, and routes
-        // every chosen entry to _Variable_Checker.
-        MenuBuilder.PopulateMenu(typeof(Condition), ContextMenus.Commands, new CommandEventHandler(_Variable_Checker));
+        // every chosen entry to _ChangeResponseType.
+        MenuBuilder.PopulateMenu(typeof(Condition), ContextMenus.Commands, new CommandEventHandler(_ChangeResponseType));
     }
 
     /// <summary>
@@ -348,7 +348,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
     /// The chosen menu text names the new condition type, and the old condition's name and info are
     /// passed to it as constructor values.
     /// </summary>
-    protected override void _Variable_Checker(object sender, CommandEventArgs e)
+    protected override void _ChangeResponseType(object sender, CommandEventArgs e)
     {
         NCommand command = (NCommand)sender;
         string ccomment = ((Response)GetCondition()).Comments;

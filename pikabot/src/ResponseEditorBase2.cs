@@ -19,5 +19,5 @@ public abstract class ResponseEditorBase2 : ResponseEditorBase
     /// <summary>
     /// Takes the menu entry chosen and puts a response of that type in place of the edited one.
     /// </summary>
-    protected abstract void _Variable_Checker(object sender, CommandEventArgs e);
+    protected abstract void _ChangeResponseType(object sender, CommandEventArgs e);
 }

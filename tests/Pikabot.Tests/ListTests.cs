@@ -186,10 +186,10 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             // A menu text that names no condition type is refused and changes nothing.
             NCommand unknown = new NCommand();
             unknown.Properties.Text = "No such condition";
-            Assert.Equal(1, MainWindow.Answer(DialogResult.OK, () => MainWindow.Call(form.ConditionsView, "_Variable_Checker", unknown, null)));
+            Assert.Equal(1, MainWindow.Answer(DialogResult.OK, () => MainWindow.Call(form.ConditionsView, "_ChangeResponseType", unknown, null)));
             Assert.Same(first, ((Trigger)form.triggers[0]).ConStatements[0].Condition);
             Assert.Same(first, form.ConditionsView.GetResponse());
-            MainWindow.Call(form.ConditionsView, "_Variable_Checker", inGroup, null);
+            MainWindow.Call(form.ConditionsView, "_ChangeResponseType", inGroup, null);
             Assert.IsType<BotGroupCondition>(form.Conditions[0]);
             Assert.Equal(first.Name, form.Conditions[0].Name);
             Assert.Same(form.Conditions[0], ((Trigger)form.triggers[0]).ConStatements[0].Condition);
