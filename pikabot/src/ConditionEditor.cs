@@ -74,12 +74,12 @@ public sealed class ConditionEditor : ResponseEditorBase2
     }
 
     /// <summary>
-    /// Raises a change only when the base class's _handleChanges flag is false, then wires the new
+    /// Raises a change only when the base class's IsLoading flag is false, then wires the new
     /// row's events to this editor before showing it.
     /// </summary>
     void _AddConditionParameter(ConditionParameterBase param)
     {
-        if (this._handleChanges == false)
+        if (this.IsLoading == false)
             this.OnChanged();
 
         ConditionParameterEditor cpli = new ConditionParameterEditor(param);

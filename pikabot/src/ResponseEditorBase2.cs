@@ -9,14 +9,6 @@ public abstract class ResponseEditorBase2 : ResponseEditorBase
     protected NContextMenu ContextMenus = new NContextMenu();
 
     /// <summary>
-    /// True while the main window loads the editor, when rebuilding it is no edit.
-    /// </summary>
-    protected bool _handleChanges
-    {
-        get { return IsLoading; }
-    }
-
-    /// <summary>
     /// Takes the menu entry chosen and puts a response of that type in place of the edited one.
     /// </summary>
     protected abstract void _ChangeResponseType(object sender, CommandEventArgs e);
