@@ -337,7 +337,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     {
         if (e.Button == MouseButtons.Right)
         {
-            if (base.RightClickCapable2())
+            if (base.RightClickCapable())
             {
                 ListBox box = (ListBox)sender;
                 if (box.SelectedItem != null)

@@ -66,7 +66,7 @@ public class ResponseEditorBase : UserControl
     /// <summary>
     /// Whether anyone listens for OnChanging, so a right-click has somewhere to go.
     /// </summary>
-    protected bool RightClickCapable2()
+    protected bool RightClickCapable()
     {
         return itemChanged != null;
     }
