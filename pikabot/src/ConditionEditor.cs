@@ -254,8 +254,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
         {
             ((ConditionBase)this.GetCondition()).ParameterAdded -= new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
             ((ConditionBase)this.GetCondition()).ParameterRemoved -= new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
-            ((Response)this.GetCondition()).NameChanged -= new Response.NameChangedEventHandler(_GetOtherDescription);
-            ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_SetOtherDescription);
+            ((Response)this.GetCondition()).NameChanged -= new Response.NameChangedEventHandler(_ConditionNameChanged);
+            ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
         }
         base.SetResponse(response);
         foreach (ConditionParameterEditor cpli in this.ParameterRows)
@@ -272,8 +272,8 @@ public sealed class ConditionEditor : ResponseEditorBase2
 
             ((ConditionBase)this.GetCondition()).ParameterAdded += new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
             ((ConditionBase)this.GetCondition()).ParameterRemoved += new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
-            ((Response)this.GetCondition()).NameChanged += new Response.NameChangedEventHandler(_GetOtherDescription);
-            ((Response)this.GetCondition()).CommentsChanged += new Response.CommentsChangedEventHandler(_SetOtherDescription);
+            ((Response)this.GetCondition()).NameChanged += new Response.NameChangedEventHandler(_ConditionNameChanged);
+            ((Response)this.GetCondition()).CommentsChanged += new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
 
             for (int i = 0; i < ((ConditionBase)this.GetCondition()).Parameters.Count; i++)
             {
@@ -292,11 +292,11 @@ public sealed class ConditionEditor : ResponseEditorBase2
         Core.ResumeDraw(this);
         this.Refresh();
     }
-    void _SetOtherDescription(Response sender, string result)
+    void _ConditionCommentsChanged(Response sender, string result)
     {
 
     }
-    void _GetOtherDescription(Response sender, string result)
+    void _ConditionNameChanged(Response sender, string result)
     {
 
     }
