@@ -252,10 +252,10 @@ public sealed class ConditionEditor : ResponseEditorBase2
         Core.HaltDraw(this);
         if (this.GetCondition() != null)
         {
-            ((ConditionBase)this.GetCondition()).ParameterAdded -= new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
-            ((ConditionBase)this.GetCondition()).ParameterRemoved -= new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
-            ((Response)this.GetCondition()).NameChanged -= new Response.NameChangedEventHandler(_ConditionNameChanged);
-            ((Response)this.GetCondition()).CommentsChanged -= new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
+            this.GetCondition().ParameterAdded -= new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
+            this.GetCondition().ParameterRemoved -= new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
+            this.GetCondition().NameChanged -= new Response.NameChangedEventHandler(_ConditionNameChanged);
+            this.GetCondition().CommentsChanged -= new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
         }
         base.SetResponse(response);
         foreach (ConditionParameterEditor cpli in this.ParameterRows)
@@ -267,17 +267,17 @@ public sealed class ConditionEditor : ResponseEditorBase2
         if (this.GetCondition() != null)
         {
             this._this_change = true;
-            this.NameBox.Text = ((Response)this.GetCondition()).Name;
-            this.ConditionButton.Text = ((ConditionBase)this.GetCondition()).FriendlyText;
+            this.NameBox.Text = this.GetCondition().Name;
+            this.ConditionButton.Text = this.GetCondition().FriendlyText;
 
-            ((ConditionBase)this.GetCondition()).ParameterAdded += new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
-            ((ConditionBase)this.GetCondition()).ParameterRemoved += new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
-            ((Response)this.GetCondition()).NameChanged += new Response.NameChangedEventHandler(_ConditionNameChanged);
-            ((Response)this.GetCondition()).CommentsChanged += new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
+            this.GetCondition().ParameterAdded += new ConditionBase.ParameterAddedEventHandler(_ConditionParameterAdded);
+            this.GetCondition().ParameterRemoved += new ConditionBase.ParameterRemovedEventHandler(_ConditionParameterRemoved);
+            this.GetCondition().NameChanged += new Response.NameChangedEventHandler(_ConditionNameChanged);
+            this.GetCondition().CommentsChanged += new Response.CommentsChangedEventHandler(_ConditionCommentsChanged);
 
-            for (int i = 0; i < ((ConditionBase)this.GetCondition()).Parameters.Count; i++)
+            for (int i = 0; i < this.GetCondition().Parameters.Count; i++)
             {
-                ConditionParameterBase param = ((ConditionBase)this.GetCondition()).Parameters[i];
+                ConditionParameterBase param = this.GetCondition().Parameters[i];
                 this._AddConditionParameter(param);
             }
             this._this_change = false;
@@ -319,14 +319,14 @@ public sealed class ConditionEditor : ResponseEditorBase2
         if (can.Cancel)
         {
             this._this_change = true;
-            this.NameBox.Text = ((Response)this.GetCondition()).Name;
+            this.NameBox.Text = this.GetCondition().Name;
             this._this_change = false;
 
             System.Media.SystemSounds.Beep.Play();
             return;
         }
 
-        ((Response)this.GetCondition()).Name = this.NameBox.Text;
+        this.GetCondition().Name = this.NameBox.Text;
         // Hands the whole conditions list back to its owner so the owner takes up the new name.
         this.GetConditionOwner().SetStatements(this.GetConditions());
         this.OnChanged();
@@ -351,9 +351,9 @@ public sealed class ConditionEditor : ResponseEditorBase2
     protected override void _ChangeResponseType(object sender, CommandEventArgs e)
     {
         NCommand command = (NCommand)sender;
-        string ccomment = ((Response)GetCondition()).Comments;
+        string ccomment = GetCondition().Comments;
         string text = command.Properties.Text;
-        Condition condition = Condition.FromFriendlyText(text, new object[] { ((Response)GetCondition()).Name, ((Response)GetCondition()).Info });
+        Condition condition = Condition.FromFriendlyText(text, new object[] { GetCondition().Name, GetCondition().Info });
 
         // A text that produces no condition shows the error and leaves the old condition in every
         // trigger and in this panel.
@@ -381,7 +381,7 @@ public sealed class ConditionEditor : ResponseEditorBase2
         this.SetResponse(condition);
         this.GetResponse().Comments = ccomment;
 
-        this.ConditionButton.Text = ((ConditionBase)GetCondition()).FriendlyText;
+        this.ConditionButton.Text = GetCondition().FriendlyText;
         // Condition-changed listeners are told of the new condition, and a change is raised only
         // when such a listener exists.
         if (_conditionChanged != null)
