@@ -177,9 +177,9 @@ public sealed class ConditionParameterEditor : UserControl
         this.valueComboBox.TabIndex = 3;
         this.valueComboBox.Validated += new System.EventHandler(this.ValuesCombo_TextChanged);
         this.valueComboBox.Leave += new System.EventHandler(this.valuesCombo_Leave);
-        this.valueComboBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.valuesCombo_KeyDown);
+        this.valueComboBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.valuesCombo_KeyUp);
         this.valueComboBox.Enter += new System.EventHandler(this.valuesCombo_Enter);
-        this.valueComboBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.valuesCombo_MouseDown);
+        this.valueComboBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.valuesCombo_MouseUp);
         this.valueComboBox.SelectedIndexChanged += new System.EventHandler(this.ValuesCombo_TextChanged);
         // 
         // dropdownButtons
@@ -640,7 +640,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// <summary>
     /// Runs on the value box's KeyUp and reports this editor as sender.
     /// </summary>
-    private void valuesCombo_KeyDown(object sender, KeyEventArgs e)
+    private void valuesCombo_KeyUp(object sender, KeyEventArgs e)
     {
         if (keyUpHandlers != null)
         {
@@ -710,7 +710,7 @@ public sealed class ConditionParameterEditor : UserControl
     /// parameter reports the matching ResponseType with the selected index and text; other
     /// parameter types are ignored.
     /// </summary>
-    private void valuesCombo_MouseDown(object sender, MouseEventArgs e)
+    private void valuesCombo_MouseUp(object sender, MouseEventArgs e)
     {
         if (e.Button == MouseButtons.Right && valueComboBox.Text != string.Empty && responseMenuHandlers != null)
         {
