@@ -237,7 +237,7 @@ public sealed class ConditionParameterEditor : UserControl
             conditionParameter.ValueListChanged -= new ConditionParameterBase.ValueListChangedEventHandler(FillValues);
         }
 
-        conditionParameter = (ConditionParameter)(object)Condition_Parameter;
+        conditionParameter = (ConditionParameter)Condition_Parameter;
 
         if (conditionParameter != null)
         {
@@ -527,8 +527,7 @@ public sealed class ConditionParameterEditor : UserControl
             DateTime result;
             if (DateTime.TryParse(valueComboBox.Text, out result))
             {
-                TimeSpan newresult = result.TimeOfDay;
-                conditionParameter.Value = newresult;
+                conditionParameter.Value = result.TimeOfDay;
                 RaiseChanged();
             }
             return;
