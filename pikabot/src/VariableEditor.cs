@@ -98,14 +98,14 @@ using telvevik.pikabot;
 		}
 		
 		/// <summary>
-		/// Casts through object, so a response that is not a Variable throws InvalidCastException
+		/// Casts, so a response that is not a Variable throws InvalidCastException
 		/// here, and a null response gives null.
 		/// </summary>
 		private telvevik.pikabot.botengine.variables.Variable varCurrent
 		{
 			get
 			{
-				return (telvevik.pikabot.botengine.variables.Variable)(object)editedResponse;
+				return (telvevik.pikabot.botengine.variables.Variable)editedResponse;
 			}
 		}
 		
