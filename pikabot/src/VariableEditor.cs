@@ -25,8 +25,8 @@ using telvevik.pikabot;
 
        /// <summary>
        /// While true, SendValueChanged, eleVarType_SelectedIndexChanged, _eleDefaultValue_Validated,
-       /// eleVarScope_SelectedIndexChanged and SelectedIndexChanged1 return at once, so values the
-       /// panel fills in itself are not written back to the variable.
+       /// eleVarScope_SelectedIndexChanged and elePushButton_SelectedIndexChanged return at once, so
+       /// values the panel fills in itself are not written back to the variable.
        /// </summary>
        private bool m_Loading = false;
 		
@@ -421,7 +421,7 @@ using telvevik.pikabot;
 			
 		}
 		
-		private void SelectedIndexChanged1(object sender, EventArgs e)
+		private void elePushButton_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(varCurrent is null || m_Loading){
 				return;
@@ -432,7 +432,7 @@ using telvevik.pikabot;
          	varCurrent.PushButton = System.Convert.ToBoolean(elePushButton.Text);
          
          	OnChanged();
-		}//SelectedIndexChanged1
+		}//elePushButton_SelectedIndexChanged
 
 		/// <summary>
 		/// Disposes the component container only on an explicit Dispose, then lets the base class
@@ -524,7 +524,7 @@ using telvevik.pikabot;
 			this.elePushButton.Name = "elePushButton";
 			this.elePushButton.Size = new System.Drawing.Size(501, 21);
 			this.elePushButton.TabIndex = 23;
-			this.elePushButton.SelectedIndexChanged += new System.EventHandler(this.SelectedIndexChanged1);
+			this.elePushButton.SelectedIndexChanged += new System.EventHandler(this.elePushButton_SelectedIndexChanged);
 			
 			this._labelVarType.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._labelVarType.Location = new System.Drawing.Point(2, 77);
