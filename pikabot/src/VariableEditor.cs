@@ -24,9 +24,10 @@ using telvevik.pikabot;
        #region Fields
 
        /// <summary>
-       /// While true, SendValueChanged, eleVarType_SelectedIndexChanged, _eleDefaultValue_Validated,
-       /// eleVarScope_SelectedIndexChanged and elePushButton_SelectedIndexChanged return at once, so
-       /// values the panel fills in itself are not written back to the variable.
+       /// While true, _eleName_TextChanged, eleVarType_SelectedIndexChanged,
+       /// _eleDefaultValue_Validated, eleVarScope_SelectedIndexChanged and
+       /// elePushButton_SelectedIndexChanged return at once, so values the panel fills in itself are
+       /// not written back to the variable.
        /// </summary>
        private bool m_Loading = false;
 		
@@ -235,7 +236,7 @@ using telvevik.pikabot;
            
         }
 
-		private void SendValueChanged(object sender, EventArgs e)
+		private void _eleName_TextChanged(object sender, EventArgs e)
 		{
 			// Ignores keystrokes when no variable is loaded or while the panel is filling its own
 			// fields.
@@ -572,7 +573,7 @@ using telvevik.pikabot;
 			this._eleName.Name = "_eleName";
 			this._eleName.Size = new System.Drawing.Size(501, 21);
 			this._eleName.TabIndex = 13;
-			this._eleName.TextChanged += new System.EventHandler(this.SendValueChanged);
+			this._eleName.TextChanged += new System.EventHandler(this._eleName_TextChanged);
 			this._eleName.Leave += new System.EventHandler(this.Sender_Validated);
 			this._eleName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
 			this._eleName.Enter += new System.EventHandler(this.Control_OnEnterKeyPressed);
