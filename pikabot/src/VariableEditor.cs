@@ -303,9 +303,9 @@ using telvevik.pikabot;
 		#region Event Handler Declarations
 		
 		
-		#region Validated
+		#region Leave
 		
-		private System.EventHandler m_ValidatedEvent;
+		private System.EventHandler m_LeaveEvent;
 		/// <summary>
 		/// Synchronized locks the instance, so two threads adding or removing at once do not lose a
 		/// handler; removing the last handler leaves the field null.
@@ -313,30 +313,30 @@ using telvevik.pikabot;
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void AddLeftHandler(System.EventHandler value)
 		{
-			m_ValidatedEvent = (System.EventHandler)System.Delegate.Combine(m_ValidatedEvent, value);
+			m_LeaveEvent = (System.EventHandler)System.Delegate.Combine(m_LeaveEvent, value);
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void RemoveLeftHandler(System.EventHandler value)
 		{
-			m_ValidatedEvent = (System.EventHandler)System.Delegate.Remove(m_ValidatedEvent, value);
+			m_LeaveEvent = (System.EventHandler)System.Delegate.Remove(m_LeaveEvent, value);
 		}
 		
 		#endregion
 		
-		#region EnterKeyDown
+		#region Enter
 		
-		private System.EventHandler m_EnterKeyDownEvent;
+		private System.EventHandler m_EnterEvent;
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void AddEnteredHandler(System.EventHandler value)
 		{
-			m_EnterKeyDownEvent = (System.EventHandler)System.Delegate.Combine(m_EnterKeyDownEvent, value);
+			m_EnterEvent = (System.EventHandler)System.Delegate.Combine(m_EnterEvent, value);
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void RemoveEnteredHandler(System.EventHandler value)
 		{
-			m_EnterKeyDownEvent = (System.EventHandler)System.Delegate.Remove(m_EnterKeyDownEvent, value);
+			m_EnterEvent = (System.EventHandler)System.Delegate.Remove(m_EnterEvent, value);
 		}
 		
 		#endregion
@@ -360,32 +360,32 @@ using telvevik.pikabot;
 		#endregion
 		#region Event Handlers -- raising events
 
-		#region Validated
+		#region Leave
 		
 		/// <summary>
 		/// Wired to Leave on the name and default-value fields, and passes on the inner control as
 		/// the sender.
 		/// </summary>
-		private void Sender_Validated(object sender, System.EventArgs e)
+		private void Control_Leave(object sender, System.EventArgs e)
 		{
-			if(m_ValidatedEvent != null){
-				m_ValidatedEvent(sender, e);
+			if(m_LeaveEvent != null){
+				m_LeaveEvent(sender, e);
 			}
 			
 		}
 		
 		#endregion
 		
-		#region onEnterKeyDown
+		#region Enter
 		
 		/// <summary>
 		/// Wired to the controls' Enter event, so it fires when a field gains focus, not on a key
 		/// press.
 		/// </summary>
-		private void Control_OnEnterKeyPressed(object sender, System.EventArgs e)
+		private void Control_Enter(object sender, System.EventArgs e)
 		{
-			if(m_EnterKeyDownEvent != null){
-				m_EnterKeyDownEvent(sender, e);
+			if(m_EnterEvent != null){
+				m_EnterEvent(sender, e);
 			}
 			
 		}
@@ -545,9 +545,9 @@ using telvevik.pikabot;
 			this._eleDefaultValue.Size = new System.Drawing.Size(501, 21);
 			this._eleDefaultValue.TabIndex = 19;
 			this._eleDefaultValue.Validated += new System.EventHandler(this._eleDefaultValue_Validated);
-			this._eleDefaultValue.Leave += new System.EventHandler(this.Sender_Validated);
+			this._eleDefaultValue.Leave += new System.EventHandler(this.Control_Leave);
 			this._eleDefaultValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
-			this._eleDefaultValue.Enter += new System.EventHandler(this.Control_OnEnterKeyPressed);
+			this._eleDefaultValue.Enter += new System.EventHandler(this.Control_Enter);
 			
 			this._label2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._label2.Location = new System.Drawing.Point(2, 52);
@@ -574,9 +574,9 @@ using telvevik.pikabot;
 			this._eleName.Size = new System.Drawing.Size(501, 21);
 			this._eleName.TabIndex = 13;
 			this._eleName.TextChanged += new System.EventHandler(this._eleName_TextChanged);
-			this._eleName.Leave += new System.EventHandler(this.Sender_Validated);
+			this._eleName.Leave += new System.EventHandler(this.Control_Leave);
 			this._eleName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
-			this._eleName.Enter += new System.EventHandler(this.Control_OnEnterKeyPressed);
+			this._eleName.Enter += new System.EventHandler(this.Control_Enter);
 
 			this.eleVarType.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.eleVarType.InteractiveBorder = true;
