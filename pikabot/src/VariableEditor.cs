@@ -244,7 +244,7 @@ using telvevik.pikabot;
 				return;
 			}
 			
-			// Starts uncancelled; any listener reached through OnVarInputNameChanged can set
+			// Starts uncancelled; any listener reached through OnBeforeRename can set
 			// Cancel to reject the typed name.
 			Canceller evt = new Canceller(Canceller.TargetType.NameValidation, false);
 			base.OnBeforeRename(this,_eleName.Text,evt);
