@@ -172,7 +172,7 @@ partial class RichTextEditor
         this.editorText.SelectionChanged += new System.EventHandler(this.editorText_SelectionChanged);
         this.editorText.TextChanged += new System.EventHandler(this.editorText_TextChanged);
         this.editorText.Enter += new System.EventHandler(this.editorText_Enter);
-        this.editorText.KeyUp += new System.Windows.Forms.KeyEventHandler(this.editorText_KeyPres2);
+        this.editorText.KeyUp += new System.Windows.Forms.KeyEventHandler(this.editorText_KeyUp);
         this.editorText.Leave += new System.EventHandler(this.editorText_Leave);
         // 
         // btnSave

@@ -223,7 +223,7 @@ public sealed partial class RichTextEditor : System.Windows.Forms.UserControl
     {
         keyUpHandler -= handler;
     }
-    private void editorText_KeyPres2(object sender, System.Windows.Forms.KeyEventArgs e)
+    private void editorText_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         if (keyUpHandler != null)
             keyUpHandler(sender, e);
