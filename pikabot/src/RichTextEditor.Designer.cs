@@ -137,7 +137,7 @@ partial class RichTextEditor
         this.btnDefaultFont.Name = "btnDefaultFont";
         this.btnDefaultFont.Size = new System.Drawing.Size(23, 22);
         this.btnDefaultFont.Text = "Set to user\'s default";
-        this.btnDefaultFont.Click += new System.EventHandler(this.editorFont_Click);
+        this.btnDefaultFont.Click += new System.EventHandler(this.btnDefaultFont_Click);
         // 
         // editorContainer
         // 

@@ -27,7 +27,7 @@ public sealed partial class RichTextEditor : System.Windows.Forms.UserControl
         updatingFont = false;
         // Applies the preferred font and colour to the box and syncs the toolbar to them before
         // any user input.
-        editorFont_Click(null, null);
+        btnDefaultFont_Click(null, null);
     }
     #region Destructor
     /// <summary> 
@@ -139,7 +139,7 @@ public sealed partial class RichTextEditor : System.Windows.Forms.UserControl
 
     }
 
-    private void editorFont_Click(object sender, EventArgs e)
+    private void btnDefaultFont_Click(object sender, EventArgs e)
     {
         // Resets the whole box's font to the preferred family, size and style and sets the
         // preferred colour at the selection. It then refreshes the toolbar from the result.
