@@ -63,7 +63,7 @@ public sealed class UndoRichTextEditor : UserControl
     private bool __ineffect;
     private bool __afterquote;
     /// <summary>
-    /// True while this control writes to rtfBox itself, so richTextBox1_TextChanged ignores the
+    /// True while this control writes to rtfBox itself, so rtfBox_TextChanged ignores the
     /// TextChanged that write raises instead of recursing or recording a false undo entry.
     /// </summary>
     private bool __isUpdating;
@@ -603,7 +603,7 @@ public sealed class UndoRichTextEditor : UserControl
     /// content-changed are skipped, but __laststate is still updated, so the first edit after
     /// loading can be undone back to the loaded text.
     /// </summary>
-    private void richTextBox1_TextChanged(object sender, EventArgs e)
+    private void rtfBox_TextChanged(object sender, EventArgs e)
     {
         if (__isUpdating)
         {
@@ -933,7 +933,7 @@ public sealed class UndoRichTextEditor : UserControl
         this.rtfBox.Enter += new System.EventHandler(this.rtfBox_Enter);
         this.rtfBox.Leave += new System.EventHandler(this.rtfBox_Leave);
         this.rtfBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.rtfBox_KeyUp);
-        this.rtfBox.TextChanged += new System.EventHandler(this.richTextBox1_TextChanged);
+        this.rtfBox.TextChanged += new System.EventHandler(this.rtfBox_TextChanged);
         // 
         // UndoRichTextEditor
         // 
