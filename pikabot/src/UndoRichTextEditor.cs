@@ -561,7 +561,7 @@ public sealed class UndoRichTextEditor : UserControl
     /// fixed 16-pixel line height. Example: scroll Y 160 gives 11 at the top, 12 at 16 pixels, and
     /// so on down the full height, whether or not those lines exist.
     /// </summary>
-    private void panel1_Paint(object sender, PaintEventArgs e)
+    private void ScriptCodeViewer_Paint(object sender, PaintEventArgs e)
     {
         Pen pen = new Pen(Color.FromArgb(0, 145, 75), 1);
         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
@@ -908,7 +908,7 @@ public sealed class UndoRichTextEditor : UserControl
 
     /// <summary>
     /// rtfBox fills the area inside the 50-pixel left padding, which stays free for the gutter
-    /// drawn by panel1_Paint; SelectionChanged reuses rtfBox_VScroll.
+    /// drawn by ScriptCodeViewer_Paint; SelectionChanged reuses rtfBox_VScroll.
     /// </summary>
     private void InitializeComponent()
     {
@@ -947,7 +947,7 @@ public sealed class UndoRichTextEditor : UserControl
         this.Padding = new System.Windows.Forms.Padding(50, 0, 0, 0);
         this.Size = new System.Drawing.Size(174, 134);
         this.Load += new System.EventHandler(this.ScriptCodeViewer_Load);
-        this.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
+        this.Paint += new System.Windows.Forms.PaintEventHandler(this.ScriptCodeViewer_Paint);
         this.ResumeLayout(false);
 
     }
