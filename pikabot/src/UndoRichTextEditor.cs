@@ -133,7 +133,7 @@ public sealed class UndoRichTextEditor : UserControl
         // 255,0,255 entry), condition and effect names \cf4 (the 0,128,0 entry), and \cf0 returns
         // to the default colour.
         const string START = @"{\rtf1\fbidis\ansi\ansicpg1252\deff0\deflang1033";
-        const string QUOTE = @"{\colortbl ;\red255\green255\blue255;\red128\green128\blue128;\red255\green0\blue0;\red0\green128\blue0;\red255\green128\blue0;\red0\green0\blue255;\red255\green0\blue255;}";
+        const string COLORTABLE = @"{\colortbl ;\red255\green255\blue255;\red128\green128\blue128;\red255\green0\blue0;\red0\green128\blue0;\red255\green128\blue0;\red0\green0\blue255;\red255\green0\blue255;}";
         string CODE = ResourceStringLoader.GetString(-1425449794);
         const string END = "}";
 
@@ -155,7 +155,7 @@ public sealed class UndoRichTextEditor : UserControl
             // The text is read before Rtf is replaced, because the header-only document holds no
             // text, and is written back afterwards unformatted.
             string plainText = rtfBox.Text;
-            rtfBox.Rtf = START + QUOTE + CODE + END;
+            rtfBox.Rtf = START + COLORTABLE + CODE + END;
             rtfBox.Text = plainText;
 
             rtfBox.SelectionStart = selectionStart;
@@ -479,7 +479,7 @@ public sealed class UndoRichTextEditor : UserControl
         __isUpdating = true;
         // Fills the resource format string with the five parts; __isUpdating is on only around
         // this assignment, so the TextChanged it raises doesn't call Highlight again.
-        rtfBox.Rtf = string.Format(ResourceStringLoader.GetString(-1425449558), START, QUOTE, CODE, CODE2, END);
+        rtfBox.Rtf = string.Format(ResourceStringLoader.GetString(-1425449558), START, COLORTABLE, CODE, CODE2, END);
         __isUpdating = false;
 
         rtfBox.SelectionStart = selectionStart;
