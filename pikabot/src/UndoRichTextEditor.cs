@@ -570,7 +570,7 @@ public sealed class UndoRichTextEditor : UserControl
 
         Font font = new Font("Courier New", 10);
         int fontheight = 16;
-        int firstLineNumber = 1 + GetScrollPosition().Y / 16;
+        int firstLineNumber = 1 + GetScrollPosition().Y / fontheight;
         for (int i = 0; i < Height; i += fontheight)
         {
             StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
