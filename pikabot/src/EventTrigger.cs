@@ -829,10 +829,9 @@ public class EventTrigger
 
         }
 
-        // Reached only after a match and an unsubscribe. The object cast forces a reference
-        // comparison that skips any == overload. With no configuration panel the trigger is spent
-        // but does nothing.
-        if ((object)Program.Config != null)
+        // Reached only after a match and an unsubscribe. With no configuration panel the trigger
+        // is spent but does nothing.
+        if (Program.Config != null)
 
         {
 
