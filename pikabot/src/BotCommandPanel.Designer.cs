@@ -182,8 +182,8 @@ public sealed partial class BotCommandPanel
         this.ScriptMenuSeventhItemA = new System.Windows.Forms.ToolStripMenuItem();
         this.ContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.nContextMenu1 = new Nevron.UI.WinForm.Controls.NContextMenu();
-        this.miscCommand = new Nevron.UI.WinForm.Controls.NCommand();
-        this.soundCommand = new Nevron.UI.WinForm.Controls.NCommand();
+        this.systemVariablesCommand = new Nevron.UI.WinForm.Controls.NCommand();
+        this.functionsCommand = new Nevron.UI.WinForm.Controls.NCommand();
         this.ContextMenu.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -1321,10 +1321,10 @@ public sealed partial class BotCommandPanel
         this.ContextMenu.Name = ResourceStringLoader.GetString(-1425428148);
         this.ContextMenu.Size = new System.Drawing.Size(132, 48);
         this.nContextMenu1.Commands.AddRange(new Nevron.UI.WinForm.Controls.NCommand[] {
-        this.miscCommand,
-        this.soundCommand});
-        this.miscCommand.Properties.Text = ResourceStringLoader.GetString(-1425471072);
-        this.soundCommand.Properties.Text = ResourceStringLoader.GetString(-1425437402);
+        this.systemVariablesCommand,
+        this.functionsCommand});
+        this.systemVariablesCommand.Properties.Text = ResourceStringLoader.GetString(-1425471072);
+        this.functionsCommand.Properties.Text = ResourceStringLoader.GetString(-1425437402);
         // 
         // BotCommandPanel
         // 
@@ -1483,7 +1483,7 @@ public sealed partial class BotCommandPanel
     private System.Windows.Forms.ToolStripMenuItem ScriptMenuSeventhItemA;
     internal new System.Windows.Forms.ContextMenuStrip ContextMenu;
     private Nevron.UI.WinForm.Controls.NContextMenu nContextMenu1;
-    private Nevron.UI.WinForm.Controls.NCommand miscCommand;
-    private Nevron.UI.WinForm.Controls.NCommand soundCommand;
+    private Nevron.UI.WinForm.Controls.NCommand systemVariablesCommand;
+    private Nevron.UI.WinForm.Controls.NCommand functionsCommand;
 }
 #endregion
