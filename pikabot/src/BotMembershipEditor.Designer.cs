@@ -17,8 +17,8 @@ partial class BotMembershipEditor
     private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
     private System.Windows.Forms.ToolTip toolTip1;
     internal Nevron.UI.WinForm.Controls.NTextBox nameTextBox;
-    internal System.Windows.Forms.ListBox availableList;
-    internal System.Windows.Forms.ListBox selectedList;
+    internal System.Windows.Forms.ListBox includedList;
+    internal System.Windows.Forms.ListBox otherList;
     internal Nevron.UI.WinForm.Controls.NButton addButton;
     internal Nevron.UI.WinForm.Controls.NButton addAllButton;
     internal Nevron.UI.WinForm.Controls.NButton removeButton;
@@ -48,14 +48,14 @@ partial class BotMembershipEditor
         this.lblTargetName = new System.Windows.Forms.Label();
         this.nameTextBox = new Nevron.UI.WinForm.Controls.NTextBox();
         this.panel2 = new System.Windows.Forms.Panel();
-        this.availableList = new System.Windows.Forms.ListBox();
+        this.includedList = new System.Windows.Forms.ListBox();
         this.panel5 = new System.Windows.Forms.Panel();
         this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
         this.addButton = new Nevron.UI.WinForm.Controls.NButton();
         this.addAllButton = new Nevron.UI.WinForm.Controls.NButton();
         this.lblIncludedBots = new System.Windows.Forms.Label();
         this.panel3 = new System.Windows.Forms.Panel();
-        this.selectedList = new System.Windows.Forms.ListBox();
+        this.otherList = new System.Windows.Forms.ListBox();
         this.panel4 = new System.Windows.Forms.Panel();
         this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
         this.removeButton = new Nevron.UI.WinForm.Controls.NButton();
@@ -117,7 +117,7 @@ partial class BotMembershipEditor
         // 
         // panel2
         // 
-        this.panel2.Controls.Add(this.availableList);
+        this.panel2.Controls.Add(this.includedList);
         this.panel2.Controls.Add(this.panel5);
         this.panel2.Controls.Add(this.lblIncludedBots);
         this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -126,17 +126,17 @@ partial class BotMembershipEditor
         this.panel2.Size = new System.Drawing.Size(259, 132);
         this.panel2.TabIndex = 19;
         // 
-        // availableList
+        // includedList
         // 
-        this.availableList.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.availableList.FormattingEnabled = true;
-        this.availableList.Location = new System.Drawing.Point(0, 19);
-        this.availableList.Name = "botList";
-        this.availableList.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
-        this.availableList.Size = new System.Drawing.Size(259, 82);
-        this.availableList.TabIndex = 18;
-        this.availableList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.botList_MouseUp);
-        this.availableList.SelectedIndexChanged += new System.EventHandler(this.botList_SelectedIndexChanged);
+        this.includedList.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.includedList.FormattingEnabled = true;
+        this.includedList.Location = new System.Drawing.Point(0, 19);
+        this.includedList.Name = "botList";
+        this.includedList.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+        this.includedList.Size = new System.Drawing.Size(259, 82);
+        this.includedList.TabIndex = 18;
+        this.includedList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.botList_MouseUp);
+        this.includedList.SelectedIndexChanged += new System.EventHandler(this.botList_SelectedIndexChanged);
         // 
         // panel5
         // 
@@ -205,7 +205,7 @@ partial class BotMembershipEditor
         // 
         // panel3
         // 
-        this.panel3.Controls.Add(this.selectedList);
+        this.panel3.Controls.Add(this.otherList);
         this.panel3.Controls.Add(this.panel4);
         this.panel3.Controls.Add(this.label2);
         this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -214,17 +214,17 @@ partial class BotMembershipEditor
         this.panel3.Size = new System.Drawing.Size(260, 132);
         this.panel3.TabIndex = 20;
         // 
-        // selectedList
+        // otherList
         // 
-        this.selectedList.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.selectedList.FormattingEnabled = true;
-        this.selectedList.Location = new System.Drawing.Point(0, 19);
-        this.selectedList.Name = "otherBots";
-        this.selectedList.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
-        this.selectedList.Size = new System.Drawing.Size(260, 82);
-        this.selectedList.TabIndex = 18;
-        this.selectedList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.botList_MouseUp);
-        this.selectedList.SelectedIndexChanged += new System.EventHandler(this.allingBotsList_SelectedIndexChanged);
+        this.otherList.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.otherList.FormattingEnabled = true;
+        this.otherList.Location = new System.Drawing.Point(0, 19);
+        this.otherList.Name = "otherBots";
+        this.otherList.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+        this.otherList.Size = new System.Drawing.Size(260, 82);
+        this.otherList.TabIndex = 18;
+        this.otherList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.botList_MouseUp);
+        this.otherList.SelectedIndexChanged += new System.EventHandler(this.allingBotsList_SelectedIndexChanged);
         // 
         // panel4
         // 

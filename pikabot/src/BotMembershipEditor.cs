@@ -1,7 +1,7 @@
 /*
  * Edits one bot group: its name, and which bots from a shared Bots collection belong to it. The
- * bots appear as two lists of names, with members on the left (availableList) and all other bots
- * on the right (selectedList). SetResponse fills both lists, and the _loading flag keeps
+ * bots appear as two lists of names, with members on the left (includedList) and all other bots
+ * on the right (otherList). SetResponse fills both lists, and the _loading flag keeps
  * that fill from counting as a rename. The buttons move entries one at a time through
  * includeTargetBot and excludeTargetBot, which change the group and then tell listeners. List
  * entries are plain names, so every step from an entry back to a Bot matches by name and takes the
@@ -99,11 +99,11 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
             GetSelectedTarget().CommentsChanged += new Response.CommentsChangedEventHandler(_target_CommentsChanged);
 
             _loading = true;
-            availableList.Items.Clear();
-            selectedList.Items.Clear();
+            includedList.Items.Clear();
+            otherList.Items.Clear();
             // Each bot goes into exactly one list: membership is tested with == against
             // SelectedBots, and the inner loop stops at the first match. For example, bots A, B, C
-            // with SelectedBots {B} put B in availableList and A, C in selectedList.
+            // with SelectedBots {B} put B in includedList and A, C in otherList.
             foreach (Bot bot in GetBotCollection())
             {
                 bool isBotInMatch = false;
@@ -113,13 +113,13 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
                     {
                         isBotInMatch = true;
 
-                        availableList.Items.Add(bot.Name);
+                        includedList.Items.Add(bot.Name);
                         break;
                     }
                 }
                 if (!isBotInMatch)
                 {
-                    selectedList.Items.Add(bot.Name);
+                    otherList.Items.Add(bot.Name);
                 }
             }
             // Button states depend on the list contents, so they are recomputed after the fill.
@@ -135,8 +135,8 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
             Enabled = false;
             _loading = true;
             nameTextBox.Text = string.Empty;
-            availableList.Items.Clear();
-            selectedList.Items.Clear();
+            includedList.Items.Clear();
+            otherList.Items.Clear();
             _loading = false;
         }
         Core.ResumeDraw(this);
@@ -162,17 +162,17 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// </summary>
     private void addSelectedBots_Click(object sender, EventArgs e)
     {
-        removeBots(selectedList.SelectedItems);
+        removeBots(otherList.SelectedItems);
         this.OnChanged();
     }
 
     private void removeSelectedBots_Click(object sender, EventArgs e)
     {
-        // Always takes entry 0, because excludeTargetBot removes it from selectedList; the loop
+        // Always takes entry 0, because excludeTargetBot removes it from otherList; the loop
         // ends when the list is empty, so every bot joins the group.
-        while (selectedList.Items.Count > 0)
+        while (otherList.Items.Count > 0)
         {
-            excludeTargetBot(selectedList.Items[0]);
+            excludeTargetBot(otherList.Items[0]);
         }
         RefreshButtons();
         this.OnChanged();
@@ -181,9 +181,9 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     private void removeAllBots_Click(object sender, EventArgs e)
     {
         // Same pattern in reverse: every member is taken out of the group.
-        while (availableList.Items.Count > 0)
+        while (includedList.Items.Count > 0)
         {
-            includeTargetBot(availableList.Items[0]);
+            includeTargetBot(includedList.Items[0]);
         }
         RefreshButtons();
         this.OnChanged();
@@ -195,10 +195,10 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// </summary>
     private void RefreshButtons()
     {
-        this.removeButton.Enabled = selectedList.SelectedItems.Count == 0 ? false : true;
-        this.addButton.Enabled = availableList.SelectedItems.Count == 0 ? false : true;
-        this.addAllButton.Enabled = availableList.Items.Count == 0 ? false : true;
-        this.removeAllButton.Enabled = selectedList.Items.Count == 0 ? false : true;
+        this.removeButton.Enabled = otherList.SelectedItems.Count == 0 ? false : true;
+        this.addButton.Enabled = includedList.SelectedItems.Count == 0 ? false : true;
+        this.addAllButton.Enabled = includedList.Items.Count == 0 ? false : true;
+        this.removeAllButton.Enabled = otherList.Items.Count == 0 ? false : true;
     }
 
     /// <summary>
@@ -228,7 +228,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
 
     /// <summary>
     /// Calls DeselectBot on the group for the first bot whose Name matches the entry, moves the
-    /// entry from availableList to selectedList, and tells the deselected listeners. The entry
+    /// entry from includedList to otherList, and tells the deselected listeners. The entry
     /// moves even when no bot matches.
     /// </summary>
     private void includeTargetBot(object item)
@@ -241,8 +241,8 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
                 break;
             }
         }
-        this.selectedList.Items.Add(item);
-        this.availableList.Items.Remove(item);
+        this.otherList.Items.Add(item);
+        this.includedList.Items.Remove(item);
         if (_itemDeselected != null)
         {
             _itemDeselected(this, item.ToString());
@@ -251,7 +251,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
 
     /// <summary>
     /// Mirror of includeTargetBot: calls SelectBot on the group for the matching bot and moves the
-    /// entry from selectedList to availableList.
+    /// entry from otherList to includedList.
     /// </summary>
     private void excludeTargetBot(object item)
     {
@@ -263,8 +263,8 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
                 break;
             }
         }
-        this.availableList.Items.Add(item);
-        this.selectedList.Items.Remove(item);
+        this.includedList.Items.Add(item);
+        this.otherList.Items.Remove(item);
         if (_itemSelected != null)
         {
             _itemSelected(this, item.ToString());
@@ -277,36 +277,36 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         // Moving an entry shifts the later ones down, so i is stepped back to recheck the same
         // index. Example: the list is [A,B,C,D] with B and C chosen. B moves, then C moves, each
         // with sel=1, leaving [A,D].
-        for (int i = 0; i < selectedList.Items.Count; i++)
+        for (int i = 0; i < otherList.Items.Count; i++)
         {
-            if (SelectedItems.IndexOf(selectedList.Items[i]) != -1)
+            if (SelectedItems.IndexOf(otherList.Items[i]) != -1)
             {
-                excludeTargetBot(selectedList.Items[i]);
+                excludeTargetBot(otherList.Items[i]);
                 sel = i;
                 i--;
             }
         }
         // The selection stays where the last moved entry was: in the example, index 1 now holds D.
         // If nothing moved, sel is -1 and the selection is cleared.
-        selectedList.SelectedIndex = selectedList.Items.Count > sel ? sel : -1;
+        otherList.SelectedIndex = otherList.Items.Count > sel ? sel : -1;
     }
 
     /// <summary>
-    /// Same walk as removeBots, run over availableList, taking the chosen members out of the group.
+    /// Same walk as removeBots, run over includedList, taking the chosen members out of the group.
     /// </summary>
     private void includeBots(ListBox.SelectedObjectCollection SelectedItems)
     {
         int sel = -1;
-        for (int i = 0; i < availableList.Items.Count; i++)
+        for (int i = 0; i < includedList.Items.Count; i++)
         {
-            if (SelectedItems.IndexOf(availableList.Items[i]) != -1)
+            if (SelectedItems.IndexOf(includedList.Items[i]) != -1)
             {
-                includeTargetBot(availableList.Items[i]);
+                includeTargetBot(includedList.Items[i]);
                 sel = i;
                 i--;
             }
         }
-        availableList.SelectedIndex = availableList.Items.Count > sel ? sel : -1;
+        includedList.SelectedIndex = includedList.Items.Count > sel ? sel : -1;
     }
 
     /// <summary>
@@ -324,7 +324,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
 
     private void addSelectedBotIds_Click(object sender, EventArgs e)
     {
-        includeBots(availableList.SelectedItems);
+        includeBots(includedList.SelectedItems);
         this.OnChanged();
     }
 
