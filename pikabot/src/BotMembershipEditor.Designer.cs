@@ -19,10 +19,10 @@ partial class BotMembershipEditor
     internal Nevron.UI.WinForm.Controls.NTextBox nameTextBox;
     internal System.Windows.Forms.ListBox includedList;
     internal System.Windows.Forms.ListBox otherList;
-    internal Nevron.UI.WinForm.Controls.NButton addButton;
-    internal Nevron.UI.WinForm.Controls.NButton addAllButton;
-    internal Nevron.UI.WinForm.Controls.NButton removeButton;
-    internal Nevron.UI.WinForm.Controls.NButton removeAllButton;
+    internal Nevron.UI.WinForm.Controls.NButton excludeButton;
+    internal Nevron.UI.WinForm.Controls.NButton excludeAllButton;
+    internal Nevron.UI.WinForm.Controls.NButton includeButton;
+    internal Nevron.UI.WinForm.Controls.NButton includeAllButton;
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>
@@ -51,15 +51,15 @@ partial class BotMembershipEditor
         this.includedList = new System.Windows.Forms.ListBox();
         this.panel5 = new System.Windows.Forms.Panel();
         this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
-        this.addButton = new Nevron.UI.WinForm.Controls.NButton();
-        this.addAllButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.excludeButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.excludeAllButton = new Nevron.UI.WinForm.Controls.NButton();
         this.lblIncludedBots = new System.Windows.Forms.Label();
         this.panel3 = new System.Windows.Forms.Panel();
         this.otherList = new System.Windows.Forms.ListBox();
         this.panel4 = new System.Windows.Forms.Panel();
         this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
-        this.removeButton = new Nevron.UI.WinForm.Controls.NButton();
-        this.removeAllButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.includeButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.includeAllButton = new Nevron.UI.WinForm.Controls.NButton();
         this.label2 = new System.Windows.Forms.Label();
         this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
         this.targetPath.SuspendLayout();
@@ -152,8 +152,8 @@ partial class BotMembershipEditor
         this.tableLayoutPanel6.ColumnCount = 2;
         this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
         this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-        this.tableLayoutPanel6.Controls.Add(this.addButton, 1, 0);
-        this.tableLayoutPanel6.Controls.Add(this.addAllButton, 0, 0);
+        this.tableLayoutPanel6.Controls.Add(this.excludeButton, 1, 0);
+        this.tableLayoutPanel6.Controls.Add(this.excludeAllButton, 0, 0);
         this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tableLayoutPanel6.Location = new System.Drawing.Point(0, 0);
         this.tableLayoutPanel6.Name = "tableLayoutPanel6";
@@ -162,35 +162,35 @@ partial class BotMembershipEditor
         this.tableLayoutPanel6.Size = new System.Drawing.Size(259, 31);
         this.tableLayoutPanel6.TabIndex = 21;
         // 
-        // addButton
+        // excludeButton
         // 
-        this.addButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("addSelectedBots.BackgroundImage")));
-        this.addButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-        this.addButton.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.addButton.Enabled = false;
-        this.addButton.Location = new System.Drawing.Point(132, 3);
-        this.addButton.Name = "addSelectedBots";
-        this.addButton.Size = new System.Drawing.Size(124, 25);
-        this.addButton.TabIndex = 19;
-        this.addButton.Text = "Exclude";
-        this.toolTip1.SetToolTip(this.addButton, "Exclude Selected Bots");
-        this.addButton.UseVisualStyleBackColor = true;
-        this.addButton.Click += new System.EventHandler(this.addSelectedBotIds_Click);
+        this.excludeButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("addSelectedBots.BackgroundImage")));
+        this.excludeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+        this.excludeButton.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.excludeButton.Enabled = false;
+        this.excludeButton.Location = new System.Drawing.Point(132, 3);
+        this.excludeButton.Name = "addSelectedBots";
+        this.excludeButton.Size = new System.Drawing.Size(124, 25);
+        this.excludeButton.TabIndex = 19;
+        this.excludeButton.Text = "Exclude";
+        this.toolTip1.SetToolTip(this.excludeButton, "Exclude Selected Bots");
+        this.excludeButton.UseVisualStyleBackColor = true;
+        this.excludeButton.Click += new System.EventHandler(this.excludeButton_Click);
         // 
-        // addAllButton
+        // excludeAllButton
         // 
-        this.addAllButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("removedSelectedBots.BackgroundImage")));
-        this.addAllButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-        this.addAllButton.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.addAllButton.Enabled = false;
-        this.addAllButton.Location = new System.Drawing.Point(3, 3);
-        this.addAllButton.Name = "removedSelectedBots";
-        this.addAllButton.Size = new System.Drawing.Size(123, 25);
-        this.addAllButton.TabIndex = 20;
-        this.addAllButton.Text = "Exclude All";
-        this.toolTip1.SetToolTip(this.addAllButton, "Exclude All Bots");
-        this.addAllButton.UseVisualStyleBackColor = true;
-        this.addAllButton.Click += new System.EventHandler(this.removeAllBots_Click);
+        this.excludeAllButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("removedSelectedBots.BackgroundImage")));
+        this.excludeAllButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+        this.excludeAllButton.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.excludeAllButton.Enabled = false;
+        this.excludeAllButton.Location = new System.Drawing.Point(3, 3);
+        this.excludeAllButton.Name = "removedSelectedBots";
+        this.excludeAllButton.Size = new System.Drawing.Size(123, 25);
+        this.excludeAllButton.TabIndex = 20;
+        this.excludeAllButton.Text = "Exclude All";
+        this.toolTip1.SetToolTip(this.excludeAllButton, "Exclude All Bots");
+        this.excludeAllButton.UseVisualStyleBackColor = true;
+        this.excludeAllButton.Click += new System.EventHandler(this.excludeAllButton_Click);
         // 
         // lblIncludedBots
         // 
@@ -240,8 +240,8 @@ partial class BotMembershipEditor
         this.tableLayoutPanel7.ColumnCount = 2;
         this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
         this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-        this.tableLayoutPanel7.Controls.Add(this.removeButton, 0, 0);
-        this.tableLayoutPanel7.Controls.Add(this.removeAllButton, 1, 0);
+        this.tableLayoutPanel7.Controls.Add(this.includeButton, 0, 0);
+        this.tableLayoutPanel7.Controls.Add(this.includeAllButton, 1, 0);
         this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tableLayoutPanel7.Location = new System.Drawing.Point(0, 0);
         this.tableLayoutPanel7.Name = "tableLayoutPanel7";
@@ -250,35 +250,35 @@ partial class BotMembershipEditor
         this.tableLayoutPanel7.Size = new System.Drawing.Size(260, 31);
         this.tableLayoutPanel7.TabIndex = 21;
         // 
-        // removeButton
+        // includeButton
         // 
-        this.removeButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("removeAllBots.BackgroundImage")));
-        this.removeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-        this.removeButton.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.removeButton.Enabled = false;
-        this.removeButton.Location = new System.Drawing.Point(3, 3);
-        this.removeButton.Name = "removeAllBots";
-        this.removeButton.Size = new System.Drawing.Size(124, 25);
-        this.removeButton.TabIndex = 19;
-        this.removeButton.Text = "Include";
-        this.toolTip1.SetToolTip(this.removeButton, "Include Selected Bots");
-        this.removeButton.UseVisualStyleBackColor = true;
-        this.removeButton.Click += new System.EventHandler(this.addSelectedBots_Click);
+        this.includeButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("removeAllBots.BackgroundImage")));
+        this.includeButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+        this.includeButton.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.includeButton.Enabled = false;
+        this.includeButton.Location = new System.Drawing.Point(3, 3);
+        this.includeButton.Name = "removeAllBots";
+        this.includeButton.Size = new System.Drawing.Size(124, 25);
+        this.includeButton.TabIndex = 19;
+        this.includeButton.Text = "Include";
+        this.toolTip1.SetToolTip(this.includeButton, "Include Selected Bots");
+        this.includeButton.UseVisualStyleBackColor = true;
+        this.includeButton.Click += new System.EventHandler(this.includeButton_Click);
         // 
-        // removeAllButton
+        // includeAllButton
         // 
-        this.removeAllButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("addAllBots.BackgroundImage")));
-        this.removeAllButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-        this.removeAllButton.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.removeAllButton.Enabled = false;
-        this.removeAllButton.Location = new System.Drawing.Point(133, 3);
-        this.removeAllButton.Name = "addAllBots";
-        this.removeAllButton.Size = new System.Drawing.Size(124, 25);
-        this.removeAllButton.TabIndex = 20;
-        this.removeAllButton.Text = "Include All";
-        this.toolTip1.SetToolTip(this.removeAllButton, "Include All Bots");
-        this.removeAllButton.UseVisualStyleBackColor = true;
-        this.removeAllButton.Click += new System.EventHandler(this.removeSelectedBots_Click);
+        this.includeAllButton.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("addAllBots.BackgroundImage")));
+        this.includeAllButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+        this.includeAllButton.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.includeAllButton.Enabled = false;
+        this.includeAllButton.Location = new System.Drawing.Point(133, 3);
+        this.includeAllButton.Name = "addAllBots";
+        this.includeAllButton.Size = new System.Drawing.Size(124, 25);
+        this.includeAllButton.TabIndex = 20;
+        this.includeAllButton.Text = "Include All";
+        this.toolTip1.SetToolTip(this.includeAllButton, "Include All Bots");
+        this.includeAllButton.UseVisualStyleBackColor = true;
+        this.includeAllButton.Click += new System.EventHandler(this.includeAllButton_Click);
         // 
         // label2
         // 

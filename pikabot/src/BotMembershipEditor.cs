@@ -160,13 +160,13 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// <summary>
     /// Adds the chosen non-members to the group, through removeBots and excludeTargetBot.
     /// </summary>
-    private void addSelectedBots_Click(object sender, EventArgs e)
+    private void includeButton_Click(object sender, EventArgs e)
     {
         removeBots(otherList.SelectedItems);
         this.OnChanged();
     }
 
-    private void removeSelectedBots_Click(object sender, EventArgs e)
+    private void includeAllButton_Click(object sender, EventArgs e)
     {
         // Always takes entry 0, because excludeTargetBot removes it from otherList; the loop
         // ends when the list is empty, so every bot joins the group.
@@ -178,7 +178,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         this.OnChanged();
     }
 
-    private void removeAllBots_Click(object sender, EventArgs e)
+    private void excludeAllButton_Click(object sender, EventArgs e)
     {
         // Same pattern in reverse: every member is taken out of the group.
         while (includedList.Items.Count > 0)
@@ -195,10 +195,10 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// </summary>
     private void RefreshButtons()
     {
-        this.removeButton.Enabled = otherList.SelectedItems.Count == 0 ? false : true;
-        this.addButton.Enabled = includedList.SelectedItems.Count == 0 ? false : true;
-        this.addAllButton.Enabled = includedList.Items.Count == 0 ? false : true;
-        this.removeAllButton.Enabled = otherList.Items.Count == 0 ? false : true;
+        this.includeButton.Enabled = otherList.SelectedItems.Count == 0 ? false : true;
+        this.excludeButton.Enabled = includedList.SelectedItems.Count == 0 ? false : true;
+        this.excludeAllButton.Enabled = includedList.Items.Count == 0 ? false : true;
+        this.includeAllButton.Enabled = otherList.Items.Count == 0 ? false : true;
     }
 
     /// <summary>
@@ -322,7 +322,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         RefreshButtons();
     }
 
-    private void addSelectedBotIds_Click(object sender, EventArgs e)
+    private void excludeButton_Click(object sender, EventArgs e)
     {
         includeBots(includedList.SelectedItems);
         this.OnChanged();
