@@ -27,8 +27,8 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// </summary>
     private bool _loading;
     /// <summary>
-    /// _itemSelected gets a bot's name after excludeTargetBot adds that bot to the group;
-    /// _itemDeselected gets it after includeTargetBot takes one out.
+    /// _itemSelected gets a bot's name after includeTargetBot adds that bot to the group;
+    /// _itemDeselected gets it after excludeTargetBot takes one out.
     /// </summary>
     private StringEventHandler _itemSelected;
     private StringEventHandler _itemDeselected;
@@ -158,21 +158,21 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
 
     # region private events
     /// <summary>
-    /// Adds the chosen non-members to the group, through removeBots and excludeTargetBot.
+    /// Adds the chosen non-members to the group, through includeBots and includeTargetBot.
     /// </summary>
     private void includeButton_Click(object sender, EventArgs e)
     {
-        removeBots(otherList.SelectedItems);
+        includeBots(otherList.SelectedItems);
         this.OnChanged();
     }
 
     private void includeAllButton_Click(object sender, EventArgs e)
     {
-        // Always takes entry 0, because excludeTargetBot removes it from otherList; the loop
+        // Always takes entry 0, because includeTargetBot removes it from otherList; the loop
         // ends when the list is empty, so every bot joins the group.
         while (otherList.Items.Count > 0)
         {
-            excludeTargetBot(otherList.Items[0]);
+            includeTargetBot(otherList.Items[0]);
         }
         RefreshButtons();
         this.OnChanged();
@@ -183,7 +183,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         // Same pattern in reverse: every member is taken out of the group.
         while (includedList.Items.Count > 0)
         {
-            includeTargetBot(includedList.Items[0]);
+            excludeTargetBot(includedList.Items[0]);
         }
         RefreshButtons();
         this.OnChanged();
@@ -231,7 +231,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     /// entry from includedList to otherList, and tells the deselected listeners. The entry
     /// moves even when no bot matches.
     /// </summary>
-    private void includeTargetBot(object item)
+    private void excludeTargetBot(object item)
     {
         foreach (Bot bot in GetBotCollection())
         {
@@ -250,10 +250,10 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     }
 
     /// <summary>
-    /// Mirror of includeTargetBot: calls SelectBot on the group for the matching bot and moves the
+    /// Mirror of excludeTargetBot: calls SelectBot on the group for the matching bot and moves the
     /// entry from otherList to includedList.
     /// </summary>
-    private void excludeTargetBot(object item)
+    private void includeTargetBot(object item)
     {
         foreach (Bot bot in GetBotCollection())
         {
@@ -271,7 +271,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         }
     }
 
-    private void removeBots(ListBox.SelectedObjectCollection SelectedItems)
+    private void includeBots(ListBox.SelectedObjectCollection SelectedItems)
     {
         int sel = -1;
         // Moving an entry shifts the later ones down, so i is stepped back to recheck the same
@@ -281,7 +281,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         {
             if (SelectedItems.IndexOf(otherList.Items[i]) != -1)
             {
-                excludeTargetBot(otherList.Items[i]);
+                includeTargetBot(otherList.Items[i]);
                 sel = i;
                 i--;
             }
@@ -292,16 +292,16 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
     }
 
     /// <summary>
-    /// Same walk as removeBots, run over includedList, taking the chosen members out of the group.
+    /// Same walk as includeBots, run over includedList, taking the chosen members out of the group.
     /// </summary>
-    private void includeBots(ListBox.SelectedObjectCollection SelectedItems)
+    private void excludeBots(ListBox.SelectedObjectCollection SelectedItems)
     {
         int sel = -1;
         for (int i = 0; i < includedList.Items.Count; i++)
         {
             if (SelectedItems.IndexOf(includedList.Items[i]) != -1)
             {
-                includeTargetBot(includedList.Items[i]);
+                excludeTargetBot(includedList.Items[i]);
                 sel = i;
                 i--;
             }
@@ -324,7 +324,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
 
     private void excludeButton_Click(object sender, EventArgs e)
     {
-        includeBots(includedList.SelectedItems);
+        excludeBots(includedList.SelectedItems);
         this.OnChanged();
     }
 
