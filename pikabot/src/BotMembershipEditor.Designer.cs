@@ -224,7 +224,7 @@ partial class BotMembershipEditor
         this.otherList.Size = new System.Drawing.Size(260, 82);
         this.otherList.TabIndex = 18;
         this.otherList.MouseUp += new System.Windows.Forms.MouseEventHandler(this.botList_MouseUp);
-        this.otherList.SelectedIndexChanged += new System.EventHandler(this.allingBotsList_SelectedIndexChanged);
+        this.otherList.SelectedIndexChanged += new System.EventHandler(this.otherBots_SelectedIndexChanged);
         // 
         // panel4
         // 

@@ -317,7 +317,7 @@ public sealed partial class BotMembershipEditor : ResponseEditorBase
         RefreshButtons();
     }
 
-    private void allingBotsList_SelectedIndexChanged(object sender, EventArgs e)
+    private void otherBots_SelectedIndexChanged(object sender, EventArgs e)
     {
         RefreshButtons();
     }
