@@ -2,8 +2,8 @@
  * The tutorial window (Help > Links): SearchArgs names one of three tutorials, each a few steps.
  * A step is a ControlsPage over controls of the main window: its text shows here, a red frame marks
  * its Area on the screen, and it waits for its event in the main window. EventTrigger.Evaluate then
- * calls SetDefaults, which takes the frame down, and ExecActions, which moves on, when cmb_Action
- * is checked; otherwise btn_Myself blinks and moves on when clicked. After the last step the window
+ * calls HideFrame, which takes the frame down, and NextStep, which moves on, when autoNextBox
+ * is checked; otherwise nextButton blinks and moves on when clicked. After the last step the window
  * closes.
  */
 using System;
@@ -42,8 +42,8 @@ internal sealed class ConfigStore : Form
         }
     }
 
-    internal BlinkButton btn_Myself = new BlinkButton();
-    internal CheckBox cmb_Action = new CheckBox();
+    internal BlinkButton nextButton = new BlinkButton();
+    internal CheckBox autoNextBox = new CheckBox();
     private readonly Label text = new Label();
     private readonly Form[] frame = new Form[4];
     private readonly ControlsPage[] steps;
@@ -79,13 +79,13 @@ internal sealed class ConfigStore : Form
         ClientSize = new Size(320, 110);
         Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - Width, Screen.PrimaryScreen.WorkingArea.Bottom - Height);
         text.SetBounds(8, 8, 304, 60);
-        cmb_Action.SetBounds(8, 76, 200, 24);
-        cmb_Action.Text = "Go on by itself";
-        cmb_Action.Checked = true;
-        btn_Myself.SetBounds(232, 76, 80, 24);
-        btn_Myself.Text = "Next";
-        btn_Myself.Click += ExecActions;
-        Controls.AddRange(new Control[] { text, cmb_Action, btn_Myself });
+        autoNextBox.SetBounds(8, 76, 200, 24);
+        autoNextBox.Text = "Go on by itself";
+        autoNextBox.Checked = true;
+        nextButton.SetBounds(232, 76, 80, 24);
+        nextButton.Text = "Next";
+        nextButton.Click += NextStep;
+        Controls.AddRange(new Control[] { text, autoNextBox, nextButton });
         for (int i = 0; i < frame.Length; i++)
         {
             frame[i] = new Form();
@@ -99,19 +99,19 @@ internal sealed class ConfigStore : Form
         // no window to act on.
         FormClosed += delegate
         {
-            Program.Config = null;
+            Program.TutorialWindow = null;
             foreach (Form side in frame)
             {
                 side.Dispose();
             }
         };
-        ExecActions(null, null);
+        NextStep(null, null);
     }
 
     /// <summary>
     /// The step's event has come: its frame comes down.
     /// </summary>
-    internal void SetDefaults()
+    internal void HideFrame()
     {
         foreach (Form side in frame)
         {
@@ -121,11 +121,11 @@ internal sealed class ConfigStore : Form
 
     /// <summary>
     /// Moves on to the next step: its text, its trigger and a frame three pixels wide around its
-    /// Area. btn_Myself waits for the step's event.
+    /// Area. nextButton waits for the step's event.
     /// </summary>
-    internal void ExecActions(object sender, EventArgs e)
+    internal void NextStep(object sender, EventArgs e)
     {
-        btn_Myself.Enabled = false;
+        nextButton.Enabled = false;
         if (++step == steps.Length)
         {
             Close();

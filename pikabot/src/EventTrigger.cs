@@ -831,25 +831,25 @@ public class EventTrigger
 
         // Reached only after a match and an unsubscribe. With no configuration panel the trigger
         // is spent but does nothing.
-        if (Program.Config != null)
+        if (Program.TutorialWindow != null)
 
         {
 
-            // SetDefaults runs first on every firing, before the button and checkbox are touched.
-            Program.Config.SetDefaults();
+            // HideFrame runs first on every firing, before the button and checkbox are touched.
+            Program.TutorialWindow.HideFrame();
 
-            // btn_Myself is enabled on every firing, whichever branch follows.
-            Program.Config.btn_Myself.Enabled = true;
+            // nextButton is enabled on every firing, whichever branch follows.
+            Program.TutorialWindow.nextButton.Enabled = true;
 
-            // cmb_Action.Checked picks the reaction: run the actions now, or only make btn_Myself
+            // autoNextBox.Checked picks the reaction: run the actions now, or only make nextButton
             // blink instead of running them.
-            if (Program.Config.cmb_Action.Checked)
+            if (Program.TutorialWindow.autoNextBox.Checked)
 
             {
 
                 // Called with null for both sender and event args, as if an event handler were
                 // invoked directly.
-                Program.Config.ExecActions(null, null);
+                Program.TutorialWindow.NextStep(null, null);
 
             }
 
@@ -857,7 +857,7 @@ public class EventTrigger
 
             {
 
-                Program.Config.btn_Myself.Blink();
+                Program.TutorialWindow.nextButton.Blink();
 
             }
 

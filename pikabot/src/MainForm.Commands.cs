@@ -1082,7 +1082,7 @@ public sealed partial class MainForm : NForm
 	/// </summary>
 	private void link_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
-		this.ShowFindWindow(new ConfigStore.SearchArgs(Array.IndexOf(new object[] { this.cmdLink1, this.cmdLink2, this.cmdLink3 }, @as)));
+		this.ShowTutorialWindow(new ConfigStore.SearchArgs(Array.IndexOf(new object[] { this.cmdLink1, this.cmdLink2, this.cmdLink3 }, @as)));
 	}
 
 	/// <summary>

@@ -1177,7 +1177,7 @@ public sealed partial class MainForm : NForm
 	/// When ReloadCommand is disabled, the user must confirm first. Only Yes continues, by calling
 	/// ResetAfterStop, and No or Cancel abort. The engine is stopped before the window opens.
 	/// </summary>
-	private void ShowFindWindow(ConfigStore.SearchArgs x)
+	private void ShowTutorialWindow(ConfigStore.SearchArgs x)
 	{
 		if (!ReloadCommand.Enabled)
 		{
@@ -1194,14 +1194,14 @@ public sealed partial class MainForm : NForm
 		StopEngine(null, (CommandEventArgs)null);
 		// A closed window is disposed, so a new one is built with x. A live window is reused and
 		// shown again without x.
-		if ((Program.Config == null) || (Program.Config.IsDisposed))
+		if ((Program.TutorialWindow == null) || (Program.TutorialWindow.IsDisposed))
 		{
-			Program.Config = new ConfigStore(x);
+			Program.TutorialWindow = new ConfigStore(x);
 		}
 
-		// Owner keeps the find window above the main window and minimizes it along with it.
-		Program.Config.Owner = this;
-		Program.Config.Show();
+		// Owner keeps the tutorial window above the main window and minimizes it along with it.
+		Program.TutorialWindow.Owner = this;
+		Program.TutorialWindow.Show();
 	}
 
 	#endregion

@@ -17,7 +17,7 @@ internal static class Program
     public static AppSession Session;
     public static MainForm MainWindow;
     public static NLayeredWindow SplashWindow;
-	public static ConfigStore Config;
+	public static ConfigStore TutorialWindow;
     public static Catalog Library;
     static telvevik.evaluation.Edition[] supportedEditions;
     #endregion

@@ -129,7 +129,7 @@ public class MenuTests : IDisposable
         {
             MainForm form = window.Form;
             window.Click(form.cmdLink1);
-            ConfigStore tutorial = Program.Config;
+            ConfigStore tutorial = Program.TutorialWindow;
             Assert.True(tutorial.Visible);
             Assert.Equal(OnScreen(form.MainToolbar), Framed(tutorial));
             window.Click(form.cmdNuevo);
@@ -140,24 +140,24 @@ public class MenuTests : IDisposable
             window.Click(form.cmdShowBotsPage);
             window.Click(form.cmdAdd);
             Assert.True(tutorial.IsDisposed);
-            Assert.Null(Program.Config);
+            Assert.Null(Program.TutorialWindow);
 
             window.PlainScript();
             form.OpenResponseFile(file);
             window.Click(form.cmdLink2);
             window.Click(form.cmdAdd);
-            Assert.Equal(OnScreen(form.MainToolbar), Framed(Program.Config));
+            Assert.Equal(OnScreen(form.MainToolbar), Framed(Program.TutorialWindow));
             // Without a hidden extension Save writes nothing, so the step waits until the document
             // counts as unchanged, as it does once discarded.
             window.Click(form.cmdGuardar);
-            Assert.NotNull(Program.Config);
+            Assert.NotNull(Program.TutorialWindow);
             MainWindow.Answer(DialogResult.No, () => window.Click(form.cmdNuevo));
-            Assert.Null(Program.Config);
+            Assert.Null(Program.TutorialWindow);
 
             window.Click(form.cmdLink3);
-            Assert.Equal(OnScreen(form.MainTabs), Framed(Program.Config));
+            Assert.Equal(OnScreen(form.MainTabs), Framed(Program.TutorialWindow));
             window.Click(form.cmdShowConditionsTab);
-            Assert.Null(Program.Config);
+            Assert.Null(Program.TutorialWindow);
         }
         File.Delete(file);
     }
