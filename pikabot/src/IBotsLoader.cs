@@ -5,6 +5,6 @@ using telvevik.pikabot.botengine;
 
 public interface IBotsLoader
 {
-    void LoadBots(Bots p0);
+    void LoadBots(Bots bots);
     void Refresh();
 }

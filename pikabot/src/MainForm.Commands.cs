@@ -23,19 +23,19 @@ using System.Windows.Forms;
 
 public sealed partial class MainForm : NForm
 {
-	public delegate void StatusDelegate(string p0, string p1);
+	public delegate void StatusDelegate(string text, string toolTip);
 
-	public delegate void ControlEnabledDelegate(System.Windows.Forms.Control p0, bool p1);
+	public delegate void ControlEnabledDelegate(System.Windows.Forms.Control control, bool enabled);
 
-	public delegate void CommandEnabledDelegate(Nevron.UI.WinForm.Controls.NCommand p0, bool p1);
+	public delegate void CommandEnabledDelegate(Nevron.UI.WinForm.Controls.NCommand command, bool enabled);
 
 	/// <summary>
 	/// Matches LoadResponses, so a worker thread can pass a compile result to it through
 	/// Control.Invoke.
 	/// </summary>
-	private delegate bool ResponseLoadHandler(telvevik.pikabot.botengine.ResponseFile.CompileError p0);
+	private delegate bool ResponseLoadHandler(telvevik.pikabot.botengine.ResponseFile.CompileError error);
 
-	public delegate void ActionCallback(object p0);
+	public delegate void ActionCallback(object data);
 
 	private void ResetAfterStop(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
