@@ -660,8 +660,8 @@ public sealed partial class MainForm : NForm
         SelectedBotIndex = -1;
         SelectedConditionIndex = -1;
         SelectedEffectIndex = -1;
-        SelectedVariableIndex = -1;
         SelectedTriggerIndex = -1;
+        SelectedVariableIndex = -1;
 
         // This status is shown first; the last branch below may replace it with the error text.
         ShowStatus(ResourceStringLoader.GetString(-1425464288));
@@ -1037,11 +1037,11 @@ public sealed partial class MainForm : NForm
                 break;
             case 2:
                 collection = Variables;
-                selected = SelectedTriggerIndex;
+                selected = SelectedVariableIndex;
                 break;
             case 3:
                 collection = triggers;
-                selected = SelectedVariableIndex;
+                selected = SelectedTriggerIndex;
                 break;
             case 4:
                 collection = Bots;

@@ -45,8 +45,8 @@ public sealed partial class MainForm : NForm
 	private NCommand ActiveCommand;
 	private int SelectedConditionIndex = -1;
 	private int SelectedEffectIndex = -1;
-	private int SelectedVariableIndex = -1;
 	private int SelectedTriggerIndex = -1;
+	private int SelectedVariableIndex = -1;
 	private int SelectedBotIndex = -1;
 	private int SelectedBotGroupIndex = -1;
 	internal ActionPanel actionPanelOne = new ActionPanel();
@@ -708,12 +708,12 @@ public sealed partial class MainForm : NForm
 				break;
 			case 2:
 				b = GetSelectedVariable();
-				SelectedTriggerIndex = ResponseList.SelectedIndex;
+				SelectedVariableIndex = ResponseList.SelectedIndex;
 				a = EffectsView;
 				break;
 			case 3:
 				b = GetSelectedTrigger();
-				SelectedVariableIndex = ResponseList.SelectedIndex;
+				SelectedTriggerIndex = ResponseList.SelectedIndex;
 				a = ResponseEditorInstance;
 				break;
 			case 4:
