@@ -726,7 +726,7 @@ public sealed partial class MainForm : NForm
 			response = new telvevik.pikabot.botengine.variables.Variable(this.GetNextName(this.Variables), this.CurrentResponseInfo);
 			break;
 		case 3:
-			response = new telvevik.pikabot.botengine.Trigger(this.ConditionsLabel(), this.CurrentResponseInfo);
+			response = new telvevik.pikabot.botengine.Trigger(this.TriggersLabel(), this.CurrentResponseInfo);
 			break;
 		case 4:
 			if (this.Bots.Count >= (int)telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag)
@@ -734,10 +734,10 @@ public sealed partial class MainForm : NForm
 				MessageBox.Show("This edition allows " + telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag + " bots.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			response = new telvevik.pikabot.botengine.Bot(this.EffectsLabel(), this.CurrentResponseInfo);
+			response = new telvevik.pikabot.botengine.Bot(this.BotsLabel(), this.CurrentResponseInfo);
 			break;
 		default:
-			response = new telvevik.pikabot.botengine.BotGroup(this.ChangesLabel(), this.CurrentResponseInfo);
+			response = new telvevik.pikabot.botengine.BotGroup(this.BotGroupsLabel(), this.CurrentResponseInfo);
 			break;
 		}
 		this.AddResponse(response);

@@ -263,49 +263,49 @@ public sealed partial class MainForm : NForm
 	/// Next index for the triggers collection, found by GetNextIndex using a resource-loaded
 	/// prefix.
 	/// </summary>
-	private int ConditionsIndex()
+	private int TriggersIndex()
 	{
 		return GetNextIndex(triggers, ResourceStringLoader.GetString(-1425460793));
 	}
 
-	private string ConditionsLabel()
+	private string TriggersLabel()
 	{
 		return GetNextName(triggers);
 	}
 
 	/// <summary>
-	/// The number in this title comes from EffectsIndex, which counts the Bots collection, not from
-	/// ConditionsIndex.
+	/// The number in this title comes from BotsIndex, which counts the Bots collection, not from
+	/// TriggersIndex.
 	/// </summary>
-	private string ConditionsTitle()
+	private string TriggersTitle()
 	{
-		return string.Concat(ResourceStringLoader.GetString(-1425457612), EffectsIndex());
+		return string.Concat(ResourceStringLoader.GetString(-1425457612), BotsIndex());
 	}
 
-	private int EffectsIndex()
+	private int BotsIndex()
 	{
 		return GetNextIndex(Bots, ResourceStringLoader.GetString(-1425457791));
 	}
 
-	private string EffectsLabel()
+	private string BotsLabel()
 	{
 		return GetNextName(Bots);
 	}
 
 	/// <summary>
-	/// The number in this title comes from ChangesIndex, which uses botGroups.
+	/// The number in this title comes from BotGroupsIndex, which uses botGroups.
 	/// </summary>
-	private string EffectsTitle()
+	private string BotsTitle()
 	{
-		return string.Concat(ResourceStringLoader.GetString(-1425457601), ChangesIndex());
+		return string.Concat(ResourceStringLoader.GetString(-1425457601), BotGroupsIndex());
 	}
 
-	private int ChangesIndex()
+	private int BotGroupsIndex()
 	{
 		return GetNextIndex(botGroups, ResourceStringLoader.GetString(-1425457649));
 	}
 
-	private string ChangesLabel()
+	private string BotGroupsLabel()
 	{
 		return GetNextName(botGroups);
 	}
