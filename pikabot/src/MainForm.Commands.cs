@@ -613,7 +613,7 @@ public sealed partial class MainForm : NForm
 		{
 			box.Undo();
 		}
-		this.PerformItemRequest(@as, (KeyEventArgs)null);
+		this.OnKeyUp(@as, (KeyEventArgs)null);
 	}
 
 	private void cmdRehacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
@@ -624,7 +624,7 @@ public sealed partial class MainForm : NForm
 			((telvevik.pikabot.controls.RichTextBox)box).Redo();
 			this.UpdateUndoRedoState(box, EventArgs.Empty);
 		}
-		this.PerformItemRequest(@as, (KeyEventArgs)null);
+		this.OnKeyUp(@as, (KeyEventArgs)null);
 	}
 
 	private void Cut_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
@@ -768,7 +768,7 @@ public sealed partial class MainForm : NForm
 		this.ResponseEditorInstance.LoadCollection(collection);
 		this.SetModified(true);
 		this.RefreshScriptText(null, null);
-		this.PerformItemRequest(this, collection.Count - 1, response.Name);
+		this.OnResponseAdded(this, collection.Count - 1, response.Name);
 	}
 
 	/// <summary>
@@ -827,7 +827,7 @@ public sealed partial class MainForm : NForm
 		this.ResponseEditorInstance.LoadCollection(collection);
 		this.SetModified(true);
 		this.RefreshScriptText(null, null);
-		this.OnResetBots(this, index, response.Name);
+		this.OnResponseRemoved(this, index, response.Name);
 	}
 
 	/// <summary>

@@ -1606,15 +1606,15 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ConditionsView.TabIndex = 2;
         this.ConditionsView.SetConditionOwner(null);
         this.ConditionsView.SetTriggers(null);
-        this.ConditionsView.AddParameterInvoked(new ConditionEditor.ParameterInvokedHandler(this.PerformItemRequest));
+        this.ConditionsView.AddParameterInvoked(new ConditionEditor.ParameterInvokedHandler(this.OnResponseAdded));
         this.ConditionsView.AddChanged(new System.EventHandler(this.UpdateEditMenu));
         this.ConditionsView.EnabledChanged += new global::System.EventHandler(this.SyncChangeResponseCommand);
-        this.ConditionsView.AddKeyPressed(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.ConditionsView.AddKeyPressed(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.ConditionsView.AddLeft(new System.EventHandler(this.DisableEditMenu));
-        this.ConditionsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.SetModuleHasChanges));
-        this.ConditionsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
-        this.ConditionsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
-        this.ConditionsView.AddConditionChanged(new ConditionEditor.ConditionChangedHandler(this.SetModuleHasChanges));
+        this.ConditionsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.ConditionsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.ConditionsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.ConditionsView.AddConditionChanged(new ConditionEditor.ConditionChangedHandler(this.SetCondition));
         this.ConditionsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // EffectsPage
@@ -1652,13 +1652,13 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.BotsView.AddStringItemHandler(new BotListControl.StringItemHandler(this.OnItemRenamed));
         this.BotsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
         this.BotsView.EnabledChanged += new global::System.EventHandler(this.SyncChangeResponseAlt);
-        this.BotsView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.BotsView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.BotsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.BotsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.SetModuleHasChanges));
-        this.BotsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
-        this.BotsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
+        this.BotsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.BotsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.BotsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.BotsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
-        this.BotsView.AddItemSelectHandler(new BotListControl.ItemSelectHandler(this.SetModuleHasChanges));
+        this.BotsView.AddItemSelectHandler(new BotListControl.ItemSelectHandler(this.SetEffect));
         // 
         // VariablesTab
         // 
@@ -1694,10 +1694,10 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.EffectsView.SetOwner(null);
         this.EffectsView.SetVariables(null);
         this.EffectsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.EffectsView.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.EffectsView.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.EffectsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.EffectsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
-        this.EffectsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
+        this.EffectsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.EffectsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.EffectsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // TriggersTab
@@ -1734,15 +1734,15 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ResponseEditorInstance.TabIndex = 2;
         this.ResponseEditorInstance.SetVariables(null);
         this.ResponseEditorInstance.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.ResponseEditorInstance.AddConditionChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.SetModuleHasChanges));
-        this.ResponseEditorInstance.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
-        this.ResponseEditorInstance.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
+        this.ResponseEditorInstance.AddConditionChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.ResponseEditorInstance.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.ResponseEditorInstance.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.ResponseEditorInstance.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.ResponseEditorInstance.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
-        this.ResponseEditorInstance.AddEffectChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.SetModuleHasChanges));
-        this.ResponseEditorInstance.AddConditionHandler(new ConditionOwner.ConditionHandler(this.SetModuleHasChanges));
+        this.ResponseEditorInstance.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.ResponseEditorInstance.AddEffectChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.ResponseEditorInstance.AddConditionHandler(new ConditionOwner.ConditionHandler(this.OnResponseEdited));
         this.ResponseEditorInstance.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
-        this.ResponseEditorInstance.AddConditionRequestHandler(new ConditionOwner.ConditionHandler(this.PerformItemRequest));
+        this.ResponseEditorInstance.AddConditionRequestHandler(new ConditionOwner.ConditionHandler(this.OnResponseSelected));
         // 
         // BotsTab
         // 
@@ -1787,12 +1787,12 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.TriggersView.TabIndex = 3;
         this.TriggersView.AddNameChangedHandler(new telvevik.StringEventHandler(this.OnItemRenamed));
         this.TriggersView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.TriggersView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.TriggersView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.TriggersView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.TriggersView.AddNameRequestHandler(new telvevik.StringEventHandler(this.PerformItemRequest));
-        this.TriggersView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
-        this.TriggersView.AddBooleanChangedHandler(new telvevik.BooleanEventHandler(this.SetModuleHasChanges));
-        this.TriggersView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
+        this.TriggersView.AddNameRequestHandler(new telvevik.StringEventHandler(this.OnUpdateErrorMessage));
+        this.TriggersView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.TriggersView.AddBooleanChangedHandler(new telvevik.BooleanEventHandler(this.OnUpdateDirty));
+        this.TriggersView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.TriggersView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // BotGroupsTab2
@@ -1836,12 +1836,12 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.VariablesView.Size = new System.Drawing.Size(654, 181);
         this.VariablesView.TabIndex = 3;
         this.VariablesView.AddEnterListener(new System.EventHandler(this.UpdateEditMenu));
-        this.VariablesView.AddKeyUpListener(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.VariablesView.AddKeyUpListener(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.VariablesView.AddLeaveListener(new System.EventHandler(this.DisableEditMenu));
-        this.VariablesView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.SetModuleHasChanges));
-        this.VariablesView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.SetModuleHasChanges));
+        this.VariablesView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.VariablesView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
         this.VariablesView.AddItemSelectedListener(new telvevik.StringEventHandler(this.OnItemSelected));
-        this.VariablesView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.SetModuleHasChanges));
+        this.VariablesView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.VariablesView.AddItemDeselectedListener(new telvevik.StringEventHandler(this.OnItemDeselected));
         this.VariablesView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
@@ -1901,7 +1901,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.BotController.TabIndex = 0;
         this.BotController.AddContentChangedHandler(new System.EventHandler(this.UpdateUndoRedoState));
         this.BotController.AddViewChangedHandler(new System.EventHandler(this.UpdateStatusCounts));
-        this.BotController.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.BotController.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.BotController.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
         this.BotController.Leave += new global::System.EventHandler(this.DisableFindReplace);
         this.BotController.Enter += new global::System.EventHandler(this.ToggleFindReplace);
@@ -2010,7 +2010,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ucHttpDebug.Name = ResourceStringLoader.GetString(-1425460005);
         this.ucHttpDebug.Size = new System.Drawing.Size(671, 380);
         this.ucHttpDebug.TabIndex = 0;
-        this.ucHttpDebug.AddKeyHandler(new System.Windows.Forms.KeyEventHandler(this.PerformItemRequest));
+        this.ucHttpDebug.AddKeyHandler(new System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
         this.ucHttpDebug.AddChangedHandler(new System.EventHandler(this.UpdateEditMenu));
         this.ucHttpDebug.AddActivatedHandler(new System.EventHandler(this.DisableEditMenu));
         // 

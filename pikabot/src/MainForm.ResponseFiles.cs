@@ -146,7 +146,7 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddVariableRemoved(ActionCallback handler)
     {
-        // This wrapper subscribes the handler to ResponseRemoved, the event OnResetBots raises
+        // This wrapper subscribes the handler to ResponseRemoved, the event OnResponseRemoved raises
         // with a bot group index and name.
         ResponseRemoved += handler;
     }
@@ -198,7 +198,7 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddDirtyChanged(ActionCallback handler)
     {
-        // DirtyChanged is raised by SetModuleHasChanges(object, bool); AddDescriptionChanged
+        // DirtyChanged is raised by OnUpdateDirty(object, bool); AddDescriptionChanged
         // subscribes to it too.
         DirtyChanged += handler;
     }
@@ -281,7 +281,7 @@ public sealed partial class MainForm : NForm
             StatusMessageChanged(s);
         }
     }
-    private void PerformItemRequest(
+    private void OnUpdateErrorMessage(
         object sender,
         string s)
     {
@@ -290,7 +290,7 @@ public sealed partial class MainForm : NForm
             ErrorMessageChanged(s);
         }
     }
-    private void SetModuleHasChanges(
+    private void OnUpdateDirty(
         object sender,
         bool is_dirty)
     {
@@ -318,7 +318,7 @@ public sealed partial class MainForm : NForm
         }
     }
 
-    private void PerformItemRequest(
+    private void OnResponseAdded(
         object sender,
         int bot_group_index,
         string bot_group_name)
@@ -330,20 +330,20 @@ public sealed partial class MainForm : NForm
             ResponseAdded(new object[] { bot_group_index, bot_group_name });
         }
     }
-    private void OnResetBots(
+    private void OnResponseRemoved(
         object sender,
         int bot_group_index,
         string bot_group_name)
     {
         if (ResponseRemoved != null)
         {
-            // This uses the same index-then-name array layout as PerformItemRequest(object, int,
+            // This uses the same index-then-name array layout as OnResponseAdded(object, int,
             // string), so a handler can serve both events.
             ResponseRemoved(new object[] { bot_group_index, bot_group_name });
         }
     }
 
-    private void PerformItemRequest(
+    private void OnResponseSelected(
         ConditionOwner sender,
         int bot_group_index,
         Response response)
@@ -355,20 +355,20 @@ public sealed partial class MainForm : NForm
             ResponseSelected(new object[] { bot_group_index, response.Name });
         }
     }
-    private void SetModuleHasChanges(
+    private void OnResponseEdited(
         ConditionOwner sender,
         int bot_group_index,
         Response response)
     {
         if (ResponseEdited != null)
         {
-            // This uses the same index-then-name payload as PerformItemRequest(ConditionOwner, int,
+            // This uses the same index-then-name payload as OnResponseSelected(ConditionOwner, int,
             // Response), only on ResponseEdited.
             ResponseEdited(new object[] { bot_group_index, response.Name });
         }
     }
 
-    private void SetModuleHasChanges(
+    private void OnUpdateObjectSelection(
         object sender,
         ResponseType response_type,
         int response_index,
@@ -487,7 +487,7 @@ public sealed partial class MainForm : NForm
         SetCommandEnabled(MenuCommand.Redo, false);
     }
 
-    private void PerformItemRequest(object sender, KeyEventArgs e)
+    private void OnKeyUp(object sender, KeyEventArgs e)
     {
         // It reads the form's active control rather than sender, so Undo and Redo follow whichever
         // text box has focus after each keystroke.
@@ -994,7 +994,7 @@ public sealed partial class MainForm : NForm
     {
         isModified = value;
         SetCommandEnabled(MenuCommand.SaveFile, value);
-        SetModuleHasChanges(this, value);
+        OnUpdateDirty(this, value);
     }
 
     /// <summary>

@@ -314,7 +314,7 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited condition into the slot of the list's selected row, so a row must be
 	/// selected. TriggersChanged then receives the condition's text.
 	/// </summary>
-	private void SetModuleHasChanges(object a, telvevik.pikabot.botengine.conditions.Condition b)
+	private void SetCondition(object a, telvevik.pikabot.botengine.conditions.Condition b)
 	{
 		Conditions[ResponseList.SelectedIndex] = b;
 		if ((TriggersChanged != null))
@@ -327,7 +327,7 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited effect into the slot of the selected row, then raises EffectEdited with
 	/// its text.
 	/// </summary>
-	private void SetModuleHasChanges(object a, telvevik.pikabot.botengine.effects.Effect b)
+	private void SetEffect(object a, telvevik.pikabot.botengine.effects.Effect b)
 	{
 		Effects[ResponseList.SelectedIndex] = b;
 		if ((EffectEdited != null))

@@ -200,7 +200,7 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             Assert.Contains(form.botGroups[1], ((BotGroupCondition)form.Conditions[0]).Parameters[0].Values);
 
             window.Click(form.cmdShowConditionsPage);
-            window.Call("SetModuleHasChanges", form.ConditionsView, ResponseType.BotGroup, 0, form.botGroups[1].Name);
+            window.Call("OnUpdateObjectSelection", form.ConditionsView, ResponseType.BotGroup, 0, form.botGroups[1].Name);
             Assert.Same(form.BotGroupsTab2, form.MainTabControl.SelectedTab);
             Assert.Equal(1, form.ResponseList.SelectedIndex);
         }
