@@ -694,15 +694,15 @@ public sealed partial class MainForm : NForm
 		case 0:
 			return this.ConditionsView;
 		case 1:
-			return this.BotsView;
-		case 2:
 			return this.EffectsView;
+		case 2:
+			return this.VariablesView;
 		case 3:
 			return this.ResponseEditorInstance;
 		case 4:
-			return this.TriggersView;
+			return this.BotsView;
 		default:
-			return this.VariablesView;
+			return this.BotGroupsView;
 		}
 	}
 
@@ -877,7 +877,7 @@ public sealed partial class MainForm : NForm
 		}
 		else if (this.MainTabControl.SelectedTab == this.EffectsPage)
 		{
-			this.BotsView.OpenMenu();
+			this.EffectsView.OpenMenu();
 		}
 	}
 

@@ -124,21 +124,21 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ConditionsView = new ConditionEditor();
         this.EffectsPage = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx3 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
-        this.BotsView = new BotListControl();
+        this.EffectsView = new BotListControl();
         this.VariablesTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx4 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
-        this.EffectsView = new VariableEditor();
+        this.VariablesView = new VariableEditor();
         this.TriggersTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx2 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.ResponseEditorInstance = new ConditionOwner();
         this.BotsTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx5 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.leftPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
-        this.TriggersView = new NameEditor();
+        this.BotsView = new NameEditor();
         this.BotGroupsTab2 = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx6 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.rightPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
-        this.VariablesView = new BotMembershipEditor();
+        this.BotGroupsView = new BotMembershipEditor();
         this.StatusLabel = new System.Windows.Forms.Label();
         this.ConditionsTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.ResponseSplitContainer = new System.Windows.Forms.SplitContainer();
@@ -1628,7 +1628,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // NGroupBoxEx3
         // 
-        this.NGroupBoxEx3.Controls.Add(this.BotsView);
+        this.NGroupBoxEx3.Controls.Add(this.EffectsView);
         this.NGroupBoxEx3.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.NGroupBoxEx3.HeaderItem.Text = ResourceStringLoader.GetString(-1425471460);
         this.NGroupBoxEx3.Location = new System.Drawing.Point(0, 0);
@@ -1636,29 +1636,29 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NGroupBoxEx3.Size = new System.Drawing.Size(663, 227);
         this.NGroupBoxEx3.TabIndex = 1;
         // 
-        // BotsView
+        // EffectsView
         // 
-        this.BotsView.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.BotsView.SetEffects(null);
-        this.BotsView.Enabled = false;
-        this.BotsView.Location = new System.Drawing.Point(1, 38);
-        this.BotsView.MinimumSize = new System.Drawing.Size(590, 2);
-        this.BotsView.Name = ResourceStringLoader.GetString(-1425471036);
-        this.BotsView.SetResponse(null);
-        this.BotsView.Size = new System.Drawing.Size(656, 183);
-        this.BotsView.TabIndex = 2;
-        this.BotsView.SetConditionOwner(null);
-        this.BotsView.SetTriggers(null);
-        this.BotsView.AddStringItemHandler(new BotListControl.StringItemHandler(this.OnItemRenamed));
-        this.BotsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.BotsView.EnabledChanged += new global::System.EventHandler(this.SyncChangeResponseAlt);
-        this.BotsView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.BotsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.BotsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
-        this.BotsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
-        this.BotsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
-        this.BotsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
-        this.BotsView.AddItemSelectHandler(new BotListControl.ItemSelectHandler(this.SetEffect));
+        this.EffectsView.Dock = global::System.Windows.Forms.DockStyle.Fill;
+        this.EffectsView.SetEffects(null);
+        this.EffectsView.Enabled = false;
+        this.EffectsView.Location = new System.Drawing.Point(1, 38);
+        this.EffectsView.MinimumSize = new System.Drawing.Size(590, 2);
+        this.EffectsView.Name = ResourceStringLoader.GetString(-1425471036);
+        this.EffectsView.SetResponse(null);
+        this.EffectsView.Size = new System.Drawing.Size(656, 183);
+        this.EffectsView.TabIndex = 2;
+        this.EffectsView.SetConditionOwner(null);
+        this.EffectsView.SetTriggers(null);
+        this.EffectsView.AddStringItemHandler(new BotListControl.StringItemHandler(this.OnItemRenamed));
+        this.EffectsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.EffectsView.EnabledChanged += new global::System.EventHandler(this.SyncChangeResponseAlt);
+        this.EffectsView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.EffectsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
+        this.EffectsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.EffectsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.EffectsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.EffectsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
+        this.EffectsView.AddItemSelectHandler(new BotListControl.ItemSelectHandler(this.SetEffect));
         // 
         // VariablesTab
         // 
@@ -1671,7 +1671,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // NGroupBoxEx4
         // 
-        this.NGroupBoxEx4.Controls.Add(this.EffectsView);
+        this.NGroupBoxEx4.Controls.Add(this.VariablesView);
         this.NGroupBoxEx4.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.NGroupBoxEx4.HeaderItem.Text = ResourceStringLoader.GetString(-1425471056);
         this.NGroupBoxEx4.Location = new System.Drawing.Point(0, 0);
@@ -1679,26 +1679,26 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NGroupBoxEx4.Size = new System.Drawing.Size(663, 227);
         this.NGroupBoxEx4.TabIndex = 1;
         // 
-        // EffectsView
+        // VariablesView
         // 
-        this.EffectsView.AutoSize = true;
-        this.EffectsView.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-        this.EffectsView.Dock = global::System.Windows.Forms.DockStyle.Bottom;
-        this.EffectsView.Enabled = false;
-        this.EffectsView.Location = new System.Drawing.Point(1, 96);
-        this.EffectsView.MinimumSize = new System.Drawing.Size(590, 103);
-        this.EffectsView.Name = ResourceStringLoader.GetString(-1425471076);
-        this.EffectsView.SetResponse(null);
-        this.EffectsView.Size = new System.Drawing.Size(656, 125);
-        this.EffectsView.TabIndex = 2;
-        this.EffectsView.SetOwner(null);
-        this.EffectsView.SetVariables(null);
-        this.EffectsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.EffectsView.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.EffectsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.EffectsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
-        this.EffectsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
-        this.EffectsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
+        this.VariablesView.AutoSize = true;
+        this.VariablesView.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+        this.VariablesView.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+        this.VariablesView.Enabled = false;
+        this.VariablesView.Location = new System.Drawing.Point(1, 96);
+        this.VariablesView.MinimumSize = new System.Drawing.Size(590, 103);
+        this.VariablesView.Name = ResourceStringLoader.GetString(-1425471076);
+        this.VariablesView.SetResponse(null);
+        this.VariablesView.Size = new System.Drawing.Size(656, 125);
+        this.VariablesView.TabIndex = 2;
+        this.VariablesView.SetOwner(null);
+        this.VariablesView.SetVariables(null);
+        this.VariablesView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.VariablesView.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.VariablesView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
+        this.VariablesView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.VariablesView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.VariablesView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // TriggersTab
         // 
@@ -1765,7 +1765,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // leftPanel
         // 
-        this.leftPanel.Controls.Add(this.TriggersView);
+        this.leftPanel.Controls.Add(this.BotsView);
         this.leftPanel.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.leftPanel.Location = new System.Drawing.Point(1, 38);
         this.leftPanel.Name = ResourceStringLoader.GetString(-1425470732);
@@ -1773,27 +1773,27 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.leftPanel.TabIndex = 3;
         this.leftPanel.Text = ResourceStringLoader.GetString(-1425470782);
         // 
-        // TriggersView
+        // BotsView
         // 
-        this.TriggersView.AutoSize = true;
-        this.TriggersView.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-        this.TriggersView.Dock = global::System.Windows.Forms.DockStyle.Bottom;
-        this.TriggersView.Enabled = false;
-        this.TriggersView.Location = new System.Drawing.Point(0, 56);
-        this.TriggersView.MinimumSize = new System.Drawing.Size(590, 2);
-        this.TriggersView.Name = ResourceStringLoader.GetString(-1425470766);
-        this.TriggersView.SetResponse(null);
-        this.TriggersView.Size = new System.Drawing.Size(654, 125);
-        this.TriggersView.TabIndex = 3;
-        this.TriggersView.AddNameChangedHandler(new telvevik.StringEventHandler(this.OnItemRenamed));
-        this.TriggersView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.TriggersView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.TriggersView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.TriggersView.AddNameRequestHandler(new telvevik.StringEventHandler(this.OnUpdateErrorMessage));
-        this.TriggersView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
-        this.TriggersView.AddBooleanChangedHandler(new telvevik.BooleanEventHandler(this.OnUpdateDirty));
-        this.TriggersView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
-        this.TriggersView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
+        this.BotsView.AutoSize = true;
+        this.BotsView.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+        this.BotsView.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+        this.BotsView.Enabled = false;
+        this.BotsView.Location = new System.Drawing.Point(0, 56);
+        this.BotsView.MinimumSize = new System.Drawing.Size(590, 2);
+        this.BotsView.Name = ResourceStringLoader.GetString(-1425470766);
+        this.BotsView.SetResponse(null);
+        this.BotsView.Size = new System.Drawing.Size(654, 125);
+        this.BotsView.TabIndex = 3;
+        this.BotsView.AddNameChangedHandler(new telvevik.StringEventHandler(this.OnItemRenamed));
+        this.BotsView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.BotsView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.BotsView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
+        this.BotsView.AddNameRequestHandler(new telvevik.StringEventHandler(this.OnUpdateErrorMessage));
+        this.BotsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.BotsView.AddBooleanChangedHandler(new telvevik.BooleanEventHandler(this.OnUpdateDirty));
+        this.BotsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.BotsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // BotGroupsTab2
         // 
@@ -1816,7 +1816,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // rightPanel
         // 
-        this.rightPanel.Controls.Add(this.VariablesView);
+        this.rightPanel.Controls.Add(this.BotGroupsView);
         this.rightPanel.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.rightPanel.Location = new System.Drawing.Point(1, 38);
         this.rightPanel.Name = ResourceStringLoader.GetString(-1425470868);
@@ -1824,26 +1824,26 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.rightPanel.TabIndex = 3;
         this.rightPanel.Text = ResourceStringLoader.GetString(-1425470782);
         // 
-        // VariablesView
+        // BotGroupsView
         // 
-        this.VariablesView.SetBotCollection(null);
-        this.VariablesView.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.VariablesView.Enabled = false;
-        this.VariablesView.Location = new System.Drawing.Point(0, 0);
-        this.VariablesView.MinimumSize = new System.Drawing.Size(590, 2);
-        this.VariablesView.Name = ResourceStringLoader.GetString(-1425470849);
-        this.VariablesView.SetResponse(null);
-        this.VariablesView.Size = new System.Drawing.Size(654, 181);
-        this.VariablesView.TabIndex = 3;
-        this.VariablesView.AddEnterListener(new System.EventHandler(this.UpdateEditMenu));
-        this.VariablesView.AddKeyUpListener(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.VariablesView.AddLeaveListener(new System.EventHandler(this.DisableEditMenu));
-        this.VariablesView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
-        this.VariablesView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
-        this.VariablesView.AddItemSelectedListener(new telvevik.StringEventHandler(this.OnItemSelected));
-        this.VariablesView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
-        this.VariablesView.AddItemDeselectedListener(new telvevik.StringEventHandler(this.OnItemDeselected));
-        this.VariablesView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
+        this.BotGroupsView.SetBotCollection(null);
+        this.BotGroupsView.Dock = global::System.Windows.Forms.DockStyle.Fill;
+        this.BotGroupsView.Enabled = false;
+        this.BotGroupsView.Location = new System.Drawing.Point(0, 0);
+        this.BotGroupsView.MinimumSize = new System.Drawing.Size(590, 2);
+        this.BotGroupsView.Name = ResourceStringLoader.GetString(-1425470849);
+        this.BotGroupsView.SetResponse(null);
+        this.BotGroupsView.Size = new System.Drawing.Size(654, 181);
+        this.BotGroupsView.TabIndex = 3;
+        this.BotGroupsView.AddEnterListener(new System.EventHandler(this.UpdateEditMenu));
+        this.BotGroupsView.AddKeyUpListener(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.BotGroupsView.AddLeaveListener(new System.EventHandler(this.DisableEditMenu));
+        this.BotGroupsView.AddItemChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.BotGroupsView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.BotGroupsView.AddItemSelectedListener(new telvevik.StringEventHandler(this.OnItemSelected));
+        this.BotGroupsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.BotGroupsView.AddItemDeselectedListener(new telvevik.StringEventHandler(this.OnItemDeselected));
+        this.BotGroupsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
         // StatusLabel
         // 
@@ -2322,21 +2322,21 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal ConditionEditor ConditionsView;
     internal Nevron.UI.WinForm.Controls.NTabPage EffectsPage;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx3;
-    internal BotListControl BotsView;
+    internal BotListControl EffectsView;
     internal Nevron.UI.WinForm.Controls.NTabPage VariablesTab;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx4;
-    internal VariableEditor EffectsView;
+    internal VariableEditor VariablesView;
     internal Nevron.UI.WinForm.Controls.NTabPage TriggersTab;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx2;
     internal ConditionOwner ResponseEditorInstance;
     internal Nevron.UI.WinForm.Controls.NTabPage BotsTab;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx5;
     internal Nevron.UI.WinForm.Controls.NUIPanel leftPanel;
-    internal NameEditor TriggersView;
+    internal NameEditor BotsView;
     internal Nevron.UI.WinForm.Controls.NTabPage BotGroupsTab2;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx6;
     internal Nevron.UI.WinForm.Controls.NUIPanel rightPanel;
-    internal BotMembershipEditor VariablesView;
+    internal BotMembershipEditor BotGroupsView;
     internal System.Windows.Forms.Label StatusLabel;
     internal Nevron.UI.WinForm.Controls.NTabPage ConditionsTab;
     internal System.Windows.Forms.SplitContainer ResponseSplitContainer;

@@ -650,11 +650,11 @@ public sealed partial class MainForm : NForm
         // Every view's edited item is cleared and all selections are reset to -1 before branching,
         // so no view keeps pointing into the previous collections.
         ConditionsView.SetResponse(null);
-        BotsView.SetResponse(null);
-        ResponseEditorInstance.SetResponse(null);
         EffectsView.SetResponse(null);
-        TriggersView.SetResponse(null);
+        ResponseEditorInstance.SetResponse(null);
         VariablesView.SetResponse(null);
+        BotsView.SetResponse(null);
+        BotGroupsView.SetResponse(null);
 
         SelectedBotGroupIndex = -1;
         SelectedBotIndex = -1;

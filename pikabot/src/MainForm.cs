@@ -75,7 +75,7 @@ public sealed partial class MainForm : NForm
 		notyIcon.DoubleClick += ToggleMinimizeToTray;
 		JoinEngine();
 		Panel1.Resize += ResizeListPanel;
-		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, BotsView, EffectsView, ResponseEditorInstance, TriggersView, VariablesView })
+		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, EffectsView, VariablesView, ResponseEditorInstance, BotsView, BotGroupsView })
 		{
 			editor.AddRenameHandler(ValidateItemName);
 		}
@@ -110,15 +110,15 @@ public sealed partial class MainForm : NForm
 		ConditionsView.SetTriggers(triggers);
 		ConditionsView.SetBotGroups(botGroups);
 		ConditionsView.SetConditionOwner(ResponseEditorInstance);
-		BotsView.SetEffects(Effects);
-		BotsView.SetTriggers(triggers);
-		BotsView.SetConditionOwner(ResponseEditorInstance);
-		EffectsView.SetVariables(Variables);
-		EffectsView.SetOwner(ResponseEditorInstance);
+		EffectsView.SetEffects(Effects);
+		EffectsView.SetTriggers(triggers);
+		EffectsView.SetConditionOwner(ResponseEditorInstance);
+		VariablesView.SetVariables(Variables);
+		VariablesView.SetOwner(ResponseEditorInstance);
 		ResponseEditorInstance.SetConditions(Conditions);
 		ResponseEditorInstance.SetEffects(Effects);
 		ResponseEditorInstance.SetVariables(Variables);
-		VariablesView.SetBotCollection(Bots);
+		BotGroupsView.SetBotCollection(Bots);
 	}
 
 	/// <summary>
@@ -704,12 +704,12 @@ public sealed partial class MainForm : NForm
 			case 1:
 				b = GetSelectedEffect();
 				SelectedEffectIndex = ResponseList.SelectedIndex;
-				a = BotsView;
+				a = EffectsView;
 				break;
 			case 2:
 				b = GetSelectedVariable();
 				SelectedVariableIndex = ResponseList.SelectedIndex;
-				a = EffectsView;
+				a = VariablesView;
 				break;
 			case 3:
 				b = GetSelectedTrigger();
@@ -719,22 +719,22 @@ public sealed partial class MainForm : NForm
 			case 4:
 				b = GetSelectedBot();
 				SelectedBotIndex = ResponseList.SelectedIndex;
-				a = TriggersView;
+				a = BotsView;
 				// While the engine is running, the bot editor is disabled. This method never
 				// re-enables it.
 				if ((BotEngine.EngineState != Engine.EngineStateType.Stopped))
 				{
-					TriggersView.Enabled = false;
+					BotsView.Enabled = false;
 				}
 
 				break;
 			case 5:
 				b = GetSelectedBotGroup();
 				SelectedBotGroupIndex = ResponseList.SelectedIndex;
-				a = VariablesView;
+				a = BotGroupsView;
 				if ((BotEngine.EngineState != Engine.EngineStateType.Stopped))
 				{
-					VariablesView.Enabled = false;
+					BotGroupsView.Enabled = false;
 				}
 
 				break;
@@ -1011,12 +1011,12 @@ public sealed partial class MainForm : NForm
 	{
 		if (IsActivated() || IsLicensed())
 		{
-			TriggersView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458482);
-			TriggersView.LicenseLabel.ForeColor = Color.Green;
+			BotsView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458482);
+			BotsView.LicenseLabel.ForeColor = Color.Green;
 			return;
 		}
-		TriggersView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458525) + telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag.ToString() + ResourceStringLoader.GetString(-1425458507);
-		TriggersView.LicenseLabel.ForeColor = Color.Red;
+		BotsView.LicenseLabel.Text = ResourceStringLoader.GetString(-1425458525) + telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag.ToString() + ResourceStringLoader.GetString(-1425458507);
+		BotsView.LicenseLabel.ForeColor = Color.Red;
 	}
 
 	private void OpenUpdateWebsite(object a, CommandEventArgs vv)
@@ -1141,7 +1141,7 @@ public sealed partial class MainForm : NForm
 
 	/// <summary>
 	/// Keeps ChangeResponse in step with ConditionsView's enabled state. The next handler does the
-	/// same for BotsView.
+	/// same for EffectsView.
 	/// </summary>
 	private void SyncChangeResponseCommand(object a, EventArgs b)
 	{
@@ -1150,7 +1150,7 @@ public sealed partial class MainForm : NForm
 
 	private void SyncChangeResponseAlt(object a, EventArgs b)
 	{
-		SetCommandEnabled(MenuCommand.ChangeResponse, BotsView.Enabled);
+		SetCommandEnabled(MenuCommand.ChangeResponse, EffectsView.Enabled);
 	}
 
 	/// <summary>

@@ -19,11 +19,11 @@ public class ListTests
         switch (page)
         {
             case 0: return form.ConditionsView.NameBox;
-            case 1: return form.BotsView.NameBox;
-            case 2: return (TextBox)MainWindow.Field(form.EffectsView, "_eleName");
+            case 1: return form.EffectsView.NameBox;
+            case 2: return (TextBox)MainWindow.Field(form.VariablesView, "_eleName");
             case 3: return form.ResponseEditorInstance.NameBox;
-            case 4: return form.TriggersView.NameBox;
-            default: return form.VariablesView.nameTextBox;
+            case 4: return form.BotsView.NameBox;
+            default: return form.BotGroupsView.nameTextBox;
         }
     }
 
@@ -214,7 +214,7 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             MainForm form = window.Form;
             window.Click(form.cmdShowBotsPage);
             window.Click(form.cmdAdd);
-            TextBox box = form.TriggersView.UsernameBox;
+            TextBox box = form.BotsView.UsernameBox;
             box.Focus();
             box.Text = "pika";
             window.Click(form.cmdSelectAll);

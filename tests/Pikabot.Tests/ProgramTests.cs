@@ -21,8 +21,8 @@ public class ProgramTests
             Assert.Equal(8, window.Form.MainTabs.TabPages.Count);
             Assert.True(window.Form.lblStatus.Visible);
             // The trial edition has no bot limit; the banner names it in red.
-            Assert.Equal(Color.Red, window.Form.TriggersView.LicenseLabel.ForeColor);
-            Assert.Contains(int.MaxValue.ToString(), window.Form.TriggersView.LicenseLabel.Text);
+            Assert.Equal(Color.Red, window.Form.BotsView.LicenseLabel.ForeColor);
+            Assert.Contains(int.MaxValue.ToString(), window.Form.BotsView.LicenseLabel.Text);
         }
     }
 
