@@ -62,8 +62,8 @@ internal static class ImageResources
     internal static Image HelpIcon() { return Icon(); }
     internal static Image UpIcon() { return Icon(); }
     internal static Image DownIcon() { return Icon(); }
-    internal static Image AddResponseIcon() { return Icon(); }
-    internal static Image RemoveResponseIcon() { return Icon(); }
+    internal static Image MoveToTopIcon() { return Icon(); }
+    internal static Image MoveToBottomIcon() { return Icon(); }
 
     internal static Image Bold { get { return Icon(); } }
     internal static Image Italic { get { return Icon(); } }

@@ -328,14 +328,14 @@ public sealed partial class MainForm : NForm
 	{
 		int selectedIndex = this.ResponseList.SelectedIndex;
 		telvevik.pikabot.botengine.Responses responses = null;
-		// The sender chooses the direction: DeleteResponseButton moves the selected item to the
+		// The sender chooses the direction: MoveToBottomButton moves the selected item to the
 		// bottom, any other sender to the top. Conditions, effects and variables also move inside
 		// the response editor. Triggers, bots and groups only move in the list and the collection.
 		switch (this.MainTabControl.SelectedIndex)
 		{
 		case 0:
 			responses = this.Conditions;
-			if (@as == this.DeleteResponseButton)
+			if (@as == this.MoveToBottomButton)
 			{
 				this.ResponseEditorInstance.MoveConditionToBottom(selectedIndex);
 			}
@@ -346,7 +346,7 @@ public sealed partial class MainForm : NForm
 			break;
 		case 1:
 			responses = this.Effects;
-			if (@as == this.DeleteResponseButton)
+			if (@as == this.MoveToBottomButton)
 			{
 				this.ResponseEditorInstance.MoveEffectToBottom(selectedIndex);
 			}
@@ -357,7 +357,7 @@ public sealed partial class MainForm : NForm
 			break;
 		case 2:
 			responses = this.Variables;
-			if (@as == this.DeleteResponseButton)
+			if (@as == this.MoveToBottomButton)
 			{
 				this.ResponseEditorInstance.MoveVariableToBottom(selectedIndex);
 			}
@@ -385,7 +385,7 @@ public sealed partial class MainForm : NForm
 		this.isReordering = true;
 		object value2 = this.ResponseList.Items[selectedIndex];
 		this.ResponseList.Items.RemoveAt(selectedIndex);
-		if (@as == this.DeleteResponseButton)
+		if (@as == this.MoveToBottomButton)
 		{
 			this.ResponseList.Items.Add(value2);
 			responses.Add(value);
@@ -396,7 +396,7 @@ public sealed partial class MainForm : NForm
 			responses.Insert(0, value);
 		}
 		this.isReordering = false;
-		this.ResponseList.SelectedIndex = ((@as == this.DeleteResponseButton) ? (this.ResponseList.Items.Count - 1) : 0);
+		this.ResponseList.SelectedIndex = ((@as == this.MoveToBottomButton) ? (this.ResponseList.Items.Count - 1) : 0);
 		this.OnEditorDataChanged(@as, by);
 	}
 

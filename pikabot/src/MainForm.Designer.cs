@@ -112,10 +112,10 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ResponseList = new Nevron.UI.WinForm.Controls.NListBox();
         this.Panel2 = new System.Windows.Forms.Panel();
         this.Panel1 = new System.Windows.Forms.Panel();
-        this.SaveButton = new Nevron.UI.WinForm.Controls.NButton();
-        this.ReloadButton = new Nevron.UI.WinForm.Controls.NButton();
-        this.DeleteResponseButton = new Nevron.UI.WinForm.Controls.NButton();
-        this.AddResponseButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.MoveDownButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.MoveUpButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.MoveToBottomButton = new Nevron.UI.WinForm.Controls.NButton();
+        this.MoveToTopButton = new Nevron.UI.WinForm.Controls.NButton();
         this.NGroupBox1 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.txtLog = new Nevron.UI.WinForm.Controls.NTextBox();
         this.MainTabControl = new Nevron.UI.WinForm.Controls.NTabControl();
@@ -1466,8 +1466,8 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // Panel2
         // 
         this.Panel2.Controls.Add(this.Panel1);
-        this.Panel2.Controls.Add(this.DeleteResponseButton);
-        this.Panel2.Controls.Add(this.AddResponseButton);
+        this.Panel2.Controls.Add(this.MoveToBottomButton);
+        this.Panel2.Controls.Add(this.MoveToTopButton);
         this.Panel2.Dock = global::System.Windows.Forms.DockStyle.Left;
         this.Panel2.Location = new System.Drawing.Point(0, 0);
         this.Panel2.Name = ResourceStringLoader.GetString(-1425469696);
@@ -1476,61 +1476,61 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // Panel1
         // 
-        this.Panel1.Controls.Add(this.SaveButton);
-        this.Panel1.Controls.Add(this.ReloadButton);
+        this.Panel1.Controls.Add(this.MoveDownButton);
+        this.Panel1.Controls.Add(this.MoveUpButton);
         this.Panel1.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.Panel1.Location = new global::System.Drawing.Point(0, 27);
         this.Panel1.Name = ResourceStringLoader.GetString(-1425469672);
         this.Panel1.Size = new global::System.Drawing.Size(31, 62);
         this.Panel1.TabIndex = 0;
         // 
-        // SaveButton
+        // MoveDownButton
         // 
-        this.SaveButton.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.SaveButton.Enabled = false;
-        this.SaveButton.Image = ImageResources.DownIcon();
-        this.SaveButton.Location = new System.Drawing.Point(0, 28);
-        this.SaveButton.Name = ResourceStringLoader.GetString(-1425471253);
-        this.SaveButton.Size = new System.Drawing.Size(31, 34);
-        this.SaveButton.TabIndex = 5;
-        this.SaveButton.UseVisualStyleBackColor = false;
-        this.SaveButton.Click += new global::System.EventHandler(this.MoveResponseDown);
+        this.MoveDownButton.Dock = global::System.Windows.Forms.DockStyle.Fill;
+        this.MoveDownButton.Enabled = false;
+        this.MoveDownButton.Image = ImageResources.DownIcon();
+        this.MoveDownButton.Location = new System.Drawing.Point(0, 28);
+        this.MoveDownButton.Name = ResourceStringLoader.GetString(-1425471253);
+        this.MoveDownButton.Size = new System.Drawing.Size(31, 34);
+        this.MoveDownButton.TabIndex = 5;
+        this.MoveDownButton.UseVisualStyleBackColor = false;
+        this.MoveDownButton.Click += new global::System.EventHandler(this.MoveResponseDown);
         // 
-        // ReloadButton
+        // MoveUpButton
         // 
-        this.ReloadButton.Dock = global::System.Windows.Forms.DockStyle.Top;
-        this.ReloadButton.Enabled = false;
-        this.ReloadButton.Image = ImageResources.UpIcon();
-        this.ReloadButton.Location = new System.Drawing.Point(0, 0);
-        this.ReloadButton.Name = ResourceStringLoader.GetString(-1425471236);
-        this.ReloadButton.Size = new System.Drawing.Size(31, 28);
-        this.ReloadButton.TabIndex = 3;
-        this.ReloadButton.UseVisualStyleBackColor = false;
-        this.ReloadButton.Click += new global::System.EventHandler(this.MoveResponseUp);
+        this.MoveUpButton.Dock = global::System.Windows.Forms.DockStyle.Top;
+        this.MoveUpButton.Enabled = false;
+        this.MoveUpButton.Image = ImageResources.UpIcon();
+        this.MoveUpButton.Location = new System.Drawing.Point(0, 0);
+        this.MoveUpButton.Name = ResourceStringLoader.GetString(-1425471236);
+        this.MoveUpButton.Size = new System.Drawing.Size(31, 28);
+        this.MoveUpButton.TabIndex = 3;
+        this.MoveUpButton.UseVisualStyleBackColor = false;
+        this.MoveUpButton.Click += new global::System.EventHandler(this.MoveResponseUp);
         // 
-        // DeleteResponseButton
+        // MoveToBottomButton
         // 
-        this.DeleteResponseButton.Dock = global::System.Windows.Forms.DockStyle.Bottom;
-        this.DeleteResponseButton.Enabled = false;
-        this.DeleteResponseButton.Image = ImageResources.RemoveResponseIcon();
-        this.DeleteResponseButton.Location = new System.Drawing.Point(0, 89);
-        this.DeleteResponseButton.Name = ResourceStringLoader.GetString(-1425471285);
-        this.DeleteResponseButton.Size = new System.Drawing.Size(31, 27);
-        this.DeleteResponseButton.TabIndex = 3;
-        this.DeleteResponseButton.UseVisualStyleBackColor = false;
-        this.DeleteResponseButton.Click += new global::System.EventHandler(this.MoveResponse);
+        this.MoveToBottomButton.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+        this.MoveToBottomButton.Enabled = false;
+        this.MoveToBottomButton.Image = ImageResources.MoveToBottomIcon();
+        this.MoveToBottomButton.Location = new System.Drawing.Point(0, 89);
+        this.MoveToBottomButton.Name = ResourceStringLoader.GetString(-1425471285);
+        this.MoveToBottomButton.Size = new System.Drawing.Size(31, 27);
+        this.MoveToBottomButton.TabIndex = 3;
+        this.MoveToBottomButton.UseVisualStyleBackColor = false;
+        this.MoveToBottomButton.Click += new global::System.EventHandler(this.MoveResponse);
         // 
-        // AddResponseButton
+        // MoveToTopButton
         // 
-        this.AddResponseButton.Dock = global::System.Windows.Forms.DockStyle.Top;
-        this.AddResponseButton.Enabled = false;
-        this.AddResponseButton.Image = ImageResources.AddResponseIcon();
-        this.AddResponseButton.Location = new System.Drawing.Point(0, 0);
-        this.AddResponseButton.Name = ResourceStringLoader.GetString(-1425471268);
-        this.AddResponseButton.Size = new System.Drawing.Size(31, 27);
-        this.AddResponseButton.TabIndex = 2;
-        this.AddResponseButton.UseVisualStyleBackColor = false;
-        this.AddResponseButton.Click += new global::System.EventHandler(this.MoveResponse);
+        this.MoveToTopButton.Dock = global::System.Windows.Forms.DockStyle.Top;
+        this.MoveToTopButton.Enabled = false;
+        this.MoveToTopButton.Image = ImageResources.MoveToTopIcon();
+        this.MoveToTopButton.Location = new System.Drawing.Point(0, 0);
+        this.MoveToTopButton.Name = ResourceStringLoader.GetString(-1425471268);
+        this.MoveToTopButton.Size = new System.Drawing.Size(31, 27);
+        this.MoveToTopButton.TabIndex = 2;
+        this.MoveToTopButton.UseVisualStyleBackColor = false;
+        this.MoveToTopButton.Click += new global::System.EventHandler(this.MoveResponse);
         // 
         // NGroupBox1
         // 
@@ -2310,10 +2310,10 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NListBox ResponseList;
     internal System.Windows.Forms.Panel Panel2;
     internal System.Windows.Forms.Panel Panel1;
-    internal Nevron.UI.WinForm.Controls.NButton SaveButton;
-    internal Nevron.UI.WinForm.Controls.NButton ReloadButton;
-    internal Nevron.UI.WinForm.Controls.NButton DeleteResponseButton;
-    internal Nevron.UI.WinForm.Controls.NButton AddResponseButton;
+    internal Nevron.UI.WinForm.Controls.NButton MoveDownButton;
+    internal Nevron.UI.WinForm.Controls.NButton MoveUpButton;
+    internal Nevron.UI.WinForm.Controls.NButton MoveToBottomButton;
+    internal Nevron.UI.WinForm.Controls.NButton MoveToTopButton;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBox1;
     internal Nevron.UI.WinForm.Controls.NTextBox txtLog;
     internal Nevron.UI.WinForm.Controls.NTabControl MainTabControl;

@@ -1343,11 +1343,11 @@ public sealed partial class MainForm : NForm
         ClearResponses(null, null);
         base.Enabled = true;
 
-        // Save, add, delete and reload stay off until later actions enable them again.
-        SaveButton.Enabled = false;
-        AddResponseButton.Enabled = false;
-        DeleteResponseButton.Enabled = false;
-        ReloadButton.Enabled = false;
+        // The move buttons stay off until later actions enable them again.
+        MoveDownButton.Enabled = false;
+        MoveToTopButton.Enabled = false;
+        MoveToBottomButton.Enabled = false;
+        MoveUpButton.Enabled = false;
 
         // The engine command and the script editor are enabled so a new script can be typed and
         // run.

@@ -676,7 +676,7 @@ public sealed partial class MainForm : NForm
 	private void ResizeListPanel(object x, EventArgs o)
 	{
 		// Integer division: a container height of 201 gives the button a height of 100.
-		ReloadButton.Height = (ListContainer.Height / 2);
+		MoveUpButton.Height = (ListContainer.Height / 2);
 	}
 
 	/// <summary>
@@ -758,10 +758,10 @@ public sealed partial class MainForm : NForm
 		{
 			CommentsBox.Enabled = false;
 			CommentsBox.Text = string.Empty;
-			ReloadButton.Enabled = false;
-			SaveButton.Enabled = false;
-			AddResponseButton.Enabled = false;
-			DeleteResponseButton.Enabled = false;
+			MoveUpButton.Enabled = false;
+			MoveDownButton.Enabled = false;
+			MoveToTopButton.Enabled = false;
+			MoveToBottomButton.Enabled = false;
 			return;
 		}
 		else
@@ -769,29 +769,29 @@ public sealed partial class MainForm : NForm
 			CommentsBox.Enabled = true;
 		}
 
-		// The first row disables ReloadButton and AddResponseButton, and the last row disables
-		// SaveButton and DeleteResponseButton. In a one-item list, row 0 is both, so all four are
+		// The first row disables MoveUpButton and MoveToTopButton, and the last row disables
+		// MoveDownButton and MoveToBottomButton. In a one-item list, row 0 is both, so all four are
 		// off.
 		if ((ResponseList.SelectedIndex == 0))
 		{
-			ReloadButton.Enabled = false;
-			AddResponseButton.Enabled = false;
+			MoveUpButton.Enabled = false;
+			MoveToTopButton.Enabled = false;
 		}
 		else
 		{
-			ReloadButton.Enabled = true;
-			AddResponseButton.Enabled = true;
+			MoveUpButton.Enabled = true;
+			MoveToTopButton.Enabled = true;
 		}
 
 		if ((ResponseList.SelectedIndex == (ResponseList.Items.Count - 1)))
 		{
-			SaveButton.Enabled = false;
-			DeleteResponseButton.Enabled = false;
+			MoveDownButton.Enabled = false;
+			MoveToBottomButton.Enabled = false;
 		}
 		else
 		{
-			SaveButton.Enabled = true;
-			DeleteResponseButton.Enabled = true;
+			MoveDownButton.Enabled = true;
+			MoveToBottomButton.Enabled = true;
 		}
 	}
 

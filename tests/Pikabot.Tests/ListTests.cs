@@ -57,12 +57,12 @@ public class ListTests
                 Assert.Equal("A note", items[2].Comments);
 
                 // The copy goes up one, then to the top; the renamed item to the bottom.
-                form.ReloadButton.PerformClick();
+                form.MoveUpButton.PerformClick();
                 Assert.Equal(1, form.ResponseList.SelectedIndex);
-                form.AddResponseButton.PerformClick();
+                form.MoveToTopButton.PerformClick();
                 Assert.Equal(0, form.ResponseList.SelectedIndex);
                 form.ResponseList.SelectedIndex = 2;
-                form.DeleteResponseButton.PerformClick();
+                form.MoveToBottomButton.PerformClick();
                 Assert.Equal("Renamed " + page, items[2].Name);
 
                 window.Click(form.cmdRemove);
@@ -118,13 +118,13 @@ public class ListTests
             window.Click(form.cmdAdd);
             window.Click(form.cmdAdd);
             form.ResponseList.SelectedIndex = 0;
-            Assert.False(form.ReloadButton.Enabled);
-            Assert.False(form.AddResponseButton.Enabled);
-            Assert.True(form.SaveButton.Enabled);
+            Assert.False(form.MoveUpButton.Enabled);
+            Assert.False(form.MoveToTopButton.Enabled);
+            Assert.True(form.MoveDownButton.Enabled);
             form.ResponseList.SelectedIndex = 1;
-            Assert.False(form.SaveButton.Enabled);
-            Assert.False(form.DeleteResponseButton.Enabled);
-            Assert.True(form.ReloadButton.Enabled);
+            Assert.False(form.MoveDownButton.Enabled);
+            Assert.False(form.MoveToBottomButton.Enabled);
+            Assert.True(form.MoveUpButton.Enabled);
         }
     }
 
