@@ -46,7 +46,7 @@ internal static class ImageResources
     internal static Image CopyItemIcon() { return Icon(); }
     internal static Image RenameIcon() { return Icon(); }
     internal static Image RefreshIcon() { return Icon(); }
-    internal static Image ReloadIcon() { return Icon(); }
+    internal static Image RunIcon() { return Icon(); }
     internal static Image PauseIcon() { return Icon(); }
     internal static Image StopIcon() { return Icon(); }
     internal static Image RestartIcon() { return Icon(); }

@@ -311,9 +311,9 @@ public sealed partial class MainForm : NForm
 		this.SetCommandEnabled(MenuCommand.DeleteResponse, false);
 		this.SetCommandEnabled(MenuCommand.DuplicateResponse, false);
 		// The condition reduces to this: on the Responses tab, Add is enabled when
-		// NewResponseCommand is enabled or the inner tab is neither bots nor bot groups. Delete
+		// tbRunEngine is enabled or the inner tab is neither bots nor bot groups. Delete
 		// and Duplicate also need a selected item.
-		if (this.MainTabs.SelectedTab == this.ResponsesTab && (this.NewResponseCommand.Enabled || (!this.NewResponseCommand.Enabled && this.MainTabControl.SelectedTab != this.BotGroupsTab2 && this.MainTabControl.SelectedTab != this.BotsTab)))
+		if (this.MainTabs.SelectedTab == this.ResponsesTab && (this.tbRunEngine.Enabled || (!this.tbRunEngine.Enabled && this.MainTabControl.SelectedTab != this.BotGroupsTab2 && this.MainTabControl.SelectedTab != this.BotsTab)))
 		{
 			this.SetCommandEnabled(MenuCommand.AddResponse, true);
 			if (this.ResponseList.SelectedItems.Count > 0)
@@ -403,7 +403,7 @@ public sealed partial class MainForm : NForm
 	private void LoadLastFile(object @as, EventArgs by)
 	{
 		// The last path is read from the registry only when the ShowTimestamps flag is set. The
-		// engine starts automatically only when VerboseLogging is set and ReloadCommand is enabled
+		// engine starts automatically only when VerboseLogging is set and cmdRunEngine is enabled
 		// after the open.
 		if (AppSettings.Preferences.FeatureFlags.ShowTimestamps)
 		{
@@ -411,7 +411,7 @@ public sealed partial class MainForm : NForm
 			if (File.Exists(text))
 			{
 				this.OpenResponseFile(text);
-				if (AppSettings.Preferences.FeatureFlags.VerboseLogging && this.ReloadCommand.Enabled)
+				if (AppSettings.Preferences.FeatureFlags.VerboseLogging && this.cmdRunEngine.Enabled)
 				{
 					this.RunEngine(@as, null);
 				}
@@ -938,7 +938,7 @@ public sealed partial class MainForm : NForm
 	}
 
 	/// <summary>
-	/// The inverse of ResetAfterStop. F9 comes here twice, by ReloadCommand's shortcut and by
+	/// The inverse of ResetAfterStop. F9 comes here twice, by cmdRunEngine's shortcut and by
 	/// OnKeyShortcut, so only a stopped engine with a script that compiled starts.
 	/// </summary>
 	private void RunEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)

@@ -50,7 +50,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.EditCommand = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdProperties = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdRun = new Nevron.UI.WinForm.Controls.NCommand();
-        this.ReloadCommand = new Nevron.UI.WinForm.Controls.NCommand();
+        this.cmdRunEngine = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdPause = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdStop = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdRestart = new Nevron.UI.WinForm.Controls.NCommand();
@@ -89,7 +89,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.tbCopyItem = new Nevron.UI.WinForm.Controls.NCommand();
         this.tbRename = new Nevron.UI.WinForm.Controls.NCommand();
         this.tbRefresh = new Nevron.UI.WinForm.Controls.NCommand();
-        this.NewResponseCommand = new Nevron.UI.WinForm.Controls.NCommand();
+        this.tbRunEngine = new Nevron.UI.WinForm.Controls.NCommand();
         this.tbPause = new Nevron.UI.WinForm.Controls.NCommand();
         this.tbStop = new Nevron.UI.WinForm.Controls.NCommand();
         this.tbRestart = new Nevron.UI.WinForm.Controls.NCommand();
@@ -726,7 +726,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // cmdRun
         // 
         this.cmdRun.Commands.AddRange(new global::Nevron.UI.WinForm.Controls.NCommand[] {
-            this.ReloadCommand,
+            this.cmdRunEngine,
             this.cmdPause,
             this.cmdStop,
             this.cmdRestart,
@@ -739,18 +739,18 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdRun.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
         this.cmdRun.Properties.Text = ResourceStringLoader.GetString(-1425471526);
         // 
-        // ReloadCommand
+        // cmdRunEngine
         // 
-        this.ReloadCommand.Properties.ImageInfo.DrawMode = global::Nevron.UI.WinForm.Controls.ImageDrawMode.ActualSize;
-        this.ReloadCommand.Properties.ImageInfo.Image = ImageResources.ReloadIcon();
-        this.ReloadCommand.Properties.ImageShadow = true;
-        this.ReloadCommand.Properties.Shortcut = new global::Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F9, System.Windows.Forms.Keys.None);
-        this.ReloadCommand.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.ImageAndText;
-        this.ReloadCommand.Properties.Text = ResourceStringLoader.GetString(-1425471572);
-        this.ReloadCommand.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
-        this.ReloadCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
-        this.ReloadCommand.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
-        this.ReloadCommand.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
+        this.cmdRunEngine.Properties.ImageInfo.DrawMode = global::Nevron.UI.WinForm.Controls.ImageDrawMode.ActualSize;
+        this.cmdRunEngine.Properties.ImageInfo.Image = ImageResources.RunIcon();
+        this.cmdRunEngine.Properties.ImageShadow = true;
+        this.cmdRunEngine.Properties.Shortcut = new global::Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F9, System.Windows.Forms.Keys.None);
+        this.cmdRunEngine.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.ImageAndText;
+        this.cmdRunEngine.Properties.Text = ResourceStringLoader.GetString(-1425471572);
+        this.cmdRunEngine.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
+        this.cmdRunEngine.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
+        this.cmdRunEngine.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
+        this.cmdRunEngine.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
         // cmdPause
         // 
@@ -1181,17 +1181,17 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.tbRefresh.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.tbRefresh.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
-        // NewResponseCommand
+        // tbRunEngine
         // 
-        this.NewResponseCommand.Properties.BeginGroup = true;
-        this.NewResponseCommand.Properties.ImageInfo.DrawMode = global::Nevron.UI.WinForm.Controls.ImageDrawMode.ActualSize;
-        this.NewResponseCommand.Properties.ImageInfo.Image = ImageResources.ReloadIcon();
-        this.NewResponseCommand.Properties.ImageShadow = true;
-        this.NewResponseCommand.Properties.Text = ResourceStringLoader.GetString(-1425469767);
-        this.NewResponseCommand.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
-        this.NewResponseCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
-        this.NewResponseCommand.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
-        this.NewResponseCommand.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
+        this.tbRunEngine.Properties.BeginGroup = true;
+        this.tbRunEngine.Properties.ImageInfo.DrawMode = global::Nevron.UI.WinForm.Controls.ImageDrawMode.ActualSize;
+        this.tbRunEngine.Properties.ImageInfo.Image = ImageResources.RunIcon();
+        this.tbRunEngine.Properties.ImageShadow = true;
+        this.tbRunEngine.Properties.Text = ResourceStringLoader.GetString(-1425469767);
+        this.tbRunEngine.Properties.TooltipText = ResourceStringLoader.GetString(-1425471561);
+        this.tbRunEngine.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.RunEngine);
+        this.tbRunEngine.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
+        this.tbRunEngine.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
         // tbPause
         // 
@@ -2107,7 +2107,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
             this.tbCopyItem,
             this.tbRename,
             this.tbRefresh,
-            this.NewResponseCommand,
+            this.tbRunEngine,
             this.tbPause,
             this.tbStop,
             this.tbRestart,
@@ -2248,7 +2248,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NCommand EditCommand;
     internal Nevron.UI.WinForm.Controls.NCommand cmdProperties;
     internal Nevron.UI.WinForm.Controls.NCommand cmdRun;
-    internal Nevron.UI.WinForm.Controls.NCommand ReloadCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdRunEngine;
     internal Nevron.UI.WinForm.Controls.NCommand cmdPause;
     internal Nevron.UI.WinForm.Controls.NCommand cmdStop;
     internal Nevron.UI.WinForm.Controls.NCommand cmdRestart;
@@ -2287,7 +2287,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NCommand tbCopyItem;
     internal Nevron.UI.WinForm.Controls.NCommand tbRename;
     internal Nevron.UI.WinForm.Controls.NCommand tbRefresh;
-    internal Nevron.UI.WinForm.Controls.NCommand NewResponseCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand tbRunEngine;
     internal Nevron.UI.WinForm.Controls.NCommand tbPause;
     internal Nevron.UI.WinForm.Controls.NCommand tbStop;
     internal Nevron.UI.WinForm.Controls.NCommand tbRestart;

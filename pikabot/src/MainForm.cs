@@ -172,7 +172,7 @@ public sealed partial class MainForm : NForm
 			case MenuCommand.Reload: return new NCommand[] { cmdRefresh, tbRefresh };
 			case MenuCommand.ChangeResponse: return new NCommand[] { EditCommand };
 			case MenuCommand.BotEngine: return new NCommand[] { cmdRun };
-			case MenuCommand.Run: return new NCommand[] { ReloadCommand, NewResponseCommand };
+			case MenuCommand.Run: return new NCommand[] { cmdRunEngine, tbRunEngine };
 			case MenuCommand.Pause: return new NCommand[] { cmdPause, tbPause };
 			case MenuCommand.Stop: return new NCommand[] { cmdStop, tbStop };
 			case MenuCommand.Restart: return new NCommand[] { cmdRestart, tbRestart };
@@ -1174,12 +1174,12 @@ public sealed partial class MainForm : NForm
 	}
 
 	/// <summary>
-	/// When ReloadCommand is disabled, the user must confirm first. Only Yes continues, by calling
+	/// When cmdRunEngine is disabled, the user must confirm first. Only Yes continues, by calling
 	/// ResetAfterStop, and No or Cancel abort. The engine is stopped before the window opens.
 	/// </summary>
 	private void ShowTutorialWindow(ConfigStore.SearchArgs x)
 	{
-		if (!ReloadCommand.Enabled)
+		if (!cmdRunEngine.Enabled)
 		{
 			if ((MessageBox.Show(ResourceStringLoader.GetString(-1425464089), ResourceStringLoader.GetString(-1425464132), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) == DialogResult.Yes))
 			{

@@ -125,7 +125,7 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
     {
         MainForm form = window.Form;
         window.Click(form.cmdShowLog);
-        Run(() => window.Click(form.ReloadCommand));
+        Run(() => window.Click(form.cmdRunEngine));
         amy.SendChatMessage("hi", ChatMessageType.Normal);
         Heard("pika says Hello amy: hi");
         Logged("Pika: amy says hi");
@@ -141,7 +141,7 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
     public void ActionButtonsTurnTheirVariableOverAndTheBoundTriggerFires()
     {
         MainForm form = window.Form;
-        Run(() => window.Click(form.NewResponseCommand));
+        Run(() => window.Click(form.tbRunEngine));
         window.Click(form.tbAction1);
         Heard("pika says Go is True");
         window.Click(form.cmdAction1);
@@ -185,19 +185,19 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
     public void StopReturnsToEditingRestartRunsAgainAndExitStops()
     {
         MainForm form = window.Form;
-        Run(() => window.Click(form.ReloadCommand));
+        Run(() => window.Click(form.cmdRunEngine));
         Run(() => window.Click(form.tbRestart));
         Heard("pika leaves");
 
         window.Click(form.cmdStop);
         Heard("pika leaves");
-        Assert.True(form.ReloadCommand.Enabled && form.leftPanel.Enabled && form.rightPanel.Enabled);
+        Assert.True(form.cmdRunEngine.Enabled && form.leftPanel.Enabled && form.rightPanel.Enabled);
         Assert.False(form.cmdPause.Enabled || form.tbStop.Enabled || form.cmdRestart.Enabled || form.tbAction1.Enabled || form.cmdAction5.Enabled);
         Assert.False(form.actionPanelOne.Enabled || form.botPanel.Enabled || form.groupPanel.Enabled);
         Assert.False(form.BotController.HasTintedBackground());
         Assert.Equal(Core.EnumToString(UserStatus.StatusType.Offline), FirstRow(form.botPanel)[1]);
 
-        Run(() => window.Click(form.ReloadCommand));
+        Run(() => window.Click(form.cmdRunEngine));
         window.Click(form.cmdSalir);
         Heard("pika leaves");
         Assert.True(form.IsDisposed);
