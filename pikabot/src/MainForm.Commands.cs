@@ -70,7 +70,7 @@ public sealed partial class MainForm : NForm
 		this.rightPanel.Enabled = true;
 		this.leftPanel.Enabled = true;
 		this.BotEngine.Stop();
-		this.BotController.SetEditableAppearance();
+		this.ScriptEditor.SetEditableAppearance();
 		this.ToggleFindReplace(@as, by);
 		this.SetCommandEnabled(MenuCommand.Pause, false);
 		this.SetCommandEnabled(MenuCommand.Stop, false);
@@ -211,7 +211,7 @@ public sealed partial class MainForm : NForm
 		}
 		try
 		{
-			this.botWorker.RunWorkerAsync(this.BotController.GetText());
+			this.botWorker.RunWorkerAsync(this.ScriptEditor.GetText());
 		}
 		catch
 		{
@@ -475,7 +475,7 @@ public sealed partial class MainForm : NForm
 		this.saveOnExitCommand.Checked = !this.saveOnExitCommand.Checked;
 		AppSettings.Preferences.GeneralSettings.RestoreLayout = this.saveOnExitCommand.Checked;
 		telvevik.Registry.SetBoolean(ResourceStringLoader.GetString(-1425464688), ResourceStringLoader.GetString(-1425472052), this.saveOnExitCommand.Checked);
-		this.BotController.SetHighlightingEnabled(!this.saveOnExitCommand.Checked);
+		this.ScriptEditor.SetHighlightingEnabled(!this.saveOnExitCommand.Checked);
 	}
 
 	#region View
@@ -954,7 +954,7 @@ public sealed partial class MainForm : NForm
 		this.rightPanel.Enabled = false;
 		this.leftPanel.Enabled = false;
 		this.BotEngine.Start(this.CurrentResponseInfo, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
-		this.BotController.SetReadOnlyAppearance();
+		this.ScriptEditor.SetReadOnlyAppearance();
 		this.ToggleFindReplace(@as, by);
 		this.SetCommandEnabled(MenuCommand.Run, false);
 		this.SetCommandEnabled(MenuCommand.Pause, true);

@@ -142,7 +142,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.StatusLabel = new System.Windows.Forms.Label();
         this.ConditionsTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.ResponseSplitContainer = new System.Windows.Forms.SplitContainer();
-        this.BotController = new UndoRichTextEditor();
+        this.ScriptEditor = new UndoRichTextEditor();
         this.ErrorListView = new Nevron.UI.WinForm.Controls.NListView();
         this.columnHeaderID = new System.Windows.Forms.ColumnHeader();
         this.columnHeaderName = new System.Windows.Forms.ColumnHeader();
@@ -1874,7 +1874,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // ResponseSplitContainer.Panel1
         // 
-        this.ResponseSplitContainer.Panel1.Controls.Add(this.BotController);
+        this.ResponseSplitContainer.Panel1.Controls.Add(this.ScriptEditor);
         // 
         // ResponseSplitContainer.Panel2
         // 
@@ -1883,29 +1883,29 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ResponseSplitContainer.SplitterDistance = 253;
         this.ResponseSplitContainer.TabIndex = 1;
         // 
-        // BotController
+        // ScriptEditor
         // 
-        this.BotController.BackColor = global::System.Drawing.Color.White;
-        this.BotController.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.BotController.SetText(string.Empty);
-        this.BotController.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.BotController.SetHighlightingEnabled(false);
-        this.BotController.Location = new System.Drawing.Point(0, 0);
-        this.BotController.Name = ResourceStringLoader.GetString(-1425470544);
-        this.BotController.Padding = new System.Windows.Forms.Padding(50, 0, 0, 0);
-        this.BotController.SetSelectedText(string.Empty);
-        this.BotController.SetSelectionLength(0);
-        this.BotController.SetSelectionStart(0);
-        this.HelpProvider1.SetShowHelp(this.BotController, true);
-        this.BotController.Size = new System.Drawing.Size(671, 253);
-        this.BotController.TabIndex = 0;
-        this.BotController.AddContentChangedHandler(new System.EventHandler(this.UpdateUndoRedoState));
-        this.BotController.AddViewChangedHandler(new System.EventHandler(this.UpdateStatusCounts));
-        this.BotController.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.BotController.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.BotController.Leave += new global::System.EventHandler(this.DisableFindReplace);
-        this.BotController.Enter += new global::System.EventHandler(this.ToggleFindReplace);
-        this.BotController.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
+        this.ScriptEditor.BackColor = global::System.Drawing.Color.White;
+        this.ScriptEditor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        this.ScriptEditor.SetText(string.Empty);
+        this.ScriptEditor.Dock = global::System.Windows.Forms.DockStyle.Fill;
+        this.ScriptEditor.SetHighlightingEnabled(false);
+        this.ScriptEditor.Location = new System.Drawing.Point(0, 0);
+        this.ScriptEditor.Name = ResourceStringLoader.GetString(-1425470544);
+        this.ScriptEditor.Padding = new System.Windows.Forms.Padding(50, 0, 0, 0);
+        this.ScriptEditor.SetSelectedText(string.Empty);
+        this.ScriptEditor.SetSelectionLength(0);
+        this.ScriptEditor.SetSelectionStart(0);
+        this.HelpProvider1.SetShowHelp(this.ScriptEditor, true);
+        this.ScriptEditor.Size = new System.Drawing.Size(671, 253);
+        this.ScriptEditor.TabIndex = 0;
+        this.ScriptEditor.AddContentChangedHandler(new System.EventHandler(this.UpdateUndoRedoState));
+        this.ScriptEditor.AddViewChangedHandler(new System.EventHandler(this.UpdateStatusCounts));
+        this.ScriptEditor.AddKeyReleasedHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.ScriptEditor.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.ScriptEditor.Leave += new global::System.EventHandler(this.DisableFindReplace);
+        this.ScriptEditor.Enter += new global::System.EventHandler(this.ToggleFindReplace);
+        this.ScriptEditor.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
         // 
         // ErrorListView
         // 
@@ -2340,7 +2340,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal System.Windows.Forms.Label StatusLabel;
     internal Nevron.UI.WinForm.Controls.NTabPage ConditionsTab;
     internal System.Windows.Forms.SplitContainer ResponseSplitContainer;
-    internal UndoRichTextEditor BotController;
+    internal UndoRichTextEditor ScriptEditor;
     internal Nevron.UI.WinForm.Controls.NListView ErrorListView;
     internal System.Windows.Forms.ColumnHeader columnHeaderID;
     internal System.Windows.Forms.ColumnHeader columnHeaderName;

@@ -840,10 +840,10 @@ public sealed partial class MainForm : NForm
         switch (format)
         {
             case Responses.ResponseFileFormat.Legacy:
-                BotController.SetText(file_contents);
+                ScriptEditor.SetText(file_contents);
                 break;
             case Responses.ResponseFileFormat.Current:
-                BotController.Enabled = false;
+                ScriptEditor.Enabled = false;
                 break;
         }
     }
@@ -971,7 +971,7 @@ public sealed partial class MainForm : NForm
     {
         CurrentResponseInfo = new ResponseInfo();
         BindCollections();
-        BotController.SetText(string.Empty);
+        ScriptEditor.SetText(string.Empty);
         LoadResponses(null);
         SetModified(false);
 
@@ -1012,7 +1012,7 @@ public sealed partial class MainForm : NForm
         object sender,
         EventArgs e)
     {
-        BotController.SetText(CurrentResponseInfo.ToString());
+        ScriptEditor.SetText(CurrentResponseInfo.ToString());
     }
 
     /// <summary>
@@ -1187,8 +1187,8 @@ public sealed partial class MainForm : NForm
             // binary file does.
             if (AppSettings.ResponseFormat == Responses.ResponseFileFormat.Legacy)
             {
-                BotController.SetText(string.Empty);
-                BotController.Enabled = false;
+                ScriptEditor.SetText(string.Empty);
+                ScriptEditor.Enabled = false;
             }
 
             AppSettings.ResponseFormat = Responses.ResponseFileFormat.Current;
@@ -1233,7 +1233,7 @@ public sealed partial class MainForm : NForm
             {
                 // WriteAllText replaces any existing file and writes UTF-8 without a byte-order
                 // mark.
-                System.IO.File.WriteAllText(file_name, BotController.GetText());
+                System.IO.File.WriteAllText(file_name, ScriptEditor.GetText());
             }
             catch (System.Exception e)
             {
@@ -1353,7 +1353,7 @@ public sealed partial class MainForm : NForm
         // run.
         SetCommandEnabled(MenuCommand.BotEngine, true);
 
-        BotController.Enabled = true;
+        ScriptEditor.Enabled = true;
         StatusLabel.SendToBack();
 
         // ShutdownRequested is raised with null only after the new document has been fully set up.

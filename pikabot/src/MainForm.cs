@@ -128,7 +128,7 @@ public sealed partial class MainForm : NForm
 	private void frmPrincipal_Load(object sender, EventArgs e)
 	{
 		saveOnExitCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
-		BotController.SetHighlightingEnabled(!saveOnExitCommand.Checked);
+		ScriptEditor.SetHighlightingEnabled(!saveOnExitCommand.Checked);
 		cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 		UpdateTrialBanner();
 		ClearResponses(null, null);
@@ -470,7 +470,7 @@ public sealed partial class MainForm : NForm
 	private void UpdateUndoRedoState(object a, EventArgs b)
 	{
 		SetModified(true);
-		if (BotController.CanUndo())
+		if (ScriptEditor.CanUndo())
 		{
 			SetCommandEnabled(MenuCommand.Undo, true);
 		}
@@ -479,7 +479,7 @@ public sealed partial class MainForm : NForm
 			SetCommandEnabled(MenuCommand.Undo, false);
 		}
 
-		if (BotController.CanRedo())
+		if (ScriptEditor.CanRedo())
 		{
 			SetCommandEnabled(MenuCommand.Redo, true);
 		}
@@ -499,8 +499,8 @@ public sealed partial class MainForm : NForm
 	/// </summary>
 	private void UpdateStatusCounts(object x, EventArgs o)
 	{
-		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), BotController.CaretLine());
-		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), BotController.CaretColumn());
+		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), ScriptEditor.CaretLine());
+		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), ScriptEditor.CaretColumn());
 	}
 	#endregion
 
@@ -1154,11 +1154,11 @@ public sealed partial class MainForm : NForm
 	}
 
 	/// <summary>
-	/// Find and replace is offered only while BotController is not running.
+	/// Find and replace is offered only while ScriptEditor does not show a running engine.
 	/// </summary>
 	private void ToggleFindReplace(object a, EventArgs b)
 	{
-		if (!BotController.HasTintedBackground())
+		if (!ScriptEditor.HasTintedBackground())
 		{
 			SetCommandEnabled(MenuCommand.FindReplace, true);
 		}

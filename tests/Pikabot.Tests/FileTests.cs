@@ -30,7 +30,7 @@ trigger ""Greet"" = on [
     /// </summary>
     private static void Type(MainWindow window, string text)
     {
-        RichTextBox box = (RichTextBox)MainWindow.Field(window.Form.BotController, "rtfBox");
+        RichTextBox box = (RichTextBox)MainWindow.Field(window.Form.ScriptEditor, "rtfBox");
         box.Text = text;
         Compiled(window);
     }
@@ -48,7 +48,7 @@ trigger ""Greet"" = on [
             MainForm form = window.Form;
             window.PlainScript();
             window.Click(form.cmdNuevo);
-            Assert.Equal(string.Empty, form.BotController.GetText());
+            Assert.Equal(string.Empty, form.ScriptEditor.GetText());
             Assert.Empty(form.Conditions);
 
             Type(window, Script);
@@ -67,7 +67,7 @@ trigger ""Greet"" = on [
 
             // Cut from the Code tab empties the lists; Undo brings the script and its lists back.
             window.Click(form.cmdShowConditionsTab);
-            ((Control)MainWindow.Field(form.BotController, "rtfBox")).Focus();
+            ((Control)MainWindow.Field(form.ScriptEditor, "rtfBox")).Focus();
             window.Click(form.cmdSelectAll);
             window.Click(form.Cut);
             Compiled(window);
@@ -88,7 +88,7 @@ trigger ""Greet"" = on [
             MainForm form = window.Form;
             window.PlainScript();
             form.OpenResponseFile(file);
-            Assert.Equal(Script, form.BotController.GetText());
+            Assert.Equal(Script, form.ScriptEditor.GetText());
             Assert.Equal("Greet", form.triggers[0].Name);
             Assert.True(form.cmdRefresh.Enabled);
 
@@ -149,7 +149,7 @@ trigger ""Greet"" = on [
             Assert.Equal(new[] { "pika", "chu" }, new[] { ((Bot)form.Bots[0]).Username, ((Bot)form.Bots[1]).Username });
             Assert.Single(form.botGroups);
             Assert.True(form.cmdGuardar.Enabled);
-            Assert.Contains("\"chu\"", form.BotController.GetText());
+            Assert.Contains("\"chu\"", form.ScriptEditor.GetText());
         }
         File.Delete(file);
     }

@@ -67,8 +67,8 @@ public class ListTests
 
                 window.Click(form.cmdRemove);
                 Assert.Equal(2, items.Count);
-                Assert.DoesNotContain("Renamed " + page, form.BotController.GetText());
-                Assert.Contains(items[0].Name, form.BotController.GetText());
+                Assert.DoesNotContain("Renamed " + page, form.ScriptEditor.GetText());
+                Assert.Contains(items[0].Name, form.ScriptEditor.GetText());
                 Assert.True(form.cmdGuardar.Enabled);
             }
         }
@@ -135,7 +135,7 @@ public class ListTests
         {
             MainForm form = window.Form;
             window.PlainScript();
-            form.BotController.SetText(@"bot ""Pika"" [ username ""pika"", password """", primary """", secondary """" ]
+            form.ScriptEditor.SetText(@"bot ""Pika"" [ username ""pika"", password """", primary """", secondary """" ]
 botgroup ""Greeters"" [ ""Pika"" ]
 condition ""In group"" = BotInGroup [ ""Bot"" Equal ""Greeters"" ]
 trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
@@ -154,7 +154,7 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             window.Click(form.cmdRemove);
             Assert.Empty(((Trigger)form.triggers[0]).ConStatements);
             // What is left is a script that compiles again.
-            Assert.Null(Responses.Load(null, form.BotController.GetText(), new ResponseInfo(), Responses.ResponseFileFormat.Client, null));
+            Assert.Null(Responses.Load(null, form.ScriptEditor.GetText(), new ResponseInfo(), Responses.ResponseFileFormat.Client, null));
         }
     }
 

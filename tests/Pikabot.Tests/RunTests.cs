@@ -133,7 +133,7 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
         Assert.Contains("Pika: Answer runs Greet", ((TextBox)Program.Library.Controls[0]).Text);
         Assert.Equal(new[] { "pika", Core.EnumToString(UserStatus.StatusType.Available) }, FirstRow(form.botPanel));
         Assert.Equal(new[] { "Greeters", "1/1" }, FirstRow(form.groupPanel));
-        Assert.True(form.BotController.HasTintedBackground());
+        Assert.True(form.ScriptEditor.HasTintedBackground());
         Assert.False(form.leftPanel.Enabled);
     }
 
@@ -194,7 +194,7 @@ trigger ""Told"" = on [ conditions [ ""Go turns"" ] effects [ ""Tell"" ] ]
         Assert.True(form.cmdRunEngine.Enabled && form.leftPanel.Enabled && form.rightPanel.Enabled);
         Assert.False(form.cmdPause.Enabled || form.tbStop.Enabled || form.cmdRestart.Enabled || form.tbAction1.Enabled || form.cmdAction5.Enabled);
         Assert.False(form.actionPanelOne.Enabled || form.botPanel.Enabled || form.groupPanel.Enabled);
-        Assert.False(form.BotController.HasTintedBackground());
+        Assert.False(form.ScriptEditor.HasTintedBackground());
         Assert.Equal(Core.EnumToString(UserStatus.StatusType.Offline), FirstRow(form.botPanel)[1]);
 
         Run(() => window.Click(form.cmdRunEngine));
