@@ -258,11 +258,11 @@ public sealed partial class MainForm : NForm
 				this.responsesTabCallback(null);
 			}
 		}
-		else if (this.MainTabs.SelectedTab == this.ConditionsTab)
+		else if (this.MainTabs.SelectedTab == this.CodeTab)
 		{
-			if (this.conditionsTabCallback != null)
+			if (this.codeTabCallback != null)
 			{
-				this.conditionsTabCallback(null);
+				this.codeTabCallback(null);
 			}
 		}
 		else if (this.MainTabs.SelectedTab == this.effectsTab)
@@ -435,7 +435,7 @@ public sealed partial class MainForm : NForm
 				this.showResponsesTab_Click(@as, null);
 				break;
 			case Keys.F3:
-				this.showConditionsTab_Click(@as, null);
+				this.showCodeTab_Click(@as, null);
 				break;
 			case Keys.F4:
 				this.showEffectsTab_Click(@as, null);
@@ -485,9 +485,9 @@ public sealed partial class MainForm : NForm
 		this.MainTabs.SelectedTab = this.ResponsesTab;
 	}
 
-	private void showConditionsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showCodeTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
-		this.MainTabs.SelectedTab = this.ConditionsTab;
+		this.MainTabs.SelectedTab = this.CodeTab;
 	}
 
 	private void showEffectsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)

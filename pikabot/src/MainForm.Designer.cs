@@ -31,7 +31,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdShowTriggersPage = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowBotsPage = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowBotGroupsPage = new Nevron.UI.WinForm.Controls.NCommand();
-        this.cmdShowConditionsTab = new Nevron.UI.WinForm.Controls.NCommand();
+        this.cmdShowCodeTab = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowEffectsTab = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowVariablesTab = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowBotsTab = new Nevron.UI.WinForm.Controls.NCommand();
@@ -140,7 +140,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.rightPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
         this.BotGroupsView = new BotMembershipEditor();
         this.StatusLabel = new System.Windows.Forms.Label();
-        this.ConditionsTab = new Nevron.UI.WinForm.Controls.NTabPage();
+        this.CodeTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.ResponseSplitContainer = new System.Windows.Forms.SplitContainer();
         this.ScriptEditor = new UndoRichTextEditor();
         this.ErrorListView = new Nevron.UI.WinForm.Controls.NListView();
@@ -205,7 +205,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBoxEx6)).BeginInit();
         this.NGroupBoxEx6.SuspendLayout();
         this.rightPanel.SuspendLayout();
-        this.ConditionsTab.SuspendLayout();
+        this.CodeTab.SuspendLayout();
         this.ResponseSplitContainer.Panel1.SuspendLayout();
         this.ResponseSplitContainer.Panel2.SuspendLayout();
         this.ResponseSplitContainer.SuspendLayout();
@@ -439,7 +439,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         this.cmdVer.Commands.AddRange(new global::Nevron.UI.WinForm.Controls.NCommand[] {
             this.cmdShowResponsesTab,
-            this.cmdShowConditionsTab,
+            this.cmdShowCodeTab,
             this.cmdShowEffectsTab,
             this.cmdShowVariablesTab,
             this.cmdShowBotsTab,
@@ -532,15 +532,15 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdShowBotGroupsPage.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.cmdShowBotGroupsPage.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
-        // cmdShowConditionsTab
+        // cmdShowCodeTab
         // 
-        this.cmdShowConditionsTab.Properties.Shortcut = new global::Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F3, System.Windows.Forms.Keys.None);
-        this.cmdShowConditionsTab.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
-        this.cmdShowConditionsTab.Properties.Text = ResourceStringLoader.GetString(-1425472317);
-        this.cmdShowConditionsTab.Properties.TooltipText = ResourceStringLoader.GetString(-1425472295);
-        this.cmdShowConditionsTab.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.showConditionsTab_Click);
-        this.cmdShowConditionsTab.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
-        this.cmdShowConditionsTab.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
+        this.cmdShowCodeTab.Properties.Shortcut = new global::Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F3, System.Windows.Forms.Keys.None);
+        this.cmdShowCodeTab.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
+        this.cmdShowCodeTab.Properties.Text = ResourceStringLoader.GetString(-1425472317);
+        this.cmdShowCodeTab.Properties.TooltipText = ResourceStringLoader.GetString(-1425472295);
+        this.cmdShowCodeTab.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.showCodeTab_Click);
+        this.cmdShowCodeTab.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
+        this.cmdShowCodeTab.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
         // cmdShowEffectsTab
         // 
@@ -1388,7 +1388,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // MainTabs
         // 
         this.MainTabs.Controls.Add(this.ResponsesTab);
-        this.MainTabs.Controls.Add(this.ConditionsTab);
+        this.MainTabs.Controls.Add(this.CodeTab);
         this.MainTabs.Controls.Add(this.logTab);
         this.MainTabs.Controls.Add(this.BotGroupsTab);
         this.MainTabs.Controls.Add(this.effectsTab);
@@ -1856,14 +1856,14 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.StatusLabel.Text = ResourceStringLoader.GetString(-1425470881);
         this.StatusLabel.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
         // 
-        // ConditionsTab
+        // CodeTab
         // 
-        this.ConditionsTab.Controls.Add(this.ResponseSplitContainer);
-        this.ConditionsTab.Location = new System.Drawing.Point(4, 29);
-        this.ConditionsTab.Name = ResourceStringLoader.GetString(-1425470479);
-        this.ConditionsTab.Size = new System.Drawing.Size(671, 380);
-        this.ConditionsTab.TabIndex = 2;
-        this.ConditionsTab.Text = ResourceStringLoader.GetString(-1425470522);
+        this.CodeTab.Controls.Add(this.ResponseSplitContainer);
+        this.CodeTab.Location = new System.Drawing.Point(4, 29);
+        this.CodeTab.Name = ResourceStringLoader.GetString(-1425470479);
+        this.CodeTab.Size = new System.Drawing.Size(671, 380);
+        this.CodeTab.TabIndex = 2;
+        this.CodeTab.Text = ResourceStringLoader.GetString(-1425470522);
         // 
         // ResponseSplitContainer
         // 
@@ -2183,7 +2183,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBoxEx6)).EndInit();
         this.NGroupBoxEx6.ResumeLayout(false);
         this.rightPanel.ResumeLayout(false);
-        this.ConditionsTab.ResumeLayout(false);
+        this.CodeTab.ResumeLayout(false);
         this.ResponseSplitContainer.Panel1.ResumeLayout(false);
         this.ResponseSplitContainer.Panel2.ResumeLayout(false);
         this.ResponseSplitContainer.ResumeLayout(false);
@@ -2229,7 +2229,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowTriggersPage;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotsPage;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotGroupsPage;
-    internal Nevron.UI.WinForm.Controls.NCommand cmdShowConditionsTab;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdShowCodeTab;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowEffectsTab;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowVariablesTab;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotsTab;
@@ -2338,7 +2338,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NUIPanel rightPanel;
     internal BotMembershipEditor BotGroupsView;
     internal System.Windows.Forms.Label StatusLabel;
-    internal Nevron.UI.WinForm.Controls.NTabPage ConditionsTab;
+    internal Nevron.UI.WinForm.Controls.NTabPage CodeTab;
     internal System.Windows.Forms.SplitContainer ResponseSplitContainer;
     internal UndoRichTextEditor ScriptEditor;
     internal Nevron.UI.WinForm.Controls.NListView ErrorListView;

@@ -55,7 +55,7 @@ public sealed partial class MainForm : NForm
 	internal GroupPanel groupPanel = new GroupPanel();
 
 	private ActionCallback ShutdownRequested, savedCallback, FileNameChanged, closingCallback, closedCallback, selectionCallback,
-		stopCallback, responsesTabCallback, conditionsTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
+		stopCallback, responsesTabCallback, codeTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
 		botGroupsTabCallback, logTabCallback, updateCallback, errorCallback, warningCallback, infoCallback, progressCallback,
 		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
 		EffectsChanged, TriggersChanged, ResponseAdded, ResponseRemoved, qy, qz, VariableAdded, VariableRemoved, BotAdded,
@@ -1316,13 +1316,13 @@ public sealed partial class MainForm : NForm
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void AddImportHandler(ActionCallback x)
 	{
-		conditionsTabCallback += x;
+		codeTabCallback += x;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void RemoveImportHandler(ActionCallback x)
 	{
-		conditionsTabCallback -= x;
+		codeTabCallback -= x;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]

@@ -66,7 +66,7 @@ trigger ""Greet"" = on [
             Assert.True(form.MainSplitContainer.Enabled);
 
             // Cut from the Code tab empties the lists; Undo brings the script and its lists back.
-            window.Click(form.cmdShowConditionsTab);
+            window.Click(form.cmdShowCodeTab);
             ((Control)MainWindow.Field(form.ScriptEditor, "rtfBox")).Focus();
             window.Click(form.cmdSelectAll);
             window.Click(form.Cut);

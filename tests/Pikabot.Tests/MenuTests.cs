@@ -156,7 +156,7 @@ public class MenuTests : IDisposable
 
             window.Click(form.cmdLink3);
             Assert.Equal(OnScreen(form.MainTabs), Framed(Program.TutorialWindow));
-            window.Click(form.cmdShowConditionsTab);
+            window.Click(form.cmdShowCodeTab);
             Assert.Null(Program.TutorialWindow);
         }
         File.Delete(file);
@@ -214,7 +214,7 @@ public class MenuTests : IDisposable
             Assert.Single(form.cmdViewOptions.Commands);
             window.Click(form.cmdViewOptions.Commands[0]);
             Assert.True(form.cmdViewOptions.Commands[0].Checked);
-            window.Click(form.cmdShowConditionsTab);
+            window.Click(form.cmdShowCodeTab);
             window.Key(Keys.F10);
             Assert.Same(form.ResponsesTab, form.MainTabs.SelectedTab);
             Assert.True(form.ResponseList.Focused);

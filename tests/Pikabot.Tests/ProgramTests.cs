@@ -32,8 +32,8 @@ public class ProgramTests
         using (MainWindow window = new MainWindow())
         {
             MainForm form = window.Form;
-            window.Click(form.cmdShowConditionsTab);
-            Assert.Same(form.ConditionsTab, form.MainTabs.SelectedTab);
+            window.Click(form.cmdShowCodeTab);
+            Assert.Same(form.CodeTab, form.MainTabs.SelectedTab);
             window.Click(form.cmdShowBotGroupsPage);
             Assert.Same(form.ResponsesTab, form.MainTabs.SelectedTab);
             Assert.Same(form.BotGroupsTab2, form.MainTabControl.SelectedTab);
