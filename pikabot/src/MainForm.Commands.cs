@@ -63,7 +63,7 @@ public sealed partial class MainForm : NForm
 		this.SetCommandEnabled(MenuCommand.Action5, false);
 		// The response list is unlocked again only when the inner tab shows bots or bot groups. On
 		// other inner tabs it keeps its current state.
-		if (this.MainTabControl.SelectedTab == this.BotGroupsTab2 || this.MainTabControl.SelectedTab == this.BotsTab)
+		if (this.MainTabControl.SelectedTab == this.BotGroupsPage || this.MainTabControl.SelectedTab == this.BotsTab)
 		{
 			this.ResponseList.Enabled = true;
 		}
@@ -313,7 +313,7 @@ public sealed partial class MainForm : NForm
 		// The condition reduces to this: on the Responses tab, Add is enabled when
 		// tbRunEngine is enabled or the inner tab is neither bots nor bot groups. Delete
 		// and Duplicate also need a selected item.
-		if (this.MainTabs.SelectedTab == this.ResponsesTab && (this.tbRunEngine.Enabled || (!this.tbRunEngine.Enabled && this.MainTabControl.SelectedTab != this.BotGroupsTab2 && this.MainTabControl.SelectedTab != this.BotsTab)))
+		if (this.MainTabs.SelectedTab == this.ResponsesTab && (this.tbRunEngine.Enabled || (!this.tbRunEngine.Enabled && this.MainTabControl.SelectedTab != this.BotGroupsPage && this.MainTabControl.SelectedTab != this.BotsTab)))
 		{
 			this.SetCommandEnabled(MenuCommand.AddResponse, true);
 			if (this.ResponseList.SelectedItems.Count > 0)
@@ -551,7 +551,7 @@ public sealed partial class MainForm : NForm
 
 	private void showBotGroupsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
-		this.ShowListPage(this.BotGroupsTab2);
+		this.ShowListPage(this.BotGroupsPage);
 	}
 
 	#endregion
@@ -947,7 +947,7 @@ public sealed partial class MainForm : NForm
 		{
 			return;
 		}
-		if (this.MainTabControl.SelectedTab == this.BotGroupsTab2 || this.MainTabControl.SelectedTab == this.BotsTab)
+		if (this.MainTabControl.SelectedTab == this.BotGroupsPage || this.MainTabControl.SelectedTab == this.BotsTab)
 		{
 			this.ResponseList.Enabled = false;
 		}

@@ -135,7 +135,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NGroupBoxEx5 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.leftPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
         this.BotsView = new NameEditor();
-        this.BotGroupsTab2 = new Nevron.UI.WinForm.Controls.NTabPage();
+        this.BotGroupsPage = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx6 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.rightPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
         this.BotGroupsView = new BotMembershipEditor();
@@ -201,7 +201,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBoxEx5)).BeginInit();
         this.NGroupBoxEx5.SuspendLayout();
         this.leftPanel.SuspendLayout();
-        this.BotGroupsTab2.SuspendLayout();
+        this.BotGroupsPage.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBoxEx6)).BeginInit();
         this.NGroupBoxEx6.SuspendLayout();
         this.rightPanel.SuspendLayout();
@@ -1561,7 +1561,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainTabControl.Controls.Add(this.VariablesTab);
         this.MainTabControl.Controls.Add(this.TriggersTab);
         this.MainTabControl.Controls.Add(this.BotsTab);
-        this.MainTabControl.Controls.Add(this.BotGroupsTab2);
+        this.MainTabControl.Controls.Add(this.BotGroupsPage);
         this.MainTabControl.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.MainTabControl.Location = new System.Drawing.Point(0, 0);
         this.MainTabControl.Name = ResourceStringLoader.GetString(-1425471329);
@@ -1795,14 +1795,14 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.BotsView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
         this.BotsView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
         // 
-        // BotGroupsTab2
+        // BotGroupsPage
         // 
-        this.BotGroupsTab2.Controls.Add(this.NGroupBoxEx6);
-        this.BotGroupsTab2.Location = new System.Drawing.Point(4, 4);
-        this.BotGroupsTab2.Name = ResourceStringLoader.GetString(-1425470756);
-        this.BotGroupsTab2.Size = new System.Drawing.Size(663, 227);
-        this.BotGroupsTab2.TabIndex = 6;
-        this.BotGroupsTab2.Text = ResourceStringLoader.GetString(-1425470802);
+        this.BotGroupsPage.Controls.Add(this.NGroupBoxEx6);
+        this.BotGroupsPage.Location = new System.Drawing.Point(4, 4);
+        this.BotGroupsPage.Name = ResourceStringLoader.GetString(-1425470756);
+        this.BotGroupsPage.Size = new System.Drawing.Size(663, 227);
+        this.BotGroupsPage.TabIndex = 6;
+        this.BotGroupsPage.Text = ResourceStringLoader.GetString(-1425470802);
         // 
         // NGroupBoxEx6
         // 
@@ -2179,7 +2179,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NGroupBoxEx5.ResumeLayout(false);
         this.leftPanel.ResumeLayout(false);
         this.leftPanel.PerformLayout();
-        this.BotGroupsTab2.ResumeLayout(false);
+        this.BotGroupsPage.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBoxEx6)).EndInit();
         this.NGroupBoxEx6.ResumeLayout(false);
         this.rightPanel.ResumeLayout(false);
@@ -2333,7 +2333,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx5;
     internal Nevron.UI.WinForm.Controls.NUIPanel leftPanel;
     internal NameEditor BotsView;
-    internal Nevron.UI.WinForm.Controls.NTabPage BotGroupsTab2;
+    internal Nevron.UI.WinForm.Controls.NTabPage BotGroupsPage;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx6;
     internal Nevron.UI.WinForm.Controls.NUIPanel rightPanel;
     internal BotMembershipEditor BotGroupsView;

@@ -394,7 +394,7 @@ public sealed partial class MainForm : NForm
                 MainTabControl.SelectedTab = BotsTab;
                 break;
             case telvevik.pikabot.botengine.ResponseType.BotGroup:
-                MainTabControl.SelectedTab = BotGroupsTab2;
+                MainTabControl.SelectedTab = BotGroupsPage;
                 break;
         }
         // The index is the one in the editor's sorted value list, so the row is found by the

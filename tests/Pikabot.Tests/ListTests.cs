@@ -201,7 +201,7 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
 
             window.Click(form.cmdShowConditionsPage);
             window.Call("OnUpdateObjectSelection", form.ConditionsView, ResponseType.BotGroup, 0, form.botGroups[1].Name);
-            Assert.Same(form.BotGroupsTab2, form.MainTabControl.SelectedTab);
+            Assert.Same(form.BotGroupsPage, form.MainTabControl.SelectedTab);
             Assert.Equal(1, form.ResponseList.SelectedIndex);
         }
     }

@@ -36,7 +36,7 @@ public class ProgramTests
             Assert.Same(form.CodeTab, form.MainTabs.SelectedTab);
             window.Click(form.cmdShowBotGroupsPage);
             Assert.Same(form.ResponsesTab, form.MainTabs.SelectedTab);
-            Assert.Same(form.BotGroupsTab2, form.MainTabControl.SelectedTab);
+            Assert.Same(form.BotGroupsPage, form.MainTabControl.SelectedTab);
             window.Key(Keys.F12);
             Assert.Same(form.logTab, form.MainTabs.SelectedTab);
             window.Key(Keys.F2);
