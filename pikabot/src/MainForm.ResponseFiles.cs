@@ -126,22 +126,22 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddResponseRemoved(ActionCallback handler)
     {
-        qy += handler;
+        responseRemovedCallback += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveResponseRemoved(ActionCallback handler)
     {
-        qy -= handler;
+        responseRemovedCallback -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddVariableAdded(ActionCallback handler)
     {
-        qz += handler;
+        variableAddedCallback += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveVariableAdded(ActionCallback handler)
     {
-        qz -= handler;
+        variableAddedCallback -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddVariableRemoved(ActionCallback handler)
@@ -1356,10 +1356,10 @@ public sealed partial class MainForm : NForm
         ScriptEditor.Enabled = true;
         StatusLabel.SendToBack();
 
-        // ShutdownRequested is raised with null only after the new document has been fully set up.
-        if (ShutdownRequested != null)
+        // newFileCallback is raised with null only after the new document has been fully set up.
+        if (newFileCallback != null)
         {
-            ShutdownRequested(null);
+            newFileCallback(null);
         }
     }
 }

@@ -54,11 +54,11 @@ public sealed partial class MainForm : NForm
 	internal BotPanel botPanel = new BotPanel();
 	internal GroupPanel groupPanel = new GroupPanel();
 
-	private ActionCallback ShutdownRequested, savedCallback, FileNameChanged, closingCallback, closedCallback, selectionCallback,
+	private ActionCallback newFileCallback, savedCallback, FileNameChanged, closingCallback, closedCallback, selectionCallback,
 		stopCallback, responsesTabCallback, codeTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
 		botGroupsTabCallback, logTabCallback, updateCallback, errorCallback, warningCallback, infoCallback, progressCallback,
 		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
-		EffectsChanged, TriggersChanged, ResponseAdded, ResponseRemoved, qy, qz, VariableAdded, VariableRemoved, BotAdded,
+		EffectsChanged, TriggersChanged, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableAdded, VariableRemoved, BotAdded,
 		BotGroupChanged, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
 		DescriptionChanged, TitleChanged, EffectEdited, BotListRenamed;
 
@@ -1216,14 +1216,14 @@ public sealed partial class MainForm : NForm
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void AddEditedHandler(ActionCallback x)
 	{
-		ShutdownRequested += x;
+		newFileCallback += x;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void RemoveEditedHandler(ActionCallback x)
 	{
 		// Removing a callback that was never added leaves the delegate unchanged.
-		ShutdownRequested -= x;
+		newFileCallback -= x;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
