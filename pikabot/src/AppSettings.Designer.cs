@@ -1,5 +1,5 @@
 public static class AppSettings {
-  public static string StatusText = string.Empty;
+  public static string FileName = string.Empty;
   public static telvevik.pikabot.botengine.Responses.ResponseFileFormat ResponseFormat = default(telvevik.pikabot.botengine.Responses.ResponseFileFormat);
 
   public static void LoadSettings() {

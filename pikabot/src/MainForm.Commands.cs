@@ -183,7 +183,7 @@ public sealed partial class MainForm : NForm
 				return;
 			}
 			this.ClearResponses(null, by);
-			AppSettings.StatusText = string.Empty;
+			AppSettings.FileName = string.Empty;
 			// The form is disabled while the importer fills the condition, effect, trigger,
 			// variable, bot and group collections, which it receives by ref.
 			base.Enabled = false;

@@ -821,7 +821,7 @@ public sealed partial class MainForm : NForm
 
         // The path and format are recorded before parsing, so they change even if the load below
         // then fails.
-        AppSettings.StatusText = file_name;
+        AppSettings.FileName = file_name;
         AppSettings.ResponseFormat = format;
 
         // The path is remembered in the registry under key and value names taken from resource
@@ -921,9 +921,9 @@ public sealed partial class MainForm : NForm
         object sender,
         CommandEventArgs e)
     {
-        if (AppSettings.StatusText != string.Empty && ReadyToReplaceDocument(sender, e))
+        if (AppSettings.FileName != string.Empty && ReadyToReplaceDocument(sender, e))
         {
-            OpenResponseFile(AppSettings.StatusText);
+            OpenResponseFile(AppSettings.FileName);
         }
     }
 
@@ -934,13 +934,13 @@ public sealed partial class MainForm : NForm
         object sender,
         CommandEventArgs e)
     {
-        if (AppSettings.StatusText == string.Empty)
+        if (AppSettings.FileName == string.Empty)
         {
             cmdGuardarProyectoComo_Click(sender, e);
         }
         else
         {
-            SaveResponseFile(AppSettings.StatusText);
+            SaveResponseFile(AppSettings.FileName);
         }
     }
 
@@ -1259,7 +1259,7 @@ public sealed partial class MainForm : NForm
         }
 
         // This is reached after either branch writes.
-        AppSettings.StatusText = file_name;
+        AppSettings.FileName = file_name;
 
         telvevik.Registry.SetString(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425464040), file_name);
 
@@ -1335,7 +1335,7 @@ public sealed partial class MainForm : NForm
 
         // An empty path and the legacy format return the new document to the plain-text script
         // state.
-        AppSettings.StatusText = string.Empty;
+        AppSettings.FileName = string.Empty;
         AppSettings.ResponseFormat = Responses.ResponseFileFormat.Legacy;
 
         SaveFileDialog.FileName = string.Empty;

@@ -102,7 +102,7 @@ trigger ""Greet"" = on [
             Assert.True(form.cmdGuardar.Enabled);
             window.Click(form.cmdGuardar);
             Assert.True(form.cmdGuardar.Enabled);
-            Assert.Equal(file, AppSettings.StatusText);
+            Assert.Equal(file, AppSettings.FileName);
         }
         File.Delete(file);
     }
