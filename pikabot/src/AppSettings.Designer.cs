@@ -45,8 +45,8 @@ public static class AppSettings {
     AppSettings.Preferences.FilterSettings.HideAway = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425428787), ResourceStringLoader.GetString(-1425428805), false);
     AppSettings.Preferences.EndpointSettings.PrimaryServer = telvevik.Registry.GetString(ResourceStringLoader.GetString(-1425428590), ResourceStringLoader.GetString(-1425428635), ResourceStringLoader.GetString(-1425428948));
     AppSettings.Preferences.EndpointSettings.SecondaryServer = telvevik.Registry.GetString(ResourceStringLoader.GetString(-1425428590), ResourceStringLoader.GetString(-1425428620), ResourceStringLoader.GetString(-1425428935));
-    AppSettings.Preferences.FeatureFlags.ShowTimestamps = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425428669), false);
-    AppSettings.Preferences.FeatureFlags.VerboseLogging = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425428702), false);
+    AppSettings.Preferences.FeatureFlags.OpenLastFile = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425428669), false);
+    AppSettings.Preferences.FeatureFlags.AutoRun = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425428702), false);
     AppSettings.Preferences.PathSettings.AutoUpdate = telvevik.Registry.GetBoolean(ResourceStringLoader.GetString(-1425428682), ResourceStringLoader.GetString(-1425428733), true);
     AppSettings.Preferences.PathSettings.ProxyHost = telvevik.Registry.GetString(ResourceStringLoader.GetString(-1425428682), ResourceStringLoader.GetString(-1425428719), string.Empty);
     AppSettings.Preferences.PathSettings.ProxyUser = telvevik.Registry.GetString(ResourceStringLoader.GetString(-1425428682), ResourceStringLoader.GetString(-1425430292), string.Empty);
@@ -81,8 +81,8 @@ public static class AppSettings {
     }
 
     public static class FeatureFlags {
-      public static bool ShowTimestamps;
-      public static bool VerboseLogging;
+      public static bool OpenLastFile;
+      public static bool AutoRun;
 
       static FeatureFlags() {
       }

@@ -402,16 +402,16 @@ public sealed partial class MainForm : NForm
 
 	private void LoadLastFile(object @as, EventArgs by)
 	{
-		// The last path is read from the registry only when the ShowTimestamps flag is set. The
-		// engine starts automatically only when VerboseLogging is set and cmdRunEngine is enabled
+		// The last path is read from the registry only when the OpenLastFile flag is set. The
+		// engine starts automatically only when AutoRun is set and cmdRunEngine is enabled
 		// after the open.
-		if (AppSettings.Preferences.FeatureFlags.ShowTimestamps)
+		if (AppSettings.Preferences.FeatureFlags.OpenLastFile)
 		{
 			string text = telvevik.Registry.GetString(ResourceStringLoader.GetString(-1425464053), ResourceStringLoader.GetString(-1425464040), string.Empty);
 			if (File.Exists(text))
 			{
 				this.OpenResponseFile(text);
-				if (AppSettings.Preferences.FeatureFlags.VerboseLogging && this.cmdRunEngine.Enabled)
+				if (AppSettings.Preferences.FeatureFlags.AutoRun && this.cmdRunEngine.Enabled)
 				{
 					this.RunEngine(@as, null);
 				}
