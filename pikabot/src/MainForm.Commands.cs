@@ -1103,10 +1103,10 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Turns starting with the system on or off; the setting keeps it.
 	/// </summary>
-	private void checkBuscarVariableTitle_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void startupOption_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
 		AppSettings.Preferences.StartupOption.SetEnabled(!AppSettings.Preferences.StartupOption.IsEnabled());
-		this.cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
+		this.cmdStartupOption.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 	}
 
 	/// <summary>

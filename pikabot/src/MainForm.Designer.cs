@@ -38,7 +38,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdShowBotGroupsTab = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdShowLogTab = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdSettings = new Nevron.UI.WinForm.Controls.NCommand();
-        this.cmdBuscarVariable = new Nevron.UI.WinForm.Controls.NCommand();
+        this.cmdStartupOption = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdViewOptions = new Nevron.UI.WinForm.Controls.NCommand();
         this.saveOnExitCommand = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdHerramientas = new Nevron.UI.WinForm.Controls.NCommand();
@@ -585,7 +585,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // cmdSettings
         // 
         this.cmdSettings.Commands.AddRange(new global::Nevron.UI.WinForm.Controls.NCommand[] {
-            this.cmdBuscarVariable});
+            this.cmdStartupOption});
         this.cmdSettings.Properties.BeginGroup = true;
         this.cmdSettings.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
         this.cmdSettings.Properties.Text = ResourceStringLoader.GetString(-1425472428);
@@ -593,14 +593,14 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdSettings.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.cmdSettings.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
-        // cmdBuscarVariable
+        // cmdStartupOption
         // 
-        this.cmdBuscarVariable.Properties.MenuOptions.ImageAndCheck = true;
-        this.cmdBuscarVariable.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
-        this.cmdBuscarVariable.Properties.Text = ResourceStringLoader.GetString(-1425472493);
-        this.cmdBuscarVariable.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.checkBuscarVariableTitle_Click);
-        this.cmdBuscarVariable.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
-        this.cmdBuscarVariable.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
+        this.cmdStartupOption.Properties.MenuOptions.ImageAndCheck = true;
+        this.cmdStartupOption.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
+        this.cmdStartupOption.Properties.Text = ResourceStringLoader.GetString(-1425472493);
+        this.cmdStartupOption.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.startupOption_Click);
+        this.cmdStartupOption.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
+        this.cmdStartupOption.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
         // cmdViewOptions
         // 
@@ -2236,7 +2236,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowBotGroupsTab;
     internal Nevron.UI.WinForm.Controls.NCommand cmdShowLogTab;
     internal Nevron.UI.WinForm.Controls.NCommand cmdSettings;
-    internal Nevron.UI.WinForm.Controls.NCommand cmdBuscarVariable;
+    internal Nevron.UI.WinForm.Controls.NCommand cmdStartupOption;
     internal Nevron.UI.WinForm.Controls.NCommand cmdViewOptions;
     internal Nevron.UI.WinForm.Controls.NCommand saveOnExitCommand;
     internal Nevron.UI.WinForm.Controls.NCommand cmdHerramientas;

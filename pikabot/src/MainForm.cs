@@ -129,7 +129,7 @@ public sealed partial class MainForm : NForm
 	{
 		saveOnExitCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
 		ScriptEditor.SetHighlightingEnabled(!saveOnExitCommand.Checked);
-		cmdBuscarVariable.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
+		cmdStartupOption.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 		UpdateTrialBanner();
 		ClearResponses(null, null);
 		SetCommandEnabled(MenuCommand.BotEngine, true);

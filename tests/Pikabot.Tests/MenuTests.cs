@@ -228,16 +228,16 @@ public class MenuTests : IDisposable
         using (MainWindow window = new MainWindow())
         {
             highlighting = window.Form.saveOnExitCommand.Checked;
-            startup = window.Form.cmdBuscarVariable.Checked;
+            startup = window.Form.cmdStartupOption.Checked;
             window.Click(window.Form.saveOnExitCommand);
-            window.Click(window.Form.cmdBuscarVariable);
+            window.Click(window.Form.cmdStartupOption);
         }
         using (MainWindow window = new MainWindow())
         {
             Assert.Equal(!highlighting, window.Form.saveOnExitCommand.Checked);
-            Assert.Equal(!startup, window.Form.cmdBuscarVariable.Checked);
+            Assert.Equal(!startup, window.Form.cmdStartupOption.Checked);
             window.Click(window.Form.saveOnExitCommand);
-            window.Click(window.Form.cmdBuscarVariable);
+            window.Click(window.Form.cmdStartupOption);
         }
     }
 
