@@ -613,7 +613,7 @@ public sealed partial class MainForm : NForm
 		{
 			box.Undo();
 		}
-		this.OnKeyUp(@as, (KeyEventArgs)null);
+		this.OnKeyUp(@as, null);
 	}
 
 	private void cmdRehacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
@@ -624,7 +624,7 @@ public sealed partial class MainForm : NForm
 			((telvevik.pikabot.controls.RichTextBox)box).Redo();
 			this.UpdateUndoRedoState(box, EventArgs.Empty);
 		}
-		this.OnKeyUp(@as, (KeyEventArgs)null);
+		this.OnKeyUp(@as, null);
 	}
 
 	private void Cut_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)

@@ -800,7 +800,7 @@ public sealed partial class MainForm : NForm
 		// Delete with a selected row reuses the delete command handler, passing null event args.
 		if (((ResponseList.SelectedIndex >= 0) & (o.KeyCode == Keys.Delete)))
 		{
-			DeleteSelectedResponse(x, (CommandEventArgs)null);
+			DeleteSelectedResponse(x, null);
 		}
 	}
 
@@ -822,7 +822,7 @@ public sealed partial class MainForm : NForm
 			{
 				if ((c == DialogResult.Yes))
 				{
-					SaveResponseFile(a, (CommandEventArgs)null);
+					SaveResponseFile(a, null);
 					// A save that wrote nothing keeps the window open with its changes.
 					if ((HasUnsavedChanges()))
 					{
@@ -1183,7 +1183,7 @@ public sealed partial class MainForm : NForm
 		{
 			if ((MessageBox.Show(ResourceStringLoader.GetString(-1425464089), ResourceStringLoader.GetString(-1425464132), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) == DialogResult.Yes))
 			{
-				ResetAfterStop(null, (CommandEventArgs)null);
+				ResetAfterStop(null, null);
 			}
 			else
 			{
@@ -1191,7 +1191,7 @@ public sealed partial class MainForm : NForm
 			}
 		}
 
-		StopEngine(null, (CommandEventArgs)null);
+		StopEngine(null, null);
 		// A closed window is disposed, so a new one is built with x. A live window is reused and
 		// shown again without x.
 		if ((Program.TutorialWindow == null) || (Program.TutorialWindow.IsDisposed))

@@ -300,7 +300,7 @@ public sealed class PacketViewerControl : System.Windows.Forms.UserControl {
             string hex = telvevik.Core.Split(line, ResourceStringLoader.GetString(-1425430196))[1];
             int code = telvevik.Core.HexToInt32(hex);
             char character = telvevik.Core.ToChar(code);
-            packetText = packetText + (object)character;
+            packetText = packetText + character;
             ++lineCount;
             this.SetProgressValue(lineCount);
           }
@@ -395,7 +395,7 @@ public sealed class PacketViewerControl : System.Windows.Forms.UserControl {
 
   private void InputTextBox_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
     if (this.keyUpHandler != null) {
-      this.keyUpHandler((object)this, e);
+      this.keyUpHandler(this, e);
     }
   }
 

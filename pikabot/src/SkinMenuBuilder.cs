@@ -67,9 +67,9 @@ public static class SkinMenuBuilder
 	{
 		NCommand nCommand = (NCommand)sender;
 		MainForm mainForm = Program.MainWindow;
-		if (((object)nCommand.Properties.Tag).ToString() == string.Empty)
+		if (nCommand.Properties.Tag.ToString() == string.Empty)
 		{
-			mainForm.ApplySkin((NSkin)null);
+			mainForm.ApplySkin(null);
 			return;
 		}
 		NSkin nSkin = new NSkin();
