@@ -2011,8 +2011,8 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ucHttpDebug.Size = new System.Drawing.Size(671, 380);
         this.ucHttpDebug.TabIndex = 0;
         this.ucHttpDebug.AddKeyHandler(new System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.ucHttpDebug.AddChangedHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.ucHttpDebug.AddActivatedHandler(new System.EventHandler(this.DisableEditMenu));
+        this.ucHttpDebug.AddActivatedHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.ucHttpDebug.AddDeactivatedHandler(new System.EventHandler(this.DisableEditMenu));
         // 
         // refreshTimer
         // 

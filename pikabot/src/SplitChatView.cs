@@ -1,8 +1,8 @@
 /*
  * Places two PacketViewerControl panes side by side in a SplitContainer and routes both panes'
  * events into three handler lists. Key-up goes to the key handlers with this control as sender.
- * Activated goes to the changed handlers and Deactivated to the activated handlers, both with the
- * pane as sender.
+ * Activated goes to the activated handlers and Deactivated to the deactivated handlers, both with
+ * the pane as sender.
  */
 using System;
 using System.ComponentModel;
@@ -67,9 +67,9 @@ public sealed class SplitChatView : System.Windows.Forms.UserControl
         this.leftClient.Name = "leftClient";
         this.leftClient.Size = new System.Drawing.Size(252, 421);
         this.leftClient.TabIndex = 0;
-        this.leftClient.AddKeyUp(new System.Windows.Forms.KeyEventHandler(this.UpperSplitContainer_KeyDown));
-        this.leftClient.AddActivated(new System.EventHandler(this.UpperSplitContainer_SelectedIndexChanged));
-        this.leftClient.AddDeactivated(new System.EventHandler(this.leftClient_ChangeBuddyList));
+        this.leftClient.AddKeyUp(new System.Windows.Forms.KeyEventHandler(this.client_KeyUp));
+        this.leftClient.AddActivated(new System.EventHandler(this.client_Activated));
+        this.leftClient.AddDeactivated(new System.EventHandler(this.client_Deactivated));
         // 
         // rightClient
         // 
@@ -78,9 +78,9 @@ public sealed class SplitChatView : System.Windows.Forms.UserControl
         this.rightClient.Name = "rightClient";
         this.rightClient.Size = new System.Drawing.Size(281, 421);
         this.rightClient.TabIndex = 1;
-        this.rightClient.AddKeyUp(new System.Windows.Forms.KeyEventHandler(this.UpperSplitContainer_KeyDown));
-        this.rightClient.AddActivated(new System.EventHandler(this.UpperSplitContainer_SelectedIndexChanged));
-        this.rightClient.AddDeactivated(new System.EventHandler(this.leftClient_ChangeBuddyList));
+        this.rightClient.AddKeyUp(new System.Windows.Forms.KeyEventHandler(this.client_KeyUp));
+        this.rightClient.AddActivated(new System.EventHandler(this.client_Activated));
+        this.rightClient.AddDeactivated(new System.EventHandler(this.client_Deactivated));
         // 
         // SplitChatView
         // 
@@ -99,7 +99,7 @@ public sealed class SplitChatView : System.Windows.Forms.UserControl
     /// Wired to both panes' key-up. Because it re-raises with this as sender, subscribers cannot
     /// tell which pane the key came from.
     /// </summary>
-    private void UpperSplitContainer_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+    private void client_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         if (keyHandler != null)
             keyHandler(this, e);
@@ -117,26 +117,7 @@ public sealed class SplitChatView : System.Windows.Forms.UserControl
     /// Receives Activated from either pane and passes the pane on as sender, so subscribers can
     /// tell the panes apart.
     /// </summary>
-    private void UpperSplitContainer_SelectedIndexChanged(object sender, System.EventArgs e)
-    {
-        if (changedHandler != null)
-            changedHandler(sender, e);
-    }
-    private EventHandler changedHandler;
-    public void AddChangedHandler(EventHandler handler)
-    {
-        changedHandler += handler;
-    }
-    public void RemoveChangedHandler(EventHandler handler)
-    {
-        changedHandler -= handler;
-    }
-
-    /// <summary>
-    /// Receives Deactivated from both panes and passes it to the handlers added through
-    /// AddActivatedHandler.
-    /// </summary>
-    private void leftClient_ChangeBuddyList(object sender, EventArgs e)
+    private void client_Activated(object sender, System.EventArgs e)
     {
         if (activatedHandler != null)
             activatedHandler(sender, e);
@@ -149,5 +130,24 @@ public sealed class SplitChatView : System.Windows.Forms.UserControl
     public void RemoveActivatedHandler(EventHandler handler)
     {
         activatedHandler -= handler;
+    }
+
+    /// <summary>
+    /// Receives Deactivated from both panes and passes it to the handlers added through
+    /// AddDeactivatedHandler.
+    /// </summary>
+    private void client_Deactivated(object sender, EventArgs e)
+    {
+        if (deactivatedHandler != null)
+            deactivatedHandler(sender, e);
+    }
+    private EventHandler deactivatedHandler;
+    public void AddDeactivatedHandler(EventHandler handler)
+    {
+        deactivatedHandler += handler;
+    }
+    public void RemoveDeactivatedHandler(EventHandler handler)
+    {
+        deactivatedHandler -= handler;
     }
 }
