@@ -468,14 +468,14 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void ToggleAutoSave(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ToggleHighlighting(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
 	{
 		// The new checked state is stored in RestoreLayout and the registry. Editor highlighting
 		// is turned off while it is checked.
-		this.saveOnExitCommand.Checked = !this.saveOnExitCommand.Checked;
-		AppSettings.Preferences.GeneralSettings.RestoreLayout = this.saveOnExitCommand.Checked;
-		telvevik.Registry.SetBoolean(ResourceStringLoader.GetString(-1425464688), ResourceStringLoader.GetString(-1425472052), this.saveOnExitCommand.Checked);
-		this.ScriptEditor.SetHighlightingEnabled(!this.saveOnExitCommand.Checked);
+		this.highlightingCommand.Checked = !this.highlightingCommand.Checked;
+		AppSettings.Preferences.GeneralSettings.RestoreLayout = this.highlightingCommand.Checked;
+		telvevik.Registry.SetBoolean(ResourceStringLoader.GetString(-1425464688), ResourceStringLoader.GetString(-1425472052), this.highlightingCommand.Checked);
+		this.ScriptEditor.SetHighlightingEnabled(!this.highlightingCommand.Checked);
 	}
 
 	#region View

@@ -40,7 +40,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdSettings = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdStartupOption = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdViewOptions = new Nevron.UI.WinForm.Controls.NCommand();
-        this.saveOnExitCommand = new Nevron.UI.WinForm.Controls.NCommand();
+        this.highlightingCommand = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdHerramientas = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdAdd = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdRemove = new Nevron.UI.WinForm.Controls.NCommand();
@@ -447,7 +447,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
             this.cmdShowLogTab,
             this.cmdSettings,
             this.cmdViewOptions,
-            this.saveOnExitCommand});
+            this.highlightingCommand});
         this.cmdVer.Properties.ShowArrowStyle = global::Nevron.UI.WinForm.Controls.ShowArrowStyle.Never;
         this.cmdVer.Properties.Style = global::Nevron.UI.WinForm.Controls.CommandStyle.TextOnly;
         this.cmdVer.Properties.Text = ResourceStringLoader.GetString(-1425466655);
@@ -611,11 +611,11 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.cmdViewOptions.Select += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Select);
         this.cmdViewOptions.Deselect += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.command_Deselect);
         // 
-        // saveOnExitCommand
+        // highlightingCommand
         // 
-        this.saveOnExitCommand.Checked = true;
-        this.saveOnExitCommand.Properties.Text = ResourceStringLoader.GetString(-1425472052);
-        this.saveOnExitCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.ToggleAutoSave);
+        this.highlightingCommand.Checked = true;
+        this.highlightingCommand.Properties.Text = ResourceStringLoader.GetString(-1425472052);
+        this.highlightingCommand.Click += new global::Nevron.UI.WinForm.Controls.CommandEventHandler(this.ToggleHighlighting);
         // 
         // cmdHerramientas
         // 
@@ -2238,7 +2238,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NCommand cmdSettings;
     internal Nevron.UI.WinForm.Controls.NCommand cmdStartupOption;
     internal Nevron.UI.WinForm.Controls.NCommand cmdViewOptions;
-    internal Nevron.UI.WinForm.Controls.NCommand saveOnExitCommand;
+    internal Nevron.UI.WinForm.Controls.NCommand highlightingCommand;
     internal Nevron.UI.WinForm.Controls.NCommand cmdHerramientas;
     internal Nevron.UI.WinForm.Controls.NCommand cmdAdd;
     internal Nevron.UI.WinForm.Controls.NCommand cmdRemove;

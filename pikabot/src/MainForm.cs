@@ -127,8 +127,8 @@ public sealed partial class MainForm : NForm
 	/// </summary>
 	private void frmPrincipal_Load(object sender, EventArgs e)
 	{
-		saveOnExitCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
-		ScriptEditor.SetHighlightingEnabled(!saveOnExitCommand.Checked);
+		highlightingCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
+		ScriptEditor.SetHighlightingEnabled(!highlightingCommand.Checked);
 		cmdStartupOption.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 		UpdateTrialBanner();
 		ClearResponses(null, null);

@@ -76,9 +76,9 @@ internal sealed class MainWindow : IDisposable
     /// </summary>
     public void PlainScript()
     {
-        if (Form.saveOnExitCommand.Checked)
+        if (Form.highlightingCommand.Checked)
         {
-            Click(Form.saveOnExitCommand);
+            Click(Form.highlightingCommand);
         }
     }
 

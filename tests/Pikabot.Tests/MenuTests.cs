@@ -227,16 +227,16 @@ public class MenuTests : IDisposable
         bool highlighting, startup;
         using (MainWindow window = new MainWindow())
         {
-            highlighting = window.Form.saveOnExitCommand.Checked;
+            highlighting = window.Form.highlightingCommand.Checked;
             startup = window.Form.cmdStartupOption.Checked;
-            window.Click(window.Form.saveOnExitCommand);
+            window.Click(window.Form.highlightingCommand);
             window.Click(window.Form.cmdStartupOption);
         }
         using (MainWindow window = new MainWindow())
         {
-            Assert.Equal(!highlighting, window.Form.saveOnExitCommand.Checked);
+            Assert.Equal(!highlighting, window.Form.highlightingCommand.Checked);
             Assert.Equal(!startup, window.Form.cmdStartupOption.Checked);
-            window.Click(window.Form.saveOnExitCommand);
+            window.Click(window.Form.highlightingCommand);
             window.Click(window.Form.cmdStartupOption);
         }
     }
