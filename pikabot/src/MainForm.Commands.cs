@@ -475,7 +475,7 @@ public sealed partial class MainForm : NForm
 		this.highlightingCommand.Checked = !this.highlightingCommand.Checked;
 		AppSettings.Preferences.GeneralSettings.RestoreLayout = this.highlightingCommand.Checked;
 		telvevik.Registry.SetBoolean(ResourceStringLoader.GetString(-1425464688), ResourceStringLoader.GetString(-1425472052), this.highlightingCommand.Checked);
-		this.ScriptEditor.SetHighlightingEnabled(!this.highlightingCommand.Checked);
+		this.ScriptEditor.SetHighlightingDisabled(!this.highlightingCommand.Checked);
 	}
 
 	#region View

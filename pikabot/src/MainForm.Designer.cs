@@ -1889,7 +1889,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.ScriptEditor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.ScriptEditor.SetText(string.Empty);
         this.ScriptEditor.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.ScriptEditor.SetHighlightingEnabled(false);
+        this.ScriptEditor.SetHighlightingDisabled(false);
         this.ScriptEditor.Location = new System.Drawing.Point(0, 0);
         this.ScriptEditor.Name = ResourceStringLoader.GetString(-1425470544);
         this.ScriptEditor.Padding = new System.Windows.Forms.Padding(50, 0, 0, 0);

@@ -128,7 +128,7 @@ public sealed partial class MainForm : NForm
 	private void frmPrincipal_Load(object sender, EventArgs e)
 	{
 		highlightingCommand.Checked = AppSettings.Preferences.GeneralSettings.RestoreLayout;
-		ScriptEditor.SetHighlightingEnabled(!highlightingCommand.Checked);
+		ScriptEditor.SetHighlightingDisabled(!highlightingCommand.Checked);
 		cmdStartupOption.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
 		UpdateTrialBanner();
 		ClearResponses(null, null);

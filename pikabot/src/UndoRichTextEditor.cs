@@ -73,7 +73,7 @@ public sealed class UndoRichTextEditor : UserControl
     /// content-changed.
     /// </summary>
     private bool __isOpenedForReading;
-    protected bool highlightingEnabled;
+    protected bool highlightingDisabled;
     private EventHandler __viewChanged;
     private EventHandler __entered;
     private EventHandler __left;
@@ -140,10 +140,10 @@ public sealed class UndoRichTextEditor : UserControl
         int selectionStart;
         int selectionLength;
         Point point;
-        // When IsHighlightingEnabled() returns true, the document is reset to the fixed header
+        // When IsHighlightingDisabled() returns true, the document is reset to the fixed header
         // with no colour runs, the plain text is put back, and the method returns without
         // scanning.
-        if (IsHighlightingEnabled())
+        if (IsHighlightingDisabled())
         {
             selectionStart = rtfBox.SelectionStart;
             selectionLength = rtfBox.SelectionLength;
@@ -652,16 +652,16 @@ public sealed class UndoRichTextEditor : UserControl
         this.__undos.Clear();
         this.__redos.Clear();
     }
-    public bool IsHighlightingEnabled()
+    public bool IsHighlightingDisabled()
     {
-        return highlightingEnabled;
+        return highlightingDisabled;
     }
     /// <summary>
     /// Re-runs Highlight at once so the new setting shows without waiting for an edit.
     /// </summary>
-    public void SetHighlightingEnabled(bool value)
+    public void SetHighlightingDisabled(bool value)
     {
-        highlightingEnabled = value;
+        highlightingDisabled = value;
         Highlight();
     }
     public long CaretLine()
