@@ -337,33 +337,33 @@ public sealed partial class MainForm : NForm
 			responses = this.Conditions;
 			if (@as == this.MoveToBottomButton)
 			{
-				this.ResponseEditorInstance.MoveConditionToBottom(selectedIndex);
+				this.TriggersView.MoveConditionToBottom(selectedIndex);
 			}
 			else
 			{
-				this.ResponseEditorInstance.MoveConditionToTop(selectedIndex);
+				this.TriggersView.MoveConditionToTop(selectedIndex);
 			}
 			break;
 		case 1:
 			responses = this.Effects;
 			if (@as == this.MoveToBottomButton)
 			{
-				this.ResponseEditorInstance.MoveEffectToBottom(selectedIndex);
+				this.TriggersView.MoveEffectToBottom(selectedIndex);
 			}
 			else
 			{
-				this.ResponseEditorInstance.MoveEffectToTop(selectedIndex);
+				this.TriggersView.MoveEffectToTop(selectedIndex);
 			}
 			break;
 		case 2:
 			responses = this.Variables;
 			if (@as == this.MoveToBottomButton)
 			{
-				this.ResponseEditorInstance.MoveVariableToBottom(selectedIndex);
+				this.TriggersView.MoveVariableToBottom(selectedIndex);
 			}
 			else
 			{
-				this.ResponseEditorInstance.MoveVariableToTop(selectedIndex);
+				this.TriggersView.MoveVariableToTop(selectedIndex);
 			}
 			break;
 		case 3:
@@ -698,7 +698,7 @@ public sealed partial class MainForm : NForm
 		case 2:
 			return this.VariablesView;
 		case 3:
-			return this.ResponseEditorInstance;
+			return this.TriggersView;
 		case 4:
 			return this.BotsView;
 		default:
@@ -765,7 +765,7 @@ public sealed partial class MainForm : NForm
 			this.ObjectCreated((telvevik.pikabot.botengine.variables.Variable)response);
 		}
 		this.ResponseList.SelectedIndex = collection.Count - 1;
-		this.ResponseEditorInstance.LoadCollection(collection);
+		this.TriggersView.LoadCollection(collection);
 		this.SetModified(true);
 		this.RefreshScriptText(null, null);
 		this.OnResponseAdded(this, collection.Count - 1, response.Name);
@@ -824,7 +824,7 @@ public sealed partial class MainForm : NForm
 		this.isReordering = false;
 		this.ResponseList.SelectedIndex = Math.Min(index, collection.Count - 1);
 		this.RefreshResponseEditor(@as, by);
-		this.ResponseEditorInstance.LoadCollection(collection);
+		this.TriggersView.LoadCollection(collection);
 		this.SetModified(true);
 		this.RefreshScriptText(null, null);
 		this.OnResponseRemoved(this, index, response.Name);

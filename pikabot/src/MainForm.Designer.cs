@@ -130,7 +130,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.VariablesView = new VariableEditor();
         this.TriggersTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx2 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
-        this.ResponseEditorInstance = new ConditionOwner();
+        this.TriggersView = new ConditionOwner();
         this.BotsTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.NGroupBoxEx5 = new Nevron.UI.WinForm.Controls.NGroupBoxEx();
         this.leftPanel = new Nevron.UI.WinForm.Controls.NUIPanel();
@@ -1711,7 +1711,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // NGroupBoxEx2
         // 
-        this.NGroupBoxEx2.Controls.Add(this.ResponseEditorInstance);
+        this.NGroupBoxEx2.Controls.Add(this.TriggersView);
         this.NGroupBoxEx2.Dock = global::System.Windows.Forms.DockStyle.Fill;
         this.NGroupBoxEx2.HeaderItem.Text = ResourceStringLoader.GetString(-1425471162);
         this.NGroupBoxEx2.Location = new System.Drawing.Point(0, 0);
@@ -1719,30 +1719,30 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.NGroupBoxEx2.Size = new System.Drawing.Size(663, 227);
         this.NGroupBoxEx2.TabIndex = 1;
         // 
-        // ResponseEditorInstance
+        // TriggersView
         // 
-        this.ResponseEditorInstance.SetConditions(null);
-        this.ResponseEditorInstance.Dock = global::System.Windows.Forms.DockStyle.Bottom;
-        this.ResponseEditorInstance.SetEffects(null);
-        this.ResponseEditorInstance.Enabled = false;
-        this.ResponseEditorInstance.Location = new System.Drawing.Point(1, 96);
-        this.ResponseEditorInstance.MaximumSize = new System.Drawing.Size(0, 125);
-        this.ResponseEditorInstance.MinimumSize = new System.Drawing.Size(590, 2);
-        this.ResponseEditorInstance.Name = ResourceStringLoader.GetString(-1425471184);
-        this.ResponseEditorInstance.SetResponse(null);
-        this.ResponseEditorInstance.Size = new System.Drawing.Size(656, 125);
-        this.ResponseEditorInstance.TabIndex = 2;
-        this.ResponseEditorInstance.SetVariables(null);
-        this.ResponseEditorInstance.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
-        this.ResponseEditorInstance.AddConditionChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
-        this.ResponseEditorInstance.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
-        this.ResponseEditorInstance.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
-        this.ResponseEditorInstance.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
-        this.ResponseEditorInstance.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
-        this.ResponseEditorInstance.AddEffectChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
-        this.ResponseEditorInstance.AddConditionHandler(new ConditionOwner.ConditionHandler(this.OnResponseEdited));
-        this.ResponseEditorInstance.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
-        this.ResponseEditorInstance.AddConditionRequestHandler(new ConditionOwner.ConditionHandler(this.OnResponseSelected));
+        this.TriggersView.SetConditions(null);
+        this.TriggersView.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+        this.TriggersView.SetEffects(null);
+        this.TriggersView.Enabled = false;
+        this.TriggersView.Location = new System.Drawing.Point(1, 96);
+        this.TriggersView.MaximumSize = new System.Drawing.Size(0, 125);
+        this.TriggersView.MinimumSize = new System.Drawing.Size(590, 2);
+        this.TriggersView.Name = ResourceStringLoader.GetString(-1425471184);
+        this.TriggersView.SetResponse(null);
+        this.TriggersView.Size = new System.Drawing.Size(656, 125);
+        this.TriggersView.TabIndex = 2;
+        this.TriggersView.SetVariables(null);
+        this.TriggersView.AddEnteredHandler(new System.EventHandler(this.UpdateEditMenu));
+        this.TriggersView.AddConditionChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.TriggersView.AddKeyUpHandler(new global::System.Windows.Forms.KeyEventHandler(this.OnKeyUp));
+        this.TriggersView.AddItemRemovedHandler(new ResponseEditorBase.ItemRemovedHandler(this.OnUpdateObjectSelection));
+        this.TriggersView.AddLeftHandler(new System.EventHandler(this.DisableEditMenu));
+        this.TriggersView.AddItemAddedHandler(new ResponseEditorBase.ItemAddedHandler(this.OnUpdateObjectSelection));
+        this.TriggersView.AddEffectChangedHandler(new ResponseEditorBase.ItemChangedHandler(this.OnUpdateObjectSelection));
+        this.TriggersView.AddConditionHandler(new ConditionOwner.ConditionHandler(this.OnResponseEdited));
+        this.TriggersView.AddDataChangedHandler(new System.EventHandler(this.OnEditorDataChanged));
+        this.TriggersView.AddConditionRequestHandler(new ConditionOwner.ConditionHandler(this.OnResponseSelected));
         // 
         // BotsTab
         // 
@@ -2328,7 +2328,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal VariableEditor VariablesView;
     internal Nevron.UI.WinForm.Controls.NTabPage TriggersTab;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx2;
-    internal ConditionOwner ResponseEditorInstance;
+    internal ConditionOwner TriggersView;
     internal Nevron.UI.WinForm.Controls.NTabPage BotsTab;
     internal Nevron.UI.WinForm.Controls.NGroupBoxEx NGroupBoxEx5;
     internal Nevron.UI.WinForm.Controls.NUIPanel leftPanel;

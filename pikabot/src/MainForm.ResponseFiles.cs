@@ -651,7 +651,7 @@ public sealed partial class MainForm : NForm
         // so no view keeps pointing into the previous collections.
         ConditionsView.SetResponse(null);
         EffectsView.SetResponse(null);
-        ResponseEditorInstance.SetResponse(null);
+        TriggersView.SetResponse(null);
         VariablesView.SetResponse(null);
         BotsView.SetResponse(null);
         BotGroupsView.SetResponse(null);
@@ -686,9 +686,9 @@ public sealed partial class MainForm : NForm
 
 
 
-            ResponseEditorInstance.LoadCollection(Conditions);
-            ResponseEditorInstance.LoadCollection(Effects);
-            ResponseEditorInstance.LoadCollection(Variables);
+            TriggersView.LoadCollection(Conditions);
+            TriggersView.LoadCollection(Effects);
+            TriggersView.LoadCollection(Variables);
 
             UpdateResponseView(null, null);
 

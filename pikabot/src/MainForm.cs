@@ -75,7 +75,7 @@ public sealed partial class MainForm : NForm
 		notyIcon.DoubleClick += ToggleMinimizeToTray;
 		JoinEngine();
 		Panel1.Resize += ResizeListPanel;
-		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, EffectsView, VariablesView, ResponseEditorInstance, BotsView, BotGroupsView })
+		foreach (ResponseEditorBase editor in new ResponseEditorBase[] { ConditionsView, EffectsView, VariablesView, TriggersView, BotsView, BotGroupsView })
 		{
 			editor.AddRenameHandler(ValidateItemName);
 		}
@@ -109,15 +109,15 @@ public sealed partial class MainForm : NForm
 		ConditionsView.SetConditions(Conditions);
 		ConditionsView.SetTriggers(triggers);
 		ConditionsView.SetBotGroups(botGroups);
-		ConditionsView.SetConditionOwner(ResponseEditorInstance);
+		ConditionsView.SetConditionOwner(TriggersView);
 		EffectsView.SetEffects(Effects);
 		EffectsView.SetTriggers(triggers);
-		EffectsView.SetConditionOwner(ResponseEditorInstance);
+		EffectsView.SetConditionOwner(TriggersView);
 		VariablesView.SetVariables(Variables);
-		VariablesView.SetOwner(ResponseEditorInstance);
-		ResponseEditorInstance.SetConditions(Conditions);
-		ResponseEditorInstance.SetEffects(Effects);
-		ResponseEditorInstance.SetVariables(Variables);
+		VariablesView.SetOwner(TriggersView);
+		TriggersView.SetConditions(Conditions);
+		TriggersView.SetEffects(Effects);
+		TriggersView.SetVariables(Variables);
 		BotGroupsView.SetBotCollection(Bots);
 	}
 
@@ -623,7 +623,7 @@ public sealed partial class MainForm : NForm
 	}
 
 	/// <summary>
-	/// Swaps two rows on the active tab. On tabs 0 to 2 the shared ResponseEditorInstance is told
+	/// Swaps two rows on the active tab. On tabs 0 to 2 the shared TriggersView is told
 	/// to swap too, using indices one higher. List rows 2 and 3 become editor positions 3 and 4.
 	/// </summary>
 	private void SwapSelectedResponses(int x, int o)
@@ -632,15 +632,15 @@ public sealed partial class MainForm : NForm
 		{
 			case 0:
 				SwapResponseAt(Conditions, x, o);
-				ResponseEditorInstance.SwapConditions(x + 1, o + 1);
+				TriggersView.SwapConditions(x + 1, o + 1);
 				break;
 			case 1:
 				SwapResponseAt(Effects, x, o);
-				ResponseEditorInstance.SwapEffects(x + 1, o + 1);
+				TriggersView.SwapEffects(x + 1, o + 1);
 				break;
 			case 2:
 				SwapResponseAt(Variables, x, o);
-				ResponseEditorInstance.SwapVariables(x + 1, o + 1);
+				TriggersView.SwapVariables(x + 1, o + 1);
 				break;
 			case 3:
 				SwapResponseAt(triggers, x, o);
@@ -714,7 +714,7 @@ public sealed partial class MainForm : NForm
 			case 3:
 				b = GetSelectedTrigger();
 				SelectedTriggerIndex = ResponseList.SelectedIndex;
-				a = ResponseEditorInstance;
+				a = TriggersView;
 				break;
 			case 4:
 				b = GetSelectedBot();

@@ -21,7 +21,7 @@ public class ListTests
             case 0: return form.ConditionsView.NameBox;
             case 1: return form.EffectsView.NameBox;
             case 2: return (TextBox)MainWindow.Field(form.VariablesView, "_eleName");
-            case 3: return form.ResponseEditorInstance.NameBox;
+            case 3: return form.TriggersView.NameBox;
             case 4: return form.BotsView.NameBox;
             default: return form.BotGroupsView.nameTextBox;
         }
@@ -84,10 +84,10 @@ public class ListTests
             window.Click(form.cmdAdd);
             window.Click(form.cmdAdd);
             string name = form.triggers[1].Name;
-            form.ResponseEditorInstance.NameBox.Text = string.Empty;
+            form.TriggersView.NameBox.Text = string.Empty;
             Assert.Equal(name, form.triggers[1].Name);
-            Assert.Equal(name, form.ResponseEditorInstance.NameBox.Text);
-            Assert.Equal(1, MainWindow.Answer(DialogResult.OK, () => form.ResponseEditorInstance.NameBox.Text = form.triggers[0].Name));
+            Assert.Equal(name, form.TriggersView.NameBox.Text);
+            Assert.Equal(1, MainWindow.Answer(DialogResult.OK, () => form.TriggersView.NameBox.Text = form.triggers[0].Name));
             Assert.Equal(name, form.triggers[1].Name);
         }
     }
@@ -169,9 +169,9 @@ trigger ""Greet"" = on [ conditions [ ""In group"" ] effects [ ] ]
             window.Click(form.cmdShowConditionsPage);
             window.Click(form.cmdAdd);
             Response first = form.Conditions[0];
-            ComboBox choice = form.ResponseEditorInstance.ConditionChoice;
+            ComboBox choice = form.TriggersView.ConditionChoice;
             Assert.Equal(first.Name, choice.GetItemText(choice.Items[1]));
-            form.ResponseEditorInstance.SetResponse(form.triggers[0]);
+            form.TriggersView.SetResponse(form.triggers[0]);
             ((Trigger)form.triggers[0]).ConStatements.Add(new Trigger.ConditionStatement((telvevik.pikabot.botengine.conditions.Condition)first));
 
             NCommandCollection types = ((NContextMenu)MainWindow.Field(form.ConditionsView, "ContextMenus")).Commands;
