@@ -96,12 +96,12 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddEffectsChanged(ActionCallback handler)
     {
-        EffectsChanged += handler;
+        ConditionRenamed += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveEffectsChanged(ActionCallback handler)
     {
-        EffectsChanged -= handler;
+        ConditionRenamed -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddTriggersChanged(ActionCallback handler)
@@ -158,22 +158,22 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddBotAdded(ActionCallback handler)
     {
-        VariableAdded += handler;
+        VariableRenamed += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveBotAdded(ActionCallback handler)
     {
-        VariableAdded -= handler;
+        VariableRenamed -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddBotGroupChanged(ActionCallback handler)
     {
-        VariableRemoved += handler;
+        TriggerRenamed += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveBotGroupChanged(ActionCallback handler)
     {
-        VariableRemoved -= handler;
+        TriggerRenamed -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddResponseSelected(ActionCallback handler)
@@ -240,12 +240,12 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddTitleChanged(ActionCallback handler)
     {
-        BotGroupChanged += handler;
+        BotGroupRenamed += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveTitleChanged(ActionCallback handler)
     {
-        BotGroupChanged -= handler;
+        BotGroupRenamed -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddBotGroupAdded(ActionCallback handler)

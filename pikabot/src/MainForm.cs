@@ -58,9 +58,9 @@ public sealed partial class MainForm : NForm
 		stopCallback, responsesTabCallback, codeTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
 		botGroupsTabCallback, logTabCallback, updateCallback, errorCallback, warningCallback, infoCallback, progressCallback,
 		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
-		EffectsChanged, TriggersChanged, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableAdded, VariableRemoved, BotAdded,
-		BotGroupChanged, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
-		DescriptionChanged, TitleChanged, EffectEdited, BotListRenamed;
+		ConditionRenamed, TriggersChanged, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableRenamed, TriggerRenamed, BotRenamed,
+		BotGroupRenamed, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
+		DescriptionChanged, TitleChanged, EffectEdited, EffectRenamed;
 
 	public MainForm()
 	{
@@ -351,42 +351,42 @@ public sealed partial class MainForm : NForm
 		isReordering = false;
 		if ((a.GetType() == typeof(ConditionEditor)))
 		{
-			if ((EffectsChanged != null))
+			if ((ConditionRenamed != null))
 			{
-				EffectsChanged(b);
+				ConditionRenamed(b);
 			}
 		}
 		else if ((a.GetType() == typeof(BotListControl)))
 		{
-			if ((BotListRenamed != null))
+			if ((EffectRenamed != null))
 			{
-				BotListRenamed(b);
+				EffectRenamed(b);
 			}
 		}
 		else if ((a.GetType() == typeof(VariableEditor)))
 		{
-			if ((VariableAdded != null))
+			if ((VariableRenamed != null))
 			{
-				VariableAdded(b);
+				VariableRenamed(b);
 			}
 		}
 		else if ((a.GetType() == typeof(ConditionOwner)))
 		{
-			if ((VariableRemoved != null))
+			if ((TriggerRenamed != null))
 			{
-				VariableRemoved(b);
+				TriggerRenamed(b);
 			}
 		}
 		else if ((a.GetType() == typeof(NameEditor)))
 		{
-			if ((BotAdded != null))
+			if ((BotRenamed != null))
 			{
-				BotAdded(b);
+				BotRenamed(b);
 			}
 		}
-		else if (((a.GetType() == typeof(BotMembershipEditor)) & (BotGroupChanged != null)))
+		else if (((a.GetType() == typeof(BotMembershipEditor)) & (BotGroupRenamed != null)))
 		{
-			BotGroupChanged(b);
+			BotGroupRenamed(b);
 		}
 	}
 
