@@ -106,12 +106,12 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddTriggersChanged(ActionCallback handler)
     {
-        TriggersChanged += handler;
+        ConditionEdited += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveTriggersChanged(ActionCallback handler)
     {
-        TriggersChanged -= handler;
+        ConditionEdited -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddResponseAdded(ActionCallback handler)

@@ -58,7 +58,7 @@ public sealed partial class MainForm : NForm
 		stopCallback, responsesTabCallback, codeTabCallback, effectsTabCallback, variablesTabCallback, botsTabCallback,
 		botGroupsTabCallback, logTabCallback, updateCallback, errorCallback, warningCallback, infoCallback, progressCallback,
 		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
-		ConditionRenamed, TriggersChanged, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableRenamed, TriggerRenamed, BotRenamed,
+		ConditionRenamed, ConditionEdited, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableRenamed, TriggerRenamed, BotRenamed,
 		BotGroupRenamed, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
 		DescriptionChanged, TitleChanged, EffectEdited, EffectRenamed;
 
@@ -312,14 +312,14 @@ public sealed partial class MainForm : NForm
 
 	/// <summary>
 	/// Writes the edited condition into the slot of the list's selected row, so a row must be
-	/// selected. TriggersChanged then receives the condition's text.
+	/// selected. ConditionEdited then receives the condition's text.
 	/// </summary>
 	private void SetCondition(object a, telvevik.pikabot.botengine.conditions.Condition b)
 	{
 		Conditions[ResponseList.SelectedIndex] = b;
-		if ((TriggersChanged != null))
+		if ((ConditionEdited != null))
 		{
-			TriggersChanged(b.ToString());
+			ConditionEdited(b.ToString());
 		}
 	}
 
