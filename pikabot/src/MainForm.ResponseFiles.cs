@@ -250,12 +250,12 @@ public sealed partial class MainForm : NForm
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddBotGroupAdded(ActionCallback handler)
     {
-        DescriptionChanged += handler;
+        BotSelected += handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveBotGroupAdded(ActionCallback handler)
     {
-        DescriptionChanged -= handler;
+        BotSelected -= handler;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddFileNameChanged(ActionCallback handler)
@@ -303,18 +303,18 @@ public sealed partial class MainForm : NForm
         object sender,
         string s)
     {
-        if (DescriptionChanged != null)
+        if (BotSelected != null)
         {
-            DescriptionChanged(s);
+            BotSelected(s);
         }
     }
     private void OnItemDeselected(
         object sender,
         string s)
     {
-        if (TitleChanged != null)
+        if (BotDeselected != null)
         {
-            TitleChanged(s);
+            BotDeselected(s);
         }
     }
 

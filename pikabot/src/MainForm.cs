@@ -60,7 +60,7 @@ public sealed partial class MainForm : NForm
 		completedCallback, StateChanged, EngineStarted, EngineStopped, ResponsesLoaded, ResponsesCleared, ConditionsChanged,
 		ConditionRenamed, ConditionEdited, ResponseAdded, ResponseRemoved, responseRemovedCallback, variableAddedCallback, VariableRenamed, TriggerRenamed, BotRenamed,
 		BotGroupRenamed, ResponseSelected, ResponseEdited, DirtyChanged, StatusMessageChanged, ErrorMessageChanged,
-		DescriptionChanged, TitleChanged, EffectEdited, EffectRenamed;
+		BotSelected, BotDeselected, EffectEdited, EffectRenamed;
 
 	public MainForm()
 	{
