@@ -7,7 +7,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         components = new System.ComponentModel.Container();
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
         this.notyIcon = new System.Windows.Forms.NotifyIcon(components);
-        this.cobxNot = new Nevron.UI.WinForm.Controls.NPopupNotify();
+        this.popupNotify = new Nevron.UI.WinForm.Controls.NPopupNotify();
         this.cmdArchivo = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdNuevo = new Nevron.UI.WinForm.Controls.NCommand();
         this.cmdAbrir = new Nevron.UI.WinForm.Controls.NCommand();
@@ -221,24 +221,24 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.notyIcon.Text = ResourceStringLoader.GetString(-1425465413);
         this.notyIcon.Visible = true;
         // 
-        // cobxNot
+        // popupNotify
         // 
-        this.cobxNot.Caption.ButtonsAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-        this.cobxNot.Caption.ButtonSize = new global::Nevron.GraphicsCore.NSize(15, 15);
-        this.cobxNot.Caption.ButtonsMargins = new global::Nevron.UI.NPadding(0, 0, 0, 0);
-        this.cobxNot.Caption.ButtonSpacing = 1;
-        this.cobxNot.Caption.CaptionStyle = global::Nevron.UI.CaptionStyle.StyleX3;
-        ((Nevron.UI.NBoundableElement)(this.cobxNot.Caption.Content)).AutoSizeMask = global::Nevron.UI.AutoSizeMask.None;
-        ((Nevron.UI.NKeyboardInputElement)(this.cobxNot.Caption.Content)).KeyboardInputEnabled = false;
-        ((Nevron.UI.NMouseInputElement)(this.cobxNot.Caption.Content)).MouseInputEnabled = false;
-        ((Nevron.UI.NThemableElement)(this.cobxNot.Caption.Content)).Style.TextFillStyle = new global::Nevron.GraphicsCore.NColorFillStyle(new global::Nevron.GraphicsCore.NArgbColor(System.Byte.MaxValue, System.Byte.MaxValue, System.Byte.MaxValue, System.Byte.MaxValue));
-        this.cobxNot.Caption.Content.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-        this.cobxNot.Caption.Content.TreatAsOneEntity = false;
-        this.cobxNot.Caption.DefaultItemStyle = global::Nevron.UI.ItemStyle.Caption;
-        this.cobxNot.Caption.ItemLayout = global::Nevron.UI.ToolStrips.ItemLayout.FitToContainer;
-        this.cobxNot.Caption.ItemSize = new global::Nevron.GraphicsCore.NSize(0, 0);
-        ((Nevron.UI.NUIElement)(this.cobxNot.Content)).Padding = new global::Nevron.UI.NPadding(4);
-        this.cobxNot.ShapeTransparentColor = global::System.Drawing.Color.Empty;
+        this.popupNotify.Caption.ButtonsAlign = global::System.Drawing.ContentAlignment.MiddleRight;
+        this.popupNotify.Caption.ButtonSize = new global::Nevron.GraphicsCore.NSize(15, 15);
+        this.popupNotify.Caption.ButtonsMargins = new global::Nevron.UI.NPadding(0, 0, 0, 0);
+        this.popupNotify.Caption.ButtonSpacing = 1;
+        this.popupNotify.Caption.CaptionStyle = global::Nevron.UI.CaptionStyle.StyleX3;
+        ((Nevron.UI.NBoundableElement)(this.popupNotify.Caption.Content)).AutoSizeMask = global::Nevron.UI.AutoSizeMask.None;
+        ((Nevron.UI.NKeyboardInputElement)(this.popupNotify.Caption.Content)).KeyboardInputEnabled = false;
+        ((Nevron.UI.NMouseInputElement)(this.popupNotify.Caption.Content)).MouseInputEnabled = false;
+        ((Nevron.UI.NThemableElement)(this.popupNotify.Caption.Content)).Style.TextFillStyle = new global::Nevron.GraphicsCore.NColorFillStyle(new global::Nevron.GraphicsCore.NArgbColor(System.Byte.MaxValue, System.Byte.MaxValue, System.Byte.MaxValue, System.Byte.MaxValue));
+        this.popupNotify.Caption.Content.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
+        this.popupNotify.Caption.Content.TreatAsOneEntity = false;
+        this.popupNotify.Caption.DefaultItemStyle = global::Nevron.UI.ItemStyle.Caption;
+        this.popupNotify.Caption.ItemLayout = global::Nevron.UI.ToolStrips.ItemLayout.FitToContainer;
+        this.popupNotify.Caption.ItemSize = new global::Nevron.GraphicsCore.NSize(0, 0);
+        ((Nevron.UI.NUIElement)(this.popupNotify.Content)).Padding = new global::Nevron.UI.NPadding(4);
+        this.popupNotify.ShapeTransparentColor = global::System.Drawing.Color.Empty;
         // 
         // cmdArchivo
         // 
@@ -2205,7 +2205,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
 
     private System.ComponentModel.IContainer components;
     internal System.Windows.Forms.NotifyIcon notyIcon;
-    internal Nevron.UI.WinForm.Controls.NPopupNotify cobxNot;
+    internal Nevron.UI.WinForm.Controls.NPopupNotify popupNotify;
     internal Nevron.UI.WinForm.Controls.NCommand cmdArchivo;
     internal Nevron.UI.WinForm.Controls.NCommand cmdNuevo;
     internal Nevron.UI.WinForm.Controls.NCommand cmdAbrir;
