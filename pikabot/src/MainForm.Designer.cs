@@ -108,7 +108,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainTabs = new Nevron.UI.WinForm.Controls.NTabControl();
         this.ResponsesTab = new Nevron.UI.WinForm.Controls.NTabPage();
         this.MainSplitContainer = new System.Windows.Forms.SplitContainer();
-        this.NSpliter2 = new System.Windows.Forms.SplitContainer();
+        this.ListSplitContainer = new System.Windows.Forms.SplitContainer();
         this.ResponseList = new Nevron.UI.WinForm.Controls.NListBox();
         this.Panel2 = new System.Windows.Forms.Panel();
         this.Panel1 = new System.Windows.Forms.Panel();
@@ -177,9 +177,9 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainSplitContainer.Panel1.SuspendLayout();
         this.MainSplitContainer.Panel2.SuspendLayout();
         this.MainSplitContainer.SuspendLayout();
-        this.NSpliter2.Panel1.SuspendLayout();
-        this.NSpliter2.Panel2.SuspendLayout();
-        this.NSpliter2.SuspendLayout();
+        this.ListSplitContainer.Panel1.SuspendLayout();
+        this.ListSplitContainer.Panel2.SuspendLayout();
+        this.ListSplitContainer.SuspendLayout();
         this.Panel2.SuspendLayout();
         this.Panel1.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBox1)).BeginInit();
@@ -1425,7 +1425,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         // 
         // MainSplitContainer.Panel1
         // 
-        this.MainSplitContainer.Panel1.Controls.Add(this.NSpliter2);
+        this.MainSplitContainer.Panel1.Controls.Add(this.ListSplitContainer);
         // 
         // MainSplitContainer.Panel2
         // 
@@ -1434,23 +1434,23 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainSplitContainer.SplitterDistance = 116;
         this.MainSplitContainer.TabIndex = 0;
         // 
-        // NSpliter2
+        // ListSplitContainer
         // 
-        this.NSpliter2.Dock = global::System.Windows.Forms.DockStyle.Fill;
-        this.NSpliter2.Location = new System.Drawing.Point(0, 0);
-        this.NSpliter2.Name = ResourceStringLoader.GetString(-1425469610);
+        this.ListSplitContainer.Dock = global::System.Windows.Forms.DockStyle.Fill;
+        this.ListSplitContainer.Location = new System.Drawing.Point(0, 0);
+        this.ListSplitContainer.Name = ResourceStringLoader.GetString(-1425469610);
         // 
-        // NSpliter2.Panel1
+        // ListSplitContainer.Panel1
         // 
-        this.NSpliter2.Panel1.Controls.Add(this.ResponseList);
-        this.NSpliter2.Panel1.Controls.Add(this.Panel2);
+        this.ListSplitContainer.Panel1.Controls.Add(this.ResponseList);
+        this.ListSplitContainer.Panel1.Controls.Add(this.Panel2);
         // 
-        // NSpliter2.Panel2
+        // ListSplitContainer.Panel2
         // 
-        this.NSpliter2.Panel2.Controls.Add(this.NGroupBox1);
-        this.NSpliter2.Size = new System.Drawing.Size(671, 116);
-        this.NSpliter2.SplitterDistance = 222;
-        this.NSpliter2.TabIndex = 0;
+        this.ListSplitContainer.Panel2.Controls.Add(this.NGroupBox1);
+        this.ListSplitContainer.Size = new System.Drawing.Size(671, 116);
+        this.ListSplitContainer.SplitterDistance = 222;
+        this.ListSplitContainer.TabIndex = 0;
         // 
         // ResponseList
         // 
@@ -2153,9 +2153,9 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
         this.MainSplitContainer.Panel1.ResumeLayout(false);
         this.MainSplitContainer.Panel2.ResumeLayout(false);
         this.MainSplitContainer.ResumeLayout(false);
-        this.NSpliter2.Panel1.ResumeLayout(false);
-        this.NSpliter2.Panel2.ResumeLayout(false);
-        this.NSpliter2.ResumeLayout(false);
+        this.ListSplitContainer.Panel1.ResumeLayout(false);
+        this.ListSplitContainer.Panel2.ResumeLayout(false);
+        this.ListSplitContainer.ResumeLayout(false);
         this.Panel2.ResumeLayout(false);
         this.Panel1.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.NGroupBox1)).EndInit();
@@ -2306,7 +2306,7 @@ public sealed partial class MainForm : global::Nevron.UI.WinForm.Controls.NForm
     internal Nevron.UI.WinForm.Controls.NTabControl MainTabs;
     internal Nevron.UI.WinForm.Controls.NTabPage ResponsesTab;
     internal System.Windows.Forms.SplitContainer MainSplitContainer;
-    internal System.Windows.Forms.SplitContainer NSpliter2;
+    internal System.Windows.Forms.SplitContainer ListSplitContainer;
     internal Nevron.UI.WinForm.Controls.NListBox ResponseList;
     internal System.Windows.Forms.Panel Panel2;
     internal System.Windows.Forms.Panel Panel1;
