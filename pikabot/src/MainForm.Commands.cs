@@ -37,7 +37,7 @@ public sealed partial class MainForm : NForm
 
 	public delegate void ActionCallback(object data);
 
-	private void ResetAfterStop(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ResetAfterStop(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// The whole form stays disabled while panels and commands are switched, so no input
 		// arrives mid-reset. It is re-enabled only after the engine has stopped and Run is the
@@ -71,7 +71,7 @@ public sealed partial class MainForm : NForm
 		this.leftPanel.Enabled = true;
 		this.BotEngine.Stop();
 		this.ScriptEditor.SetEditableAppearance();
-		this.ToggleFindReplace(@as, by);
+		this.ToggleFindReplace(sender, e);
 		this.SetCommandEnabled(MenuCommand.Pause, false);
 		this.SetCommandEnabled(MenuCommand.Stop, false);
 		this.SetCommandEnabled(MenuCommand.Restart, false);
@@ -94,18 +94,18 @@ public sealed partial class MainForm : NForm
 		this.ShowStatus(ResourceStringLoader.GetString(-1425464591));
 	}
 
-	private void StopAndReset(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void StopAndReset(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// Restart is a full stop-and-reset followed by a fresh run, so the engine never restarts
 		// with leftover action labels or panel state.
-		this.ResetAfterStop(@as, by);
-		this.RunEngine(@as, by);
+		this.ResetAfterStop(sender, e);
+		this.RunEngine(sender, e);
 	}
 
-	private void ActionButtonClicked(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ActionButtonClicked(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		string a = string.Empty;
-		Nevron.UI.WinForm.Controls.NCommand nCommand = (Nevron.UI.WinForm.Controls.NCommand)@as;
+		Nevron.UI.WinForm.Controls.NCommand nCommand = (Nevron.UI.WinForm.Controls.NCommand)sender;
 		a = nCommand.Properties.Text;
 		// Takes element 1 of the caption split on the action prefix. For the caption prefix plus
 		// "3" this yields "3", and engine action 3 fires. Convert.ToInt32 throws FormatException
@@ -113,7 +113,7 @@ public sealed partial class MainForm : NForm
 		this.BotEngine.ActionButtonClick(Convert.ToInt32(telvevik.Core.Split(a, ResourceStringLoader.GetString(-1425459279))[1]));
 	}
 
-	private void StartResponseLoad(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void StartResponseLoad(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// The two loaders differ only in the boolean passed to LoadRemoteResponses: false here,
 		// true for reload. Each call replaces the workerThread reference.
@@ -121,13 +121,13 @@ public sealed partial class MainForm : NForm
 		this.workerThread.Start(false);
 	}
 
-	private void StartResponseReload(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void StartResponseReload(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.workerThread = new Thread(new ParameterizedThreadStart(this.LoadRemoteResponses));
 		this.workerThread.Start(true);
 	}
 
-	private void ShowLogWindow(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ShowLogWindow(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// A closed form is disposed and cannot be shown again, so a new Catalog is created when
 		// the old one is missing or disposed. Otherwise the existing window is reused.
@@ -142,7 +142,7 @@ public sealed partial class MainForm : NForm
 		Program.Library.Show(this);
 	}
 
-	private void ImportResponseFile(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ImportResponseFile(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// Import replaces every collection the engine reads, so it is refused unless the engine is
 		// fully stopped.
@@ -159,7 +159,7 @@ public sealed partial class MainForm : NForm
 			switch (dialogResult)
 			{
 			case DialogResult.Yes:
-				this.SaveResponseFile(@as, by);
+				this.SaveResponseFile(sender, e);
 				if (this.HasUnsavedChanges())
 				{
 					return;
@@ -182,7 +182,7 @@ public sealed partial class MainForm : NForm
 				MessageBox.Show(ex.Message, ResourceStringLoader.GetString(-1425463719), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			this.ClearResponses(null, by);
+			this.ClearResponses(null, e);
 			AppSettings.FileName = string.Empty;
 			// The form is disabled while the importer fills the condition, effect, trigger,
 			// variable, bot and group collections, which it receives by ref.
@@ -193,13 +193,13 @@ public sealed partial class MainForm : NForm
 			// Imported content has not been written to a response file yet, so the document is
 			// marked modified.
 			this.SetModified(true);
-			this.RefreshScriptText(@as, by);
-			this.RefreshResponseEditor(@as, by);
-			this.UpdateResponseView(@as, by);
+			this.RefreshScriptText(sender, e);
+			this.RefreshResponseEditor(sender, e);
+			this.UpdateResponseView(sender, e);
 		}
 	}
 
-	private void StartBotWorker(object @as, EventArgs by)
+	private void StartBotWorker(object sender, EventArgs e)
 	{
 		// CancelAsync only requests cancellation. If the worker is still busy, RunWorkerAsync
 		// throws InvalidOperationException and the timer starts again, so the text is compiled
@@ -219,11 +219,11 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void LoadResponsesWorker(object @as, DoWorkEventArgs by)
+	private void LoadResponsesWorker(object sender, DoWorkEventArgs e)
 	{
 		// Compiles on the worker thread. Invoke then runs LoadResponses on the UI thread and
 		// blocks this thread until it returns.
-		telvevik.pikabot.botengine.ResponseFile.CompileError result = telvevik.pikabot.botengine.Responses.Load(this.GetParentWindow(), by.Argument.ToString(), this.CurrentResponseInfo, telvevik.pikabot.botengine.Responses.ResponseFileFormat.Client, this.UiInvoker);
+		telvevik.pikabot.botengine.ResponseFile.CompileError result = telvevik.pikabot.botengine.Responses.Load(this.GetParentWindow(), e.Argument.ToString(), this.CurrentResponseInfo, telvevik.pikabot.botengine.Responses.ResponseFileFormat.Client, this.UiInvoker);
 		MainForm.ResponseLoadHandler @do = new MainForm.ResponseLoadHandler(this.LoadResponses);
 		object[] args = new object[]
 		{
@@ -232,7 +232,7 @@ public sealed partial class MainForm : NForm
 		base.Invoke(@do, args);
 	}
 
-	private void OnMainTabChanged(object @as, EventArgs by)
+	private void OnMainTabChanged(object sender, EventArgs e)
 	{
 		// Index 0 shows EditCommand only when the inner tab is Conditions or Effects, and hides
 		// the two status panels. Index 1 hides EditCommand and shows the panels. Other indexes
@@ -324,7 +324,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void MoveResponse(object @as, EventArgs by)
+	private void MoveResponse(object sender, EventArgs e)
 	{
 		int selectedIndex = this.ResponseList.SelectedIndex;
 		telvevik.pikabot.botengine.Responses responses = null;
@@ -335,7 +335,7 @@ public sealed partial class MainForm : NForm
 		{
 		case 0:
 			responses = this.Conditions;
-			if (@as == this.MoveToBottomButton)
+			if (sender == this.MoveToBottomButton)
 			{
 				this.TriggersView.MoveConditionToBottom(selectedIndex);
 			}
@@ -346,7 +346,7 @@ public sealed partial class MainForm : NForm
 			break;
 		case 1:
 			responses = this.Effects;
-			if (@as == this.MoveToBottomButton)
+			if (sender == this.MoveToBottomButton)
 			{
 				this.TriggersView.MoveEffectToBottom(selectedIndex);
 			}
@@ -357,7 +357,7 @@ public sealed partial class MainForm : NForm
 			break;
 		case 2:
 			responses = this.Variables;
-			if (@as == this.MoveToBottomButton)
+			if (sender == this.MoveToBottomButton)
 			{
 				this.TriggersView.MoveVariableToBottom(selectedIndex);
 			}
@@ -385,7 +385,7 @@ public sealed partial class MainForm : NForm
 		this.isReordering = true;
 		object value2 = this.ResponseList.Items[selectedIndex];
 		this.ResponseList.Items.RemoveAt(selectedIndex);
-		if (@as == this.MoveToBottomButton)
+		if (sender == this.MoveToBottomButton)
 		{
 			this.ResponseList.Items.Add(value2);
 			responses.Add(value);
@@ -396,11 +396,11 @@ public sealed partial class MainForm : NForm
 			responses.Insert(0, value);
 		}
 		this.isReordering = false;
-		this.ResponseList.SelectedIndex = ((@as == this.MoveToBottomButton) ? (this.ResponseList.Items.Count - 1) : 0);
-		this.OnEditorDataChanged(@as, by);
+		this.ResponseList.SelectedIndex = ((sender == this.MoveToBottomButton) ? (this.ResponseList.Items.Count - 1) : 0);
+		this.OnEditorDataChanged(sender, e);
 	}
 
-	private void LoadLastFile(object @as, EventArgs by)
+	private void LoadLastFile(object sender, EventArgs e)
 	{
 		// The last path is read from the registry only when the OpenLastFile flag is set. The
 		// engine starts automatically only when AutoRun is set and cmdRunEngine is enabled
@@ -413,7 +413,7 @@ public sealed partial class MainForm : NForm
 				this.OpenResponseFile(text);
 				if (AppSettings.Preferences.FeatureFlags.AutoRun && this.cmdRunEngine.Enabled)
 				{
-					this.RunEngine(@as, null);
+					this.RunEngine(sender, null);
 				}
 			}
 		}
@@ -422,53 +422,53 @@ public sealed partial class MainForm : NForm
 		Program.SplashWindow = null;
 	}
 
-	private void OnKeyShortcut(object @as, KeyEventArgs by)
+	private void OnKeyShortcut(object sender, KeyEventArgs e)
 	{
 		// The key handler panel sees every key first. Function keys are mapped only when no
 		// modifier is held, and F9 starts the engine directly.
-		this.keyHandlerPanel.HandleKeyDown(@as, by);
-		if (by.Modifiers == Keys.None)
+		this.keyHandlerPanel.HandleKeyDown(sender, e);
+		if (e.Modifiers == Keys.None)
 		{
-			switch (by.KeyCode)
+			switch (e.KeyCode)
 			{
 			case Keys.F2:
-				this.showResponsesTab_Click(@as, null);
+				this.showResponsesTab_Click(sender, null);
 				break;
 			case Keys.F3:
-				this.showCodeTab_Click(@as, null);
+				this.showCodeTab_Click(sender, null);
 				break;
 			case Keys.F4:
-				this.showEffectsTab_Click(@as, null);
+				this.showEffectsTab_Click(sender, null);
 				break;
 			case Keys.F5:
-				this.refresh_Click(@as, null);
+				this.refresh_Click(sender, null);
 				break;
 			case Keys.F6:
-				this.showVariablesTab_Click(@as, null);
+				this.showVariablesTab_Click(sender, null);
 				break;
 			case Keys.F7:
-				this.showBotsTab_Click(@as, null);
+				this.showBotsTab_Click(sender, null);
 				break;
 			case Keys.F8:
-				this.editCommand_Click(@as, null);
+				this.editCommand_Click(sender, null);
 				break;
 			case Keys.F9:
-				this.RunEngine(@as, null);
+				this.RunEngine(sender, null);
 				break;
 			case Keys.F10:
-				this.properties_Click(@as, null);
+				this.properties_Click(sender, null);
 				break;
 			case Keys.F11:
-				this.showBotGroupsTab_Click(@as, null);
+				this.showBotGroupsTab_Click(sender, null);
 				break;
 			case Keys.F12:
-				this.showLogTab_Click(@as, null);
+				this.showLogTab_Click(sender, null);
 				break;
 			}
 		}
 	}
 
-	private void ToggleHighlighting(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void ToggleHighlighting(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		// The new checked state is stored in RestoreLayout and the registry. Editor highlighting
 		// is turned off while it is checked.
@@ -480,37 +480,37 @@ public sealed partial class MainForm : NForm
 
 	#region View
 
-	private void showResponsesTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showResponsesTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.ResponsesTab;
 	}
 
-	private void showCodeTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showCodeTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.CodeTab;
 	}
 
-	private void showEffectsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showEffectsTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.effectsTab;
 	}
 
-	private void showVariablesTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showVariablesTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.variablesTab;
 	}
 
-	private void showBotsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showBotsTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.botsTab;
 	}
 
-	private void showBotGroupsTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showBotGroupsTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.BotGroupsTab;
 	}
 
-	private void showLogTab_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showLogTab_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.logTab;
 	}
@@ -524,32 +524,32 @@ public sealed partial class MainForm : NForm
 		this.MainTabControl.SelectedTab = page;
 	}
 
-	private void showConditionsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showConditionsPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.ConditionsPage);
 	}
 
-	private void showEffectsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showEffectsPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.EffectsPage);
 	}
 
-	private void showVariablesPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showVariablesPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.VariablesTab);
 	}
 
-	private void showTriggersPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showTriggersPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.TriggersTab);
 	}
 
-	private void showBotsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showBotsPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.BotsTab);
 	}
 
-	private void showBotGroupsPage_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void showBotGroupsPage_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.ShowListPage(this.BotGroupsPage);
 	}
@@ -599,7 +599,7 @@ public sealed partial class MainForm : NForm
 		return telvevik.Core.GetActiveControl(this) as TextBoxBase;
 	}
 
-	private void cmdDeshacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void cmdDeshacer_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box is telvevik.pikabot.controls.RichTextBox)
@@ -613,10 +613,10 @@ public sealed partial class MainForm : NForm
 		{
 			box.Undo();
 		}
-		this.OnKeyUp(@as, null);
+		this.OnKeyUp(sender, null);
 	}
 
-	private void cmdRehacer_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void cmdRehacer_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box is telvevik.pikabot.controls.RichTextBox)
@@ -624,10 +624,10 @@ public sealed partial class MainForm : NForm
 			((telvevik.pikabot.controls.RichTextBox)box).Redo();
 			this.UpdateUndoRedoState(box, EventArgs.Empty);
 		}
-		this.OnKeyUp(@as, null);
+		this.OnKeyUp(sender, null);
 	}
 
-	private void Cut_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void Cut_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box != null)
@@ -637,7 +637,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void Copy_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void Copy_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box != null)
@@ -647,7 +647,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void cmdPaste_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void cmdPaste_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box != null)
@@ -656,7 +656,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void cmdSelectAll_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void cmdSelectAll_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		TextBoxBase box = this.FocusedTextBox();
 		if (box != null)
@@ -711,7 +711,7 @@ public sealed partial class MainForm : NForm
 	/// message effect, a text variable, an empty trigger, bot or bot group. A bot beyond the
 	/// edition's limit is refused.
 	/// </summary>
-	private void add_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void add_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		telvevik.pikabot.botengine.Response response;
 		switch (this.MainTabControl.SelectedIndex)
@@ -775,7 +775,7 @@ public sealed partial class MainForm : NForm
 	/// Removes the selected item and every use of it: statements of triggers, members of groups and
 	/// parameter values and choices; the next item is selected.
 	/// </summary>
-	private void DeleteSelectedResponse(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void DeleteSelectedResponse(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		int index = this.ResponseList.SelectedIndex;
 		telvevik.pikabot.botengine.Responses collection = this.ActiveCollection();
@@ -823,7 +823,7 @@ public sealed partial class MainForm : NForm
 		this.ResponseList.Items.RemoveAt(index);
 		this.isReordering = false;
 		this.ResponseList.SelectedIndex = Math.Min(index, collection.Count - 1);
-		this.RefreshResponseEditor(@as, by);
+		this.RefreshResponseEditor(sender, e);
 		this.TriggersView.LoadCollection(collection);
 		this.SetModified(true);
 		this.RefreshScriptText(null, null);
@@ -833,7 +833,7 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// A copy of the selected item, under a new name, after the last item.
 	/// </summary>
-	private void copyItem_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void copyItem_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		telvevik.pikabot.botengine.Response response = this.GetSelected(this.ActiveCollection());
 		if (response == null || (response is telvevik.pikabot.botengine.Bot && this.Bots.Count >= (int)telvevik.Evaluation.TrialManager.Default.trial.CurrentEdition.Tag))
@@ -847,7 +847,7 @@ public sealed partial class MainForm : NForm
 	/// Puts the caret in the name box of the editor shown, its first text box, with the name
 	/// selected.
 	/// </summary>
-	private void rename_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void rename_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		Control box = this.ActiveEditor();
 		while (box != null && !(box is TextBoxBase))
@@ -869,7 +869,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void editCommand_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void editCommand_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		if (this.MainTabControl.SelectedTab == this.ConditionsPage)
 		{
@@ -884,7 +884,7 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// The comments box writes into the selected item's comments.
 	/// </summary>
-	private void txtLog_TextChanged(object @as, EventArgs by)
+	private void txtLog_TextChanged(object sender, EventArgs e)
 	{
 		telvevik.pikabot.botengine.Response response = this.GetSelected(this.ActiveCollection());
 		if (response != null && response.Comments != this.CommentsBox.Text)
@@ -899,7 +899,7 @@ public sealed partial class MainForm : NForm
 	/// An editor changed its item: the document is changed, the script follows, and the list shows
 	/// the item's name.
 	/// </summary>
-	private void OnEditorDataChanged(object @as, EventArgs by)
+	private void OnEditorDataChanged(object sender, EventArgs e)
 	{
 		if (this.isReordering)
 		{
@@ -941,7 +941,7 @@ public sealed partial class MainForm : NForm
 	/// The inverse of ResetAfterStop. F9 comes here twice, by cmdRunEngine's shortcut and by
 	/// OnKeyShortcut, so only a stopped engine with a script that compiled starts.
 	/// </summary>
-	private void RunEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void RunEngine(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		if (this.BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped || !this.cmdRun.Enabled)
 		{
@@ -955,7 +955,7 @@ public sealed partial class MainForm : NForm
 		this.leftPanel.Enabled = false;
 		this.BotEngine.Start(this.CurrentResponseInfo, AppSettings.Preferences.EndpointSettings.PrimaryServer, AppSettings.Preferences.EndpointSettings.SecondaryServer);
 		this.ScriptEditor.SetReadOnlyAppearance();
-		this.ToggleFindReplace(@as, by);
+		this.ToggleFindReplace(sender, e);
 		this.SetCommandEnabled(MenuCommand.Run, false);
 		this.SetCommandEnabled(MenuCommand.Pause, true);
 		this.SetCommandEnabled(MenuCommand.Stop, true);
@@ -980,7 +980,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void pause_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void pause_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		if (this.BotEngine.EngineState == telvevik.pikabot.botengine.Engine.EngineStateType.Paused)
 		{
@@ -1038,11 +1038,11 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Stops the engine if it runs; harmless when it is stopped.
 	/// </summary>
-	private void StopEngine(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void StopEngine(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		if (this.BotEngine.EngineState != telvevik.pikabot.botengine.Engine.EngineStateType.Stopped)
 		{
-			this.ResetAfterStop(@as, by);
+			this.ResetAfterStop(sender, e);
 		}
 	}
 
@@ -1050,12 +1050,12 @@ public sealed partial class MainForm : NForm
 
 	#region Help
 
-	private void helpContents_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void helpContents_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		MainForm.OpenAddress(telvevik.Products.Strings.HelpURL);
 	}
 
-	private void support_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void support_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		MainForm.OpenAddress(telvevik.Products.Strings.SupportURL);
 	}
@@ -1080,22 +1080,22 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Links 1 to 3 start the tutorials of the same order.
 	/// </summary>
-	private void link_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void link_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
-		this.ShowTutorialWindow(new ConfigStore.SearchArgs(Array.IndexOf(new object[] { this.cmdLink1, this.cmdLink2, this.cmdLink3 }, @as)));
+		this.ShowTutorialWindow(new ConfigStore.SearchArgs(Array.IndexOf(new object[] { this.cmdLink1, this.cmdLink2, this.cmdLink3 }, sender)));
 	}
 
 	/// <summary>
 	/// F10 switches to the list (MenuCommand.SwitchToList): the item list of the Responses tab
 	/// takes the focus.
 	/// </summary>
-	private void properties_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void properties_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		this.MainTabs.SelectedTab = this.ResponsesTab;
 		this.ResponseList.Focus();
 	}
 
-	private void cmdAcercaDe_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void cmdAcercaDe_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 	}
@@ -1103,7 +1103,7 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Turns starting with the system on or off; the setting keeps it.
 	/// </summary>
-	private void startupOption_Click(object @as, Nevron.UI.WinForm.Controls.CommandEventArgs by)
+	private void startupOption_Click(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
 		AppSettings.Preferences.StartupOption.SetEnabled(!AppSettings.Preferences.StartupOption.IsEnabled());
 		this.cmdStartupOption.Checked = AppSettings.Preferences.StartupOption.IsEnabled();
