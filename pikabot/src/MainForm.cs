@@ -314,12 +314,12 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited condition into the slot of the list's selected row, so a row must be
 	/// selected. ConditionEdited then receives the condition's text.
 	/// </summary>
-	private void SetCondition(object a, telvevik.pikabot.botengine.conditions.Condition b)
+	private void SetCondition(object sender, telvevik.pikabot.botengine.conditions.Condition condition)
 	{
-		Conditions[ResponseList.SelectedIndex] = b;
+		Conditions[ResponseList.SelectedIndex] = condition;
 		if ((ConditionEdited != null))
 		{
-			ConditionEdited(b.ToString());
+			ConditionEdited(condition.ToString());
 		}
 	}
 
@@ -327,12 +327,12 @@ public sealed partial class MainForm : NForm
 	/// Writes the edited effect into the slot of the selected row, then raises EffectEdited with
 	/// its text.
 	/// </summary>
-	private void SetEffect(object a, telvevik.pikabot.botengine.effects.Effect b)
+	private void SetEffect(object sender, telvevik.pikabot.botengine.effects.Effect effect)
 	{
-		Effects[ResponseList.SelectedIndex] = b;
+		Effects[ResponseList.SelectedIndex] = effect;
 		if ((EffectEdited != null))
 		{
-			EffectEdited(b.ToString());
+			EffectEdited(effect.ToString());
 		}
 	}
 
@@ -340,53 +340,53 @@ public sealed partial class MainForm : NForm
 	/// Replaces the selected row's text with the new name, then raises one event chosen by the
 	/// editor's exact runtime type. Subclasses of these editors match no branch.
 	/// </summary>
-	private void OnItemRenamed(object a, string b)
+	private void OnItemRenamed(object sender, string name)
 	{
 		// Keeps RefreshResponseEditor from reloading the editor while the list item is replaced.
 		isReordering = true;
 		if ((ResponseList.SelectedIndex != -1))
 		{
-			ResponseList.Items[ResponseList.SelectedIndex] = new NListBoxItem(b);
+			ResponseList.Items[ResponseList.SelectedIndex] = new NListBoxItem(name);
 		}
 		isReordering = false;
-		if ((a.GetType() == typeof(ConditionEditor)))
+		if ((sender.GetType() == typeof(ConditionEditor)))
 		{
 			if ((ConditionRenamed != null))
 			{
-				ConditionRenamed(b);
+				ConditionRenamed(name);
 			}
 		}
-		else if ((a.GetType() == typeof(BotListControl)))
+		else if ((sender.GetType() == typeof(BotListControl)))
 		{
 			if ((EffectRenamed != null))
 			{
-				EffectRenamed(b);
+				EffectRenamed(name);
 			}
 		}
-		else if ((a.GetType() == typeof(VariableEditor)))
+		else if ((sender.GetType() == typeof(VariableEditor)))
 		{
 			if ((VariableRenamed != null))
 			{
-				VariableRenamed(b);
+				VariableRenamed(name);
 			}
 		}
-		else if ((a.GetType() == typeof(ConditionOwner)))
+		else if ((sender.GetType() == typeof(ConditionOwner)))
 		{
 			if ((TriggerRenamed != null))
 			{
-				TriggerRenamed(b);
+				TriggerRenamed(name);
 			}
 		}
-		else if ((a.GetType() == typeof(NameEditor)))
+		else if ((sender.GetType() == typeof(NameEditor)))
 		{
 			if ((BotRenamed != null))
 			{
-				BotRenamed(b);
+				BotRenamed(name);
 			}
 		}
-		else if (((a.GetType() == typeof(BotMembershipEditor)) & (BotGroupRenamed != null)))
+		else if (((sender.GetType() == typeof(BotMembershipEditor)) & (BotGroupRenamed != null)))
 		{
-			BotGroupRenamed(b);
+			BotGroupRenamed(name);
 		}
 	}
 
