@@ -104,13 +104,11 @@ public sealed partial class MainForm : NForm
 
 	private void ActionButtonClicked(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
 	{
-		string a = string.Empty;
-		Nevron.UI.WinForm.Controls.NCommand nCommand = (Nevron.UI.WinForm.Controls.NCommand)sender;
-		a = nCommand.Properties.Text;
+		string caption = ((Nevron.UI.WinForm.Controls.NCommand)sender).Properties.Text;
 		// Takes element 1 of the caption split on the action prefix. For the caption prefix plus
 		// "3" this yields "3", and engine action 3 fires. Convert.ToInt32 throws FormatException
 		// if that part is not a number.
-		this.BotEngine.ActionButtonClick(Convert.ToInt32(telvevik.Core.Split(a, ResourceStringLoader.GetString(-1425459279))[1]));
+		this.BotEngine.ActionButtonClick(Convert.ToInt32(telvevik.Core.Split(caption, ResourceStringLoader.GetString(-1425459279))[1]));
 	}
 
 	private void StartResponseLoad(object sender, Nevron.UI.WinForm.Controls.CommandEventArgs e)
