@@ -909,8 +909,7 @@ public sealed partial class MainForm : NForm
 				// The version string is the text before the first marker of each entry. It names
 				// both the local file and the download address.
 				string myVersionString = telvevik.Core.Split(myFiles[i], ResourceStringLoader.GetString(-1425458701))[0];
-				string myConstantTranslationString = string.Concat(ResourceStringLoader.GetString(-1425458693), i, ResourceStringLoader.GetString(-1425458726), (myFiles.Length - 1));
-				ShowStatus(myConstantTranslationString);
+				ShowStatus(string.Concat(ResourceStringLoader.GetString(-1425458693), i, ResourceStringLoader.GetString(-1425458726), (myFiles.Length - 1)));
 				string myPath = (ResourceStringLoader.GetString(-1425458782) + myVersionString + ResourceStringLoader.GetString(-1425458764));
 				if (((!File.Exists(myPath) | forceDownload)))
 				{
