@@ -467,7 +467,7 @@ public sealed partial class MainForm : NForm
 	/// Runs after each change. It marks the document modified and mirrors CanUndo and CanRedo onto
 	/// the menu commands.
 	/// </summary>
-	private void UpdateUndoRedoState(object a, EventArgs b)
+	private void UpdateUndoRedoState(object sender, EventArgs e)
 	{
 		SetModified(true);
 		if (ScriptEditor.CanUndo())
@@ -497,7 +497,7 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Shows the current undo and redo counts in the first and second status panels.
 	/// </summary>
-	private void UpdateStatusCounts(object x, EventArgs o)
+	private void UpdateStatusCounts(object sender, EventArgs e)
 	{
 		statusPanelFirst.Text = string.Concat(ResourceStringLoader.GetString(-1425457314), ScriptEditor.CaretLine());
 		statusPanelSecond.Text = string.Concat(ResourceStringLoader.GetString(-1425457367), ScriptEditor.CaretColumn());
@@ -608,18 +608,18 @@ public sealed partial class MainForm : NForm
 	/// onto the item's new position. For example, with row 3 selected, rows 3 and 2 are swapped,
 	/// the selection is reset to 3, then becomes 2.
 	/// </summary>
-	private void MoveResponseUp(object a, EventArgs b)
+	private void MoveResponseUp(object sender, EventArgs e)
 	{
 		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex - 1));
 		ResponseList.SelectedIndex -= 1;
-		OnEditorDataChanged(a, b);
+		OnEditorDataChanged(sender, e);
 	}
 
-	private void MoveResponseDown(object a, EventArgs b)
+	private void MoveResponseDown(object sender, EventArgs e)
 	{
 		SwapSelectedResponses(ResponseList.SelectedIndex, (ResponseList.SelectedIndex + 1));
 		ResponseList.SelectedIndex += 1;
-		OnEditorDataChanged(a, b);
+		OnEditorDataChanged(sender, e);
 	}
 
 	/// <summary>
@@ -673,7 +673,7 @@ public sealed partial class MainForm : NForm
 		ResponseList.SelectedIndex = x;
 	}
 
-	private void ResizeListPanel(object x, EventArgs o)
+	private void ResizeListPanel(object sender, EventArgs e)
 	{
 		// Integer division: a container height of 201 gives the button a height of 100.
 		MoveUpButton.Height = (ListContainer.Height / 2);
@@ -683,7 +683,7 @@ public sealed partial class MainForm : NForm
 	/// Loads the selected item of the active tab into that tab's editor view and records the
 	/// selected index. It then sets the commands and the position-dependent buttons.
 	/// </summary>
-	private void RefreshResponseEditor(object x, EventArgs o)
+	private void RefreshResponseEditor(object sender, EventArgs e)
 	{
 		// Returns early during list swaps or renames, when the selection moves only temporarily.
 		if ((isReordering))
@@ -795,16 +795,16 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void HandleListKeyDown(object x, KeyEventArgs o)
+	private void HandleListKeyDown(object sender, KeyEventArgs e)
 	{
 		// Delete with a selected row reuses the delete command handler, passing null event args.
-		if (((ResponseList.SelectedIndex >= 0) & (o.KeyCode == Keys.Delete)))
+		if (((ResponseList.SelectedIndex >= 0) & (e.KeyCode == Keys.Delete)))
 		{
-			DeleteSelectedResponse(x, null);
+			DeleteSelectedResponse(sender, null);
 		}
 	}
 
-	private void OnPlaceholderClick(object x, EventArgs o)
+	private void OnPlaceholderClick(object sender, EventArgs e)
 	{
 	}
 
@@ -813,7 +813,7 @@ public sealed partial class MainForm : NForm
 	/// close, as does a Yes whose save wrote nothing. ShutdownEngine runs on every path that lets
 	/// the window close.
 	/// </summary>
-	private void ConfirmClose(object a, FormClosingEventArgs b)
+	private void ConfirmClose(object sender, FormClosingEventArgs e)
 	{
 		if ((HasUnsavedChanges()))
 		{
@@ -822,11 +822,11 @@ public sealed partial class MainForm : NForm
 			{
 				if ((c == DialogResult.Yes))
 				{
-					SaveResponseFile(a, null);
+					SaveResponseFile(sender, null);
 					// A save that wrote nothing keeps the window open with its changes.
 					if ((HasUnsavedChanges()))
 					{
-						b.Cancel = true;
+						e.Cancel = true;
 						return;
 					}
 				}
@@ -834,7 +834,7 @@ public sealed partial class MainForm : NForm
 			}
 			else
 			{
-				b.Cancel = true;
+				e.Cancel = true;
 				return;
 			}
 		}
@@ -971,7 +971,7 @@ public sealed partial class MainForm : NForm
 	/// While the form is disabled, the overlay sits on top of every other control. Otherwise it is
 	/// hidden and sent behind them.
 	/// </summary>
-	private void UpdateBusyOverlay(object a, EventArgs b)
+	private void UpdateBusyOverlay(object sender, EventArgs e)
 	{
 		if (!Enabled)
 		{
@@ -987,7 +987,7 @@ public sealed partial class MainForm : NForm
 	/// Remembers the window state before minimizing so restoring returns to it, whether maximized
 	/// or normal. The taskbar entry and icon are hidden only while minimized.
 	/// </summary>
-	private void ToggleMinimizeToTray(object a, EventArgs b)
+	private void ToggleMinimizeToTray(object sender, EventArgs e)
 	{
 		if (WindowState == FormWindowState.Minimized)
 		{
@@ -1018,7 +1018,7 @@ public sealed partial class MainForm : NForm
 		BotsView.LicenseLabel.ForeColor = Color.Red;
 	}
 
-	private void OpenUpdateWebsite(object a, CommandEventArgs vv)
+	private void OpenUpdateWebsite(object sender, CommandEventArgs e)
 	{
 		OpenAddress(telvevik.Products.Strings.TraditionalUpdateURL);
 	}
@@ -1027,7 +1027,7 @@ public sealed partial class MainForm : NForm
 	/// Disables its own command until a check result or FinishUpdate re-enables it. The marquee
 	/// runs until HandleUpdateCheckResult switches back to blocks.
 	/// </summary>
-	private void StartInteractiveUpdate(object a, CommandEventArgs b)
+	private void StartInteractiveUpdate(object sender, CommandEventArgs e)
 	{
 		ShowStatus(ResourceStringLoader.GetString(-1425458559));
 		StatusProgressBar.Visible = true;
@@ -1142,12 +1142,12 @@ public sealed partial class MainForm : NForm
 	/// Keeps ChangeResponse in step with ConditionsView's enabled state. The next handler does the
 	/// same for EffectsView.
 	/// </summary>
-	private void SyncChangeResponseCommand(object a, EventArgs b)
+	private void SyncChangeResponseCommand(object sender, EventArgs e)
 	{
 		SetCommandEnabled(MenuCommand.ChangeResponse, ConditionsView.Enabled);
 	}
 
-	private void SyncChangeResponseAlt(object a, EventArgs b)
+	private void SyncChangeResponseAlt(object sender, EventArgs e)
 	{
 		SetCommandEnabled(MenuCommand.ChangeResponse, EffectsView.Enabled);
 	}
@@ -1155,7 +1155,7 @@ public sealed partial class MainForm : NForm
 	/// <summary>
 	/// Find and replace is offered only while ScriptEditor does not show a running engine.
 	/// </summary>
-	private void ToggleFindReplace(object a, EventArgs b)
+	private void ToggleFindReplace(object sender, EventArgs e)
 	{
 		if (!ScriptEditor.HasTintedBackground())
 		{
@@ -1167,7 +1167,7 @@ public sealed partial class MainForm : NForm
 		}
 	}
 
-	private void DisableFindReplace(object a, EventArgs b)
+	private void DisableFindReplace(object sender, EventArgs e)
 	{
 		SetCommandEnabled(MenuCommand.FindReplace, false);
 	}
