@@ -610,7 +610,6 @@ namespace telvevik.pikabot.Parser
                         for (int k = start; k <= end; k++)
                         {
                             excluded[k] = true;
-                            excludedCount++;
                         }
                     }
                 }
@@ -630,7 +629,6 @@ namespace telvevik.pikabot.Parser
                         for (int k = start; k <= end; k++)
                         {
                             excluded[k] = true;
-                            excludedCount++;
                         }
                     }
                 }
@@ -650,7 +648,6 @@ namespace telvevik.pikabot.Parser
                         for (int k = start; k <= end; k++)
                         {
                             excluded[k] = true;
-                            excludedCount++;
                         }
                     }
                 }
@@ -661,7 +658,6 @@ namespace telvevik.pikabot.Parser
                     for (int k = start; k <= end; k++)
                     {
                         excluded[k] = true;
-                        excludedCount++;
                     }
                 }
                 if (Core.Substr(message, position, 7).ToLower() == BinaryStringTable.i(1881856512))
@@ -671,7 +667,6 @@ namespace telvevik.pikabot.Parser
                     for (int k = start; k <= end; k++)
                     {
                         excluded[k] = true;
-                        excludedCount++;
                     }
                 }
                 if (Regex.IsMatch(Core.Substr(message, position, 4), BinaryStringTable.i(1881855991), RegexOptions.IgnoreCase))
@@ -681,7 +676,6 @@ namespace telvevik.pikabot.Parser
                     for (int k = start; k <= end; k++)
                     {
                         excluded[k] = true;
-                        excludedCount++;
                     }
                 }
             }
